@@ -1,0 +1,119 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+namespace Seldalia.JALROLIO.WinX12.WinGUI
+{
+	/// <summary>
+    /// Runs the X-12 program and the HTML converter and saves their screen output in the log folder.
+	/// </summary>
+	public class RunX12
+	{
+
+		string sWinX12Exe;
+		string sWinX12Dir;
+		Process p;
+		string sWinOutDir;
+
+		public RunX12( string pWinX12Dir, string pWinX12Exe, string pAssemblyPath )
+		{
+			sWinX12Exe = pWinX12Exe;
+			sWinX12Dir = pWinX12Dir;
+			// pAssemblyPath must end with a separator, because "log" is appended directly.
+			sWinOutDir = pAssemblyPath + @"log";
+		}
+
+		public void StartProcess( string pArguments, string pSpecPath )
+		{
+			try
+			{				
+				p = new Process( );
+				p.StartInfo.UseShellExecute = false;
+                p.StartInfo.CreateNoWindow = true;
+                p.StartInfo.RedirectStandardOutput = true;
+                p.StartInfo.RedirectStandardError = true;
+				p.StartInfo.WorkingDirectory = pSpecPath;
+				p.StartInfo.Arguments = pArguments;
+				p.StartInfo.FileName = sWinX12Dir + sWinX12Exe;
+				// Both streams are redirected, but only stdout is read. Output on stderr that
+				// fills its buffer can block the child.
+				p.Start();
+                // The one-second wait does not bound the run, because ReadToEnd below blocks until
+                // the program closes its output.
+                p.WaitForExit( 1000 );
+
+				// need to output process
+				DirectoryInfo dof = new DirectoryInfo( @sWinOutDir );
+				if ( !dof.Exists )
+					dof.Create();
+				try
+				{
+                    string sScreenLog = p.StandardOutput.ReadToEnd();
+					StreamWriter sW = new StreamWriter( @sWinOutDir + @"\X12WindowsScreenOutput.out" );
+					sW.Write( sScreenLog.ToString() ); 
+					sW.Close();
+				}
+				catch ( Exception sOut )
+				{
+					string s =  sOut.Message;
+					sOut.ToString( );
+				}
+
+			}
+			catch ( Exception kW )
+			{
+				kW.ToString( );
+			}
+		}
+
+		public void StartConverter( string pArguments, string pOutPath, string pConverterExe, string pHTMLDir )
+		{
+			try
+			{
+				string quote = "\"" ;
+				p= new Process( );
+				p.StartInfo.UseShellExecute = false;
+				p.StartInfo.RedirectStandardOutput = true;
+				p.StartInfo.WorkingDirectory = pOutPath;
+				// Each argument is quoted so that paths containing spaces reach the converter as
+				// single arguments.
+				if( pHTMLDir == "" )
+					p.StartInfo.Arguments = quote + pArguments + quote;
+				else
+					p.StartInfo.Arguments = quote + pArguments + quote + " " + quote + pHTMLDir + quote;
+
+                p.StartInfo.FileName = pConverterExe;
+				p.Start();
+				p.WaitForExit( 500 );
+				DirectoryInfo dof = new DirectoryInfo( sWinOutDir);
+				if ( !dof.Exists )
+					dof.Create();
+				string sScreenLog = p.StandardOutput.ReadToEnd();
+				StreamWriter sW = new StreamWriter( @sWinOutDir + @"\X12HTMLConverterScreenOutput.out" );
+				sW.Write( sScreenLog );
+				sW.Close();
+			}
+			catch ( Exception hlc )
+			{
+				// On failure, the exception text overwrites the screen-output file, which serves
+				// as the error record. If the log folder is missing, this write throws as well.
+				string s = hlc.ToString( );
+				StreamWriter sW = new StreamWriter( @sWinOutDir + @"\X12HTMLConverterScreenOutput.out" );
+				sW.Write( s );
+				sW.Close();
+			}
+
+		}
+		public void InterruptProcess( )
+		{
+			try
+			{
+				// Close releases the process handle but does not terminate the program. Before any
+				// start, p is null, and the exception is swallowed.
+				p.Close( );
+			}
+			catch
+			{}
+		}
+	}
+
+}
