@@ -10,10 +10,7 @@ using System.Diagnostics;
 using System.Drawing.Drawing2D;
 using System.Xml;
 using System.Reflection;
-using Seldalia.JALROLIO.WinX12.Data;             // JALROLIO cohesive library
-using Seldalia.JALROLIO.WinX12.WinGUI.Properties;
 using Seldalia.JALROLIO.WinX12.WinGUI.Business;  // Business logic
-using Seldalia.JALROLIO.WinX12.WinGUI.Presentation;
 
 namespace Seldalia.JALROLIO.WinX12.WinGUI
 {

@@ -6,7 +6,6 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
     using System.IO;
     using System.Windows.Forms;
     using System.Xml.Serialization;
-    using JALROLIO.WinX12.Util;
 
     public partial class frmDiagSpreadsheet : Form
     {
