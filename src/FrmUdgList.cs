@@ -365,9 +365,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					if (isDTA)
 					{
 						// For .dta lists the series name loses its extension. This throws if the
-						// name has no dot, and that is reported as a bad line. The series name is
-						// not used in the output path.
+						// name has no dot, and that is reported as a bad line. The output name
+						// loses its extension too, as the run names its summary file.
 						seriesName = seriesName.Substring(0,seriesName.LastIndexOf("."));
+						specFile = Path.GetFileNameWithoutExtension(specFile);
 					}
 
 					// The output path is built from the spec location only, never from the data

@@ -39,22 +39,22 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			oTable.Rows.Add(oRow);
 
 			StreamWriter sw = new StreamWriter("X12Diagnostics.html");
-			sw.Write(oTable.ToString());
+			oTable.RenderControl(new HtmlTextWriter(sw));
 			sw.Close();
 		}
 
 		private void OutputHeader()
 		{
 			HtmlTableRow oRow = new HtmlTableRow();
-			HtmlTableCell oCell = new HtmlTableCell("Pretty name Col1");
+			HtmlTableCell oCell = new HtmlTableCell("th");
 			oCell.InnerHtml = "Pretty name Col1";
 			oRow.Cells.Add(oCell);
 
-			oCell = new HtmlTableCell("Pretty name Col2");
+			oCell = new HtmlTableCell("th");
 			oCell.InnerHtml = "<strong>Pretty name Col2</strong>";
 			oRow.Cells.Add(oCell);
 
-			oCell = new HtmlTableCell("Pretty name Col3");
+			oCell = new HtmlTableCell("th");
 			oCell.InnerHtml = "Pretty name Col3";
 			oRow.Cells.Add(oCell);
 

@@ -1,0 +1,187 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
+{
+    /// <summary>The Diagnostics window driven as FrmMain and FrmUdgList drive it.</summary>
+    public class DiagnosticsTests
+    {
+        const string Sales = "srsnam: sales\r\nfreq: 12\r\nspan: 1st,1990 to 12,2005\r\narimamdl: (0 1 1)(0 1 1)\r\n" +
+            "aicc: 1234.5\r\naocrit: 3.8\r\nr01.lag00.aar.all: 0.75\r\nf3.m01: 3.5\r\nf3.m02: 0.4\r\n";
+        static readonly string Settings = AppDomain.CurrentDomain.BaseDirectory + "DiagnosticSettings.xml";
+
+        static object Get(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Click(object o, string name)
+        {
+            object c = Get(o, name);
+            if (c is Button) ((Button)c).PerformClick(); else ((ToolStripItem)c).PerformClick();
+        }
+
+        /// <summary>A shown window with the default settings, as after a run.</summary>
+        static frmDiagSpreadsheet Shown(params string[] udgs)
+        {
+            File.Delete(Settings);
+            var f = new frmDiagSpreadsheet("");
+            foreach (string u in udgs) f.ProcessNewUDG(u, u.Replace(".udg", ".spc"));
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        static DataGridViewCell Cell(frmDiagSpreadsheet f, int grid, int row, string header)
+        {
+            var g = ((DataGridView[])Get(f, "dgv"))[grid];
+            foreach (DataGridViewColumn c in g.Columns)
+                if (c.HeaderText == header) return g.Rows[row].Cells[c.Index];
+            throw new ArgumentException(header);
+        }
+
+        /// <summary>Runs act on the dialog T once its modal loop is idle.</summary>
+        static void OnDialog<T>(Action<T> act) where T : Form
+        {
+            EventHandler h = null;
+            h = delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f is T && f.Visible) { Application.Idle -= h; act((T)f); return; }
+            };
+            Application.Idle += h;
+        }
+
+        [Fact]
+        public void UdgGivesOneRowPerTabAndFailuresAreColouredAlsoAfterTheRun()
+        {
+            using (var dir = new TestDir())
+            {
+                var f = Shown(dir.Write("sales.udg", Sales), dir.Write("bad.udg", "freq: x\r\n"));
+                foreach (DataGridView g in (DataGridView[])Get(f, "dgv"))
+                    Assert.Equal(1, g.Rows.Count);
+                Assert.Equal(Path.Combine(dir.Path, "sales.spc"), Cell(f, 0, 0, "Link").Value);
+                Assert.Equal("1990.01 to 2005.12", Cell(f, 0, 0, "Span").Value);
+                Assert.Equal("(0 1 1)(0 1 1)", Cell(f, 1, 0, "ARIMA Model").Value);
+                Assert.Equal(1234.5f, Cell(f, 2, 0, "AICC").Value);
+                Assert.Equal("3.8", Cell(f, 3, 0, "AO Crit").Value);
+                Assert.Equal(0.75f, Cell(f, 4, 0, "SA.AAR").Value);
+                Assert.Same(Get(f, "failCellStyle"), Cell(f, 5, 0, "M1").Style);
+                Assert.NotSame(Get(f, "failCellStyle"), Cell(f, 5, 0, "M2").Style);
+                Assert.Same(Get(f, "failRowStyle"), Cell(f, 1, 0, "ARIMA Model").OwningRow.DefaultCellStyle);
+
+                // a later run adds to the open window
+                f.ProcessNewUDG(dir.Write("exports.udg", "srsnam: exports\r\nf3.m01: 0.5\r\nautoout: 6\r\n"), "");
+                Assert.Same(Get(f, "warnCellStyle"), Cell(f, 3, 1, "# Auto").Style);
+                Assert.Same(Get(f, "warnRowStyle"), Cell(f, 5, 1, "M1").OwningRow.DefaultCellStyle);
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void IndirectRowWithoutSlidingSpansLeavesHingesBlank()
+        {
+            using (var dir = new TestDir())
+            {
+                var f = Shown(dir.Write("tot.udg", "srsnam: tot\r\nindirect: yes\r\ns3.a.hinge: 1 2 3 0.45 5\r\ns3.c.hinge: 1 2 3 0.65 5\r\n"));
+                Assert.Equal(0.45f, Cell(f, 4, 0, "SF75p").Value);
+                Assert.Equal(0.65f, Cell(f, 4, 0, "SA75p").Value);
+                Assert.Equal(DBNull.Value, Cell(f, 4, 1, "SF75p").Value);
+                Assert.Equal(DBNull.Value, Cell(f, 4, 1, "SA75p").Value);
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ThresholdsAndTableStylesAreSavedForTheNextWindow()
+        {
+            var f = Shown();
+            OnDialog<frmDiagFailures>(d =>
+            {
+                ((NumericUpDown)Get(d, "nudFailLBQ")).Value = 5;
+                Click(d, "btnOkay");
+            });
+            Click(f, "failureWarningThreshholdsToolStripMenuItem");
+            OnDialog<frmTableStyle>(d =>
+            {
+                ((Label)Get(d, "lblFailRow")).BackColor = Color.Red;
+                ((Label)Get(d, "lblWarnFont")).Font = new Font(FontFamily.GenericSerif, 11, FontStyle.Bold);
+                Click(d, "btnOK");
+            });
+            Click(f, "tableStylesToolStripMenuItem");
+            Assert.Equal(Color.Red.ToArgb(), ((DataGridViewCellStyle)Get(f, "failRowStyle")).BackColor.ToArgb());
+            f.Dispose();
+
+            var again = new frmDiagSpreadsheet("");
+            var ds = (DiagnosticSettings)Get(again, "ds");
+            File.Delete(Settings);
+            Assert.Equal(5, ds.FailNumLBQ);
+            Assert.Equal(Color.Red.ToArgb(), ((DataGridViewCellStyle)Get(again, "failRowStyle")).BackColor.ToArgb());
+            Font warn = ((DataGridViewCellStyle)Get(again, "warnCellStyle")).Font;
+            Assert.Equal(11f, warn.Size);
+            Assert.Equal(FontStyle.Bold, warn.Style);
+            Assert.Equal("genss", ds.RegFontFamilyName);
+            again.Dispose();
+        }
+
+        [Fact]
+        public void SavedTablesHoldTheRowsAsHtml()
+        {
+            using (var dir = new TestDir())
+            {
+                var f = Shown(dir.Write("sales.udg", Sales));
+                var m = typeof(frmDiagSpreadsheet).GetMethod("OutputTableWithColors", BindingFlags.NonPublic | BindingFlags.Instance);
+                m.Invoke(f, new object[] { dir.Slash + "c.html" });
+                string html = File.ReadAllText(Path.Combine(dir.Path, "c.html"));
+                Assert.Contains("<TR class=\"fail\"><TD>sales</TD>", html);
+                Assert.Contains("<TD class=\"cfail\">3.5</TD>", html);
+                Assert.Contains("tr.fail{background-color:Pink", html);
+                f.Dispose();
+
+                // UdgToHTML writes the summary values as an HTML table in the current folder
+                string old = Environment.CurrentDirectory;
+                Environment.CurrentDirectory = dir.Path;
+                try
+                {
+                    new UdgToHTML().OutputTable(new ReadUDG(dir.Write("m.udg", "M1: 0.25\n")));
+                    string table = File.ReadAllText("X12Diagnostics.html");
+                    Assert.StartsWith("<table><tr><th>Pretty name Col1</th>", table);
+                    Assert.Contains("<td> 0.25</td>", table);
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = old;
+                }
+            }
+        }
+
+        [Fact]
+        public void UdgListLoadsSummaryFilesAndTheOutputsOfADataList()
+        {
+            using (var dir = new TestDir())
+            {
+                dir.Write("sales.udg", Sales);
+                dir.Write("exports.udg", "srsnam: exports\r\n");
+                var f = Shown();
+                var list = new FrmUdgList(f, dir.Path);
+                list.Show();
+                Click(list, "btnSelectAll");
+                Click(list, "btnOK");
+                Assert.Equal(2, ((DataGridView)Get(f, "dataGridView1")).Rows.Count);
+
+                // a .dta list names data files; the run writes <name>.udg without the data extension
+                dir.Write("runs.dta", "exports.dat\r\n");
+                ((ComboBox)Get(list, "cbxExtension")).SelectedIndex = 1;
+                ((ListBox)Get(list, "lbxFiles")).SelectedIndex = 0;
+                Click(list, "btnOK");
+                Assert.Equal("exports", Cell(f, 0, 2, "Series Name").Value);
+                list.Dispose();
+                f.Dispose();
+            }
+        }
+    }
+}
