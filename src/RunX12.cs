@@ -31,7 +31,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 p.StartInfo.CreateNoWindow = true;
                 p.StartInfo.RedirectStandardOutput = true;
                 p.StartInfo.RedirectStandardError = true;
-				p.StartInfo.WorkingDirectory = pSpecPath;
+				p.StartInfo.WorkingDirectory = pSpecPath.TrimEnd('\\');
 				p.StartInfo.Arguments = pArguments;
 				p.StartInfo.FileName = sWinX12Dir + sWinX12Exe;
 				// Both streams are redirected, but only stdout is read. Output on stderr that
@@ -73,13 +73,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				p= new Process( );
 				p.StartInfo.UseShellExecute = false;
 				p.StartInfo.RedirectStandardOutput = true;
-				p.StartInfo.WorkingDirectory = pOutPath;
+				p.StartInfo.WorkingDirectory = pOutPath.TrimEnd('\\');
 				// Each argument is quoted so that paths containing spaces reach the converter as
 				// single arguments.
 				if( pHTMLDir == "" )
 					p.StartInfo.Arguments = quote + pArguments + quote;
 				else
-					p.StartInfo.Arguments = quote + pArguments + quote + " " + quote + pHTMLDir + quote;
+					p.StartInfo.Arguments = quote + pArguments + quote + " " + quote + pHTMLDir.TrimEnd('\\') + quote;
 
                 p.StartInfo.FileName = pConverterExe;
 				p.Start();

@@ -426,7 +426,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
               string fname;
               foreach (FileInfo fi in di.GetFiles("*.gmt"))
               {
-                fname = fi.ToString();
+                fname = fi.Name;
                 // Strips the extension, so "abc.gmt" lists as "abc"; runGraph adds ".gmt" back.
                 fname = fname.Substring(0, fname.LastIndexOf("."));
                 lstGMT.Items.Add(fname);

@@ -711,7 +711,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				// assembly and suggests the name "x12a".
 				Assembly ass = Assembly.GetExecutingAssembly();
 				string tempx12ExeDir = ass.Location;
-				tempx12ExeDir = tempx12ExeDir.Substring(0, tempx12ExeDir.LastIndexOf("\\")) + @"\x12a\";
+				tempx12ExeDir = tempx12ExeDir.Substring(0, tempx12ExeDir.LastIndexOf(Path.DirectorySeparatorChar)) + @"\x12a\";
 				try
 				{
 					DirectoryInfo exeDirInfo = new DirectoryInfo(tempx12ExeDir);
@@ -760,7 +760,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				// assembly and suggests "convOut2html".
 				Assembly ass = Assembly.GetExecutingAssembly();
 				string tempx12ExeDir = ass.Location;
-				tempx12ExeDir = tempx12ExeDir.Substring(0, tempx12ExeDir.LastIndexOf("\\")) + @"\x12a\";
+				tempx12ExeDir = tempx12ExeDir.Substring(0, tempx12ExeDir.LastIndexOf(Path.DirectorySeparatorChar)) + @"\x12a\";
 				try
 				{
 					DirectoryInfo exeDirInfo = new DirectoryInfo(tempx12ExeDir);
@@ -1021,12 +1021,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 								// sInstallPath keeps its trailing backslash, so the saved
 								// InstallPath and Executable values can simply be joined back
 								// together, as the constructor does.
-								this.sInstallPath = tbxX12exe.Text.Substring(0, tbxX12exe.Text.LastIndexOf("\\") + 1).Trim();
+								this.sInstallPath = tbxX12exe.Text.Substring(0, tbxX12exe.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1).Trim();
 								// The file name is taken after the last backslash, with a length
 								// equal to the rest of the text. For "C:\x12a\x12a.exe" (16
 								// chars), sInstallPath is "C:\x12a\" (8), so sExe is the 8 chars
 								// "x12a.exe", lower-cased.
-								this.sExe = tbxX12exe.Text.Substring(tbxX12exe.Text.LastIndexOf("\\") + 1, tbxX12exe.Text.Length - this.sInstallPath.Length).Trim().ToLower();
+								this.sExe = tbxX12exe.Text.Substring(tbxX12exe.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1, tbxX12exe.Text.Length - this.sInstallPath.Length).Trim().ToLower();
 							}
 						}
 						else
@@ -1586,7 +1586,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 							}
 							else
 							{
-								oldSubNode.Attributes.GetNamedItem("value").Value = "";
+								oldSubNode.Attributes.GetNamedItem("value").Value = "NONE";
 							}
 						}
 						else if(oldSubNode.Attributes.GetNamedItem("key").Value == "JavaCommandPath")

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 
 namespace Seldalia.JALROLIO.WinX12.WinGUI.Business 
 {
@@ -13,8 +14,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Business
 		private Process p;
 
 		/// <summary>
-		/// An empty command path falls back to "java" found on the PATH; a given path is quoted so
-		/// that spaces in it survive.
+		/// An empty command path falls back to "java" found on the PATH; a given path is used as it
+		/// is, since the program name is passed to the process apart from its arguments.
 		/// </summary>
 		public Graphs( string pInstallPath, string pJavaCommandPath) 
 		{
@@ -25,7 +26,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Business
 			} 
 			else 
 			{
-				sJavaCommandPath = "\"" + pJavaCommandPath + "\"";
+				sJavaCommandPath = pJavaCommandPath;
 			} 
 		}
 
@@ -83,11 +84,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Business
 				p.StartInfo.CreateNoWindow = true; 
 				p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden; 
 				p.StartInfo.RedirectStandardOutput = true; 
-				p.StartInfo.WorkingDirectory = sJavaPath;
+				p.StartInfo.WorkingDirectory = sJavaPath.TrimEnd('\\');
 
 				// The install path is joined straight to the jar names, so it must end with a
 				// backslash. "." is that same folder, because it is the working directory.
-				sClasspath = " -classpath " + sQuote + ".;" + sJavaPath + "jfreechart-1.0.4.jar;" + sJavaPath + "jcommon-1.0.8.jar" + sQuote + " ";
+				sClasspath = " -classpath " + sQuote + "." + Path.PathSeparator + sJavaPath + "jfreechart-1.0.4.jar" + Path.PathSeparator + sJavaPath + "jcommon-1.0.8.jar" + sQuote + " ";
 			    sExecute = "-Dswing.defaultlaf=com.sun.java.swing.plaf.windows.WindowsLookAndFeel" + sClasspath + "censusx12.x12graphs " + 
 				           sQuote + sTitle2 + sQuote + " " + sQuote + sFileRoot + sQuote + " " + sQuote + sNewFile + sQuote + " " + sCmd;
 
