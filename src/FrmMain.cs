@@ -21,7 +21,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
     {
         #region Private Members
         
-        private const string X12FILTER = "*.SPC, *.MTA, *.DTA";
+        private const string X12FILTER = "*.spc, *.mta, *.dta";
         
         // Configuration settings found in the ...\WinX12\Winx12.exe.config file
         private const string OUTPUTFILECONFIG = "ViewOutputFiles";
@@ -357,7 +357,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             sAssemblyPath = myAssembly.Location;
             // The assembly folder, with a trailing backslash, is the base for the log and
             // JavaGraphics folders.
-            sAssemblyPath = sAssemblyPath.Substring(0, sAssemblyPath.LastIndexOf("\\") + 1);
+            sAssemblyPath = sAssemblyPath.Substring(0, sAssemblyPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
             DirectoryInfo diLogDir = new DirectoryInfo(sAssemblyPath + "log\\");
             if (!diLogDir.Exists)
@@ -1354,7 +1354,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         FileInfo[] aryFile = dirInfo.GetFiles(cbOutputExt.SelectedItem.ToString());
                         for (int i = 0; i < aryFile.Length; i++)
                         {
-                            lstOutputFiles.Items.Add(aryFile[i]);
+                            lstOutputFiles.Items.Add(aryFile[i].Name);
                         }
                     }
                 }
@@ -1666,13 +1666,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 // The engine runs on a separate thread so the modal progress dialog below can pump
                 // messages. ShowDialog blocks this method until the worker closes the dialog or
                 // the user cancels it.
-                threadX12A = new System.Threading.Thread(new System.Threading.ThreadStart(RunX12Arima));
-                threadX12A.Start();
-                // The progress form is created after the thread starts. RunX12Arima reads newform,
-                // so if the engine finished before this assignment, the worker would see the
-                // previous form or null.
+                // The progress form is created before the thread starts, because RunX12Arima
+                // reads newform to close it.
                 newform = new FrmProgress(alTempFiles);
                 newform.Owner = this;
+                threadX12A = new System.Threading.Thread(new System.Threading.ThreadStart(RunX12Arima));
+                threadX12A.Start();
                 // Cancel only aborts the worker thread. The code here does nothing to stop an
                 // engine process the worker may already have launched.
                 if (newform.ShowDialog() == DialogResult.Cancel)
@@ -1738,10 +1737,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             }
                         }
                     }
-                    threadX12A = new System.Threading.Thread(new System.Threading.ThreadStart(RunX12Converter));
-                    threadX12A.Start();
                     newform = new FrmProgress(alTempFiles);
                     newform.Owner = this;
+                    threadX12A = new System.Threading.Thread(new System.Threading.ThreadStart(RunX12Converter));
+                    threadX12A.Start();
                     if (newform.ShowDialog() == DialogResult.Cancel && threadX12A.IsAlive)
                     {
                         threadX12A.Abort();
@@ -2522,8 +2521,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             FileInfo[] fileInfo;
             for (int i = 0; i < pExtensions.Length; i++)
             {
-                // Each comma-separated pattern is trimmed, because the default filter "*.SPC,
-                // *.MTA, *.DTA" has spaces after the commas.
+                // Each comma-separated pattern is trimmed, because the default filter "*.spc,
+                // *.mta, *.dta" has spaces after the commas.
                 fileInfo = pDirectory.GetFiles(pExtensions[i].Trim());
                 for (int j = 0; j < fileInfo.Length; j++)
                 {
