@@ -587,7 +587,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				if (rdbCAYes.Visible && rdbCAYes.Checked 
 					&& cbxCompositeAdj.SelectedIndex>=0)
 				{
-					ComposSpecFile = cbxCompositeAdj.SelectedItem.ToString();
+					ComposSpecFile = ((FileInfo)cbxCompositeAdj.SelectedItem).Name;
 					ComposSpecFile = ComposSpecFile.
 						Substring(0,ComposSpecFile.LastIndexOf("."));
 				}
@@ -611,7 +611,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 					for(int i=0; i<lbxSeriesForMetafile.SelectedItems.Count; i++)
 					{
-						specFileRef = lbxSeriesForMetafile.SelectedItems[i].ToString();
+						specFileRef = ((FileInfo)lbxSeriesForMetafile.SelectedItems[i]).Name;
 
 						//if this is mta, crop off the .spc extension so no 
 						//unexpected output ends up in the file
@@ -670,7 +670,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 					for(int i=0; i<lbxSeriesForMetafile.Items.Count; i++)
 					{
-						specFileRef = lbxSeriesForMetafile.Items[i].ToString();
+						specFileRef = ((FileInfo)lbxSeriesForMetafile.Items[i]).Name;
 
 						//if this is mta, crop off the .spc extension so no 
 						//unexpected output ends up in the file

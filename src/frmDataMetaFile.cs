@@ -234,7 +234,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				MessageBox.Show("Please select the spec file from the list.","No Spec Name Given Error",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				return;
 			}
-			sSpec=outputstring+lbxDataForNewSpec.SelectedItem.ToString();
+			sSpec=outputstring+((FileInfo)lbxDataForNewSpec.SelectedItem).Name;
 			// Setting DialogResult before Close lets ShowDialog return OK to the caller.
 			DialogResult = DialogResult.OK;
 			Close();
