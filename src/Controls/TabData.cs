@@ -291,7 +291,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 			}
 			else
 			{
-				int i = tbxData.Text.LastIndexOf("\\") + 1;
+				int i = tbxData.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1;
 				if (i > 0)
 				{
 					loc = tbxData.Text.Substring(i, tbxData.Text.Length - i);
@@ -314,7 +314,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 		/// <returns></returns>
 		public string GetMetafileName()
 		{
-			return tbxData.Text.Substring(tbxData.Text.ToString().LastIndexOf("\\") + 1, tbxData.Text.Length - tbxData.Text.ToString().LastIndexOf("\\") - 1);
+			return tbxData.Text.Substring(tbxData.Text.ToString().LastIndexOf(Path.DirectorySeparatorChar) + 1, tbxData.Text.Length - tbxData.Text.ToString().LastIndexOf(Path.DirectorySeparatorChar) - 1);
 		}
 
 		public string GetTitle()
@@ -948,7 +948,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 			}
 
 			int p = tbxData.Text.LastIndexOf(".");
-			int k = tbxData.Text.LastIndexOf("\\") + 1;
+			int k = tbxData.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1;
 
 			if (p > 0)
 			{
@@ -1759,7 +1759,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 		{
 			// Metafile Title Options
 
-			frmMetafileTitle title = new frmMetafileTitle(tbxData.Text.Trim().Substring(0, tbxData.Text.Trim().LastIndexOf("\\")), strMetaTitleType, strMetaTitle);
+			frmMetafileTitle title = new frmMetafileTitle(tbxData.Text.Trim().Substring(0, tbxData.Text.Trim().LastIndexOf(Path.DirectorySeparatorChar)), strMetaTitleType, strMetaTitle);
 			DialogResult ans = title.ShowDialog();
 			if (ans == DialogResult.OK)
 			{
