@@ -1,0 +1,258 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Seldalia.JALROLIO.WinX12.WinGUI.Controls;
+using Xunit;
+
+namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
+{
+    /// <summary>Create > Spec file (FrmNewSpec) driven as FrmMain starts it.</summary>
+    public class CreateSpecTests
+    {
+        static T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void Call(object o, string name)
+        {
+            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Runs act while a timer hands each dialog that opens to answer; returns their captions.</summary>
+        static string Answering(Action act, Action<Form> answer)
+        {
+            string captions = "";
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    captions += f.Text + ";";
+                    answer(f);
+                }
+            };
+            timer.Start();
+            try { act(); } finally { timer.Dispose(); }
+            return captions;
+        }
+
+        static FrmNewSpec Open(string program, string exe = "x12a.exe")
+        {
+            var form = new FrmNewSpec(program, exe, program, "ns", 60);
+            form.Owner = new Form();
+            form.Show();
+            return form;
+        }
+
+        static string Create(FrmNewSpec form, string data, string spec)
+        {
+            if (data != null)
+                F<TextBox>(F<TabData>(form, "tabData1"), "tbxData").Text = data;
+            var owner = form.Owner;
+            form.btnCreateSpec_Click(null, EventArgs.Empty);
+            string text = File.Exists(spec) ? File.ReadAllText(spec) : null;
+            foreach (var viewer in Application.OpenForms.OfType<FrmViewFile>().ToList())
+            {
+                Assert.EndsWith(Path.GetFileName(spec), viewer.Text);
+                viewer.Dispose();
+            }
+            owner.Dispose();
+            return text;
+        }
+
+        /// <summary>The seasonal adjustment tab starts with the hard-coded global MSR: choose the plain one.</summary>
+        static void NoHardcode(FrmNewSpec form)
+        {
+            F<TabSeasonalAdjustment>(form, "tabSeasonalAdjustment1").SetDefaultOptions(true, false, false, "msr", false, "", true, true, "");
+        }
+
+        /// <summary>The spec without its header comment lines.</summary>
+        static string Body(string spec)
+        {
+            return string.Join("\n", spec.Replace("\r", "").Split('\n').SkipWhile(l => l.StartsWith("#")).Where(l => l != "")) + "\n";
+        }
+
+        [Fact]
+        public void RegularSpecFromEveryTabReadsBackSectionBySection()
+        {
+            using (var dir = new TestDir())
+            {
+                string data = dir.Write("sales.dat", "2001 1 5.5\n");
+                var form = Open(dir.Slash);
+                F<TabData>(form, "tabData1").SetDefaultOptions(true, false, false, false, "Sales", "Datevalue", "", "", 2, "", "");
+                F<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("log", false, false, true, false, false,
+                    true, "31", true, "15", true, "ao2001.jan", true, true, true, false, false, "2", "(1995.jan,2000.dec)");
+                F<TabARIMAModel>(form, "tabARIMAModel1").SetDefaultOptions(false, false, "(0 1 1)(0 1 1)", true, new[] { 0, 1 }, new[] { 1 }, 2);
+                F<TabMetadata>(form, "tabmetadata1").Store.MetaData.Rows.Add("source", "shop tills");
+                NoHardcode(form);
+
+                string spec = Create(form, data, Path.Combine(dir.Path, "sales.spc"));
+
+                Assert.StartsWith("# ", spec);
+                Assert.Equal(
+                    "metadata{\n   keys = (\"source\")\n   values = (\"shop tills\")\n}\n" +
+                    "series{\n   title = \"Sales\"\n   file = \"sales.dat\"\n   format = Datevalue\n   period = 12\n   savelog = peaks\n}\n" +
+                    "transform{\n   function = log\n}\n" +
+                    "regression{\n   variables = (td easter[15] const ao2001.jan)\n   aictest = ( td )\n   savelog = aictest\n}\n" +
+                    "outlier{\n   types = ( AO LS TC )\n   span = (1995.jan,2000.dec)\n   lsrun = 2\n}\n" +
+                    "arima{\n   model = (0 1 1)(0 1 1)\n}\n" +
+                    "identify{\n   diff = (0 1)\n   sdiff = (1)\n}\n" +
+                    "forecast{\n   maxlead = 24\n   print = none\n}\n" +
+                    "estimate{\n   print = (roots regcmatrix acm)\n   savelog = (aicc aic bic hq afc)\n}\n" +
+                    "check{\n   print = all\n   savelog = (lbq nrm)\n}\n" +
+                    "x11{\n   seasonalma = MSR\n   savelog = all\n}\n" +
+                    "slidingspans{\n   savelog = percent\n   additivesa = percent\n}\n" +
+                    "history{\n   estimates = (fcst aic sadj sadjchng trend trendchng)\n   savelog = (asa ach atr atc)\n}\n",
+                    Body(spec));
+            }
+        }
+
+        [Fact]
+        public void MetadataGridHoldsAtMostTwentyPairs()
+        {
+            var form = Open(Path.GetTempPath());
+            var tab = F<TabMetadata>(form, "tabmetadata1");
+            for (int i = 0; i < 20; i++)
+                tab.Store.MetaData.Rows.Add("k" + i, "v");
+            Application.DoEvents();
+            Assert.False(F<DataGridView>(tab, "dgvMetaData").AllowUserToAddRows);
+            tab.Store.MetaData.Rows[0].Delete();
+            Application.DoEvents();
+            Assert.True(F<DataGridView>(tab, "dgvMetaData").AllowUserToAddRows);
+            form.Owner.Dispose();
+        }
+
+        [Fact]
+        public void CompositeParentSpecHasNoSeriesAndStockRegressors()
+        {
+            using (var dir = new TestDir())
+            {
+                var form = Open(dir.Slash);
+                F<TabData>(form, "tabData1").SetDefaultOptions(false, false, false, false, "Total", "Datevalue", "", "", 1, "", "");
+                F<TextBox>(F<TabData>(form, "tabData1"), "tbxNewSpecFile").Text = Path.Combine(dir.Path, "total.spc");
+                F<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("auto", false, true, true, true, false,
+                    true, "15", false, "8", false, "", false, false, false, false, false, "0", "");
+                F<TabARIMAModel>(form, "tabARIMAModel1").SetDefaultOptions(true, false, "", false, new int[0], new int[0], 0);
+
+                string spec = Body(Create(form, null, Path.Combine(dir.Path, "total.spc")));
+
+                Assert.DoesNotContain("series{", spec);
+                Assert.Contains("composite{\n   title = \"Total\"\n   savelog = peaks\n}\n", spec);
+                Assert.Contains("regression{\n   variables = (tdstock[15])\n   aictest = ( tdstock easterstock )\n", spec);
+                Assert.Contains("automdl{\n   savelog = amd\n}\n", spec);
+                Assert.Contains("forecast{\n   maxlead = 4\n", spec);
+                Assert.DoesNotContain("outlier{", spec);
+            }
+        }
+
+        [Fact]
+        public void HardcodeRoundRewritesSpecWithUdgValues()
+        {
+            using (var dir = new TestDir())
+            {
+                string data = dir.Write("sales.dat", "2001 1 5.5\n");
+                Directory.CreateDirectory(Path.Combine(dir.Path, "log"));
+                dir.Write("log/sales.udg", "version: 0.3\r\nbuild: 192\r\naictrans: Log(y)\r\nautomdl: (2 1 0)(0 1 1) 0.1\r\n" +
+                    "sfmsr: 3x9\r\naictest.td: yes\r\naictest.td.reg: td\r\naictest.e.window: 8\r\nautoout: 2\r\n" +
+                    "AutoOutlier$AO2001.Jan: 3.1\r\nAutoOutlier$LS2003.Mar: 4.2\r\n");
+                var form = Open(dir.Slash);
+                F<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("auto", true, false, true, true, true,
+                    false, "31", false, "8", false, "", true, false, true, false, true, "0", "");
+                F<TabARIMAModel>(form, "tabARIMAModel1").SetDefaultOptions(true, true, "", false, new int[0], new int[0], 0);
+
+                string spec = Create(form, data, Path.Combine(dir.Path, "sales.spc"));
+
+                Assert.Contains("# Version 0.3 build 192\n", spec.Replace("\r", ""));
+                spec = Body(spec);
+                Assert.Contains("transform{\n   function = log\n}\n", spec);
+                Assert.Matches(@"regression\{\n   variables = \(td +easter\[8\] +AO2001.Jan LS2003.Mar\)\n   #aictest = \( td easter \)\n   #savelog = aictest\n\}", spec);
+                Assert.Contains("arima{\n   model = (2 1 0)(0 1 1)\n}\n", spec);
+                Assert.Contains("forecast{\n   maxlead = 60\n", spec);
+                Assert.Contains("x11{\n   seasonalma = s3x9\n", spec);
+                Assert.Contains("slidingspans{", spec);
+                Assert.Contains("history{", spec);
+            }
+        }
+
+        [Fact]
+        public void BadOutlierSpanIsRefusedOnPriorAdjustmentsTab()
+        {
+            using (var dir = new TestDir())
+            {
+                string data = dir.Write("sales.dat", "2001 1 5.5\n");
+                var form = Open(dir.Slash);
+                F<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("auto", false, false, true, true, false,
+                    false, "31", false, "8", false, "", true, false, true, false, false, "0", "(1995.13,2000.dec)");
+                string captions = Answering(() => Create(form, data, Path.Combine(dir.Path, "sales.spc")), f => f.Close());
+
+                Assert.Equal("Invalid Date Format Error;", captions);
+                Assert.Equal(1, F<TabControl>(form, "tcNewSpec").SelectedIndex);
+                Assert.False(File.Exists(Path.Combine(dir.Path, "sales.spc")));
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void MetafileSpecsTakeTheTitleFromTheTitleDialog()
+        {
+            using (var dir = new TestDir())
+            {
+                dir.Write("north.dat", "2001 1 5.5\n");
+                dir.Write("south.dat", "2001 1 6.5\n");
+                string mta = dir.Write("shops.mta", "north\nsouth\n");
+                var form = Open(dir.Slash);
+                var tab = F<TabData>(form, "tabData1");
+                F<TextBox>(tab, "tbxData").Text = mta;
+                NoHardcode(form);
+                Answering(() => Call(tab, "btnTitle_Click"), f =>
+                {
+                    F<RadioButton>(f, "rbTitle").Checked = true;
+                    F<TextBox>(f, "tbxTitle").Text = "Sales of _series_";
+                    f.DialogResult = DialogResult.OK;
+                });
+
+                Create(form, null, mta);
+
+                Assert.Contains("title = \"Sales of north\"\n   file = \"north.dat\"", File.ReadAllText(Path.Combine(dir.Path, "north.spc")).Replace("\r", ""));
+                Assert.Contains("title = \"Sales of south\"\n   file = \"south.dat\"", File.ReadAllText(Path.Combine(dir.Path, "south.spc")).Replace("\r", ""));
+            }
+        }
+
+        [Fact]
+        public void SavedDefaultsRestoreEveryTabInTheNextForm()
+        {
+            string program = Application.StartupPath + Path.DirectorySeparatorChar;
+            var form = Open(program, "x13as.exe");
+            try
+            {
+                F<TabData>(form, "tabData1").SetDefaultOptions(true, false, true, false, "Sales", "free", "", "", 1, "", "");
+                F<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("none", false, true, false, true, false,
+                    true, "20", true, "1", true, "ls2001.jan", false, true, false, true, false, "0", "(1999.2,2003.4)");
+                F<TabARIMAModel>(form, "tabARIMAModel1").SetDefaultOptions(false, false, "(1 1 0)", true, new[] { 2 }, new[] { 0, 1 }, 3);
+                F<TabSeasonalAdjustment>(form, "tabSeasonalAdjustment1").SetDefaultOptions(false, false, true, "", false, "", false, true, "");
+                Call(form, "miSaveAsDefault_Click");
+
+                var next = Open(program, "x13as.exe");
+                Assert.True(F<MenuItem>(next, "miClearDefault").Enabled);
+                var data = F<TabData>(next, "tabData1");
+                Assert.Equal("Sales|True|1", data.GetTitle() + "|" + data.UseFullDataPath + "|" + data.Period);
+                var prior = F<TabPriorAdjustment>(next, "tabPriorAdjustment1");
+                Assert.Equal("none|tdstock[20] easterstock[1] const ls2001.jan|( easterstock )|( TC SO )|(1999.2,2003.4)",
+                    prior.GetTransformation() + "|" + prior.GetRegVariables("4") + "|" + prior.GetAICtest() + "|" +
+                    prior.GetOutlierType() + "|" + prior.GetOutlierSpan("4"));
+                var arima = F<TabARIMAModel>(next, "tabARIMAModel1");
+                Assert.Equal("(1 1 0)|(2)|(0 1)|12", arima.ArimaModel + "|" + arima.IdentityDiff + "|" + arima.IdentitySDiff + "|" + arima.GetForecast("", "4"));
+                Assert.True(F<TabSeasonalAdjustment>(next, "tabSeasonalAdjustment1").SEATS);
+                next.Owner.Dispose();
+            }
+            finally
+            {
+                File.Delete(program + "SpecDefaults.xml");
+                form.Owner.Dispose();
+            }
+        }
+    }
+}
