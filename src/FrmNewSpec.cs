@@ -948,9 +948,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 			//ARIMA
 			sARIMA = tabARIMAModel1.ArimaModel;
-			// sFilter is only read from the tab further down, so at this point it still holds the
-			// value from a previous call, or an empty string on the first call.
-			dForecast = tabARIMAModel1.GetForecast(sFilter, sPeriod);
+			dForecast = tabARIMAModel1.GetForecast(tabSeasonalAdjustment1.Filter, sPeriod);
 			sIdentityDiff = tabARIMAModel1.IdentityDiff;
 			sIdentifySDiff = tabARIMAModel1.IdentitySDiff;
 
