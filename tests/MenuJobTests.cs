@@ -1,0 +1,113 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ExpTreeLib;
+using Xunit;
+using static Seldalia.JALROLIO.WinX12.WinGUI.Tests.ProgramDomain;
+
+namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
+{
+    /// <summary>File > Delete X-12 files, Create > Metafile / Data metafile, Create > Graph, as FrmMain opens them.</summary>
+    public class MenuJobTests
+    {
+        /// <summary>Runs act while a timer answers each dialog T that opens.</summary>
+        static void Answer<T>(Action act, Action<T> answer) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.OfType<T>().Where(f => f.Modal).ToList()) answer(f); };
+            timer.Start();
+            try { act(); } finally { timer.Dispose(); }
+        }
+
+        [Fact]
+        public void DeleteRemovesTheChosenRunsFilesWithCheckedExtensions()
+        {
+            using (var dir = new TestDir())
+            using (var form = new FrmDeleteFiles())
+            {
+                foreach (string name in new[] { "a.spc", "a.out", "a.log", "b.spc", "b.out", "c.spc", "c.out" })
+                    dir.Write(name, "");
+                Field<ExpTree>(form, "ctmExplorerWindow").ExpandANode(dir.Slash);
+                var files = Field<CheckedListBox>(form, "clbFiles");
+                files.SetItemChecked(0, true);
+                files.SetItemChecked(1, true);
+                var ext = Field<CheckedListBox>(form, "clbExtensions");
+                ext.SetItemChecked(ext.Items.IndexOf("*.spc"), false);
+                string listed = "";
+                Answer<FrmConfirmDelete>(() => Call(form, "btnDelete_Click", null, EventArgs.Empty), f =>
+                {
+                    listed = string.Join(" ", Field<ListBox>(f, "lbxFiles").Items.Cast<string>().OrderBy(n => n));
+                    f.DialogResult = DialogResult.OK;
+                });
+
+                Assert.Equal("a.log a.out b.out", listed);
+                Assert.Equal(new[] { "a.spc", "b.spc", "c.out", "c.spc" }, Directory.GetFiles(dir.Path).Select(Path.GetFileName).OrderBy(n => n));
+                Assert.Equal(new[] { "a", "b", "c" }, files.Items.Cast<string>());
+            }
+        }
+
+        [Fact]
+        public void DataMetafileListsTheTwoDataFilesAndOpensForEditing()
+        {
+            using (var dir = new TestDir())
+            {
+                dir.Write("north.dat", "2001 1 5.5\n");
+                dir.Write("south.dat", "2001 1 6.5\n");
+                dir.Write("notes.txt", "");
+                dir.Write("shops.dta", "old");
+                var owner = new Form();
+                var form = new FrmNewMetafile(false, dir.Path, "") { Owner = owner };
+                form.Show();
+                Field<TextBox>(form, "tbxMetafileName").Text = "shops";
+                Answer<FrmFileExist>(() => Call(form, "btnCreateMetafile_Click", null, EventArgs.Empty), f =>
+                {
+                    Field<TextBox>(f, "tbxNewName").Text = "stores.dta";
+                    Field<Button>(f, "btnRename").PerformClick();
+                });
+
+                Assert.Equal("old", File.ReadAllText(Path.Combine(dir.Path, "shops.dta")));
+                Assert.Equal("north.dat\nsouth.dat\n", File.ReadAllText(Path.Combine(dir.Path, "stores.dta")));
+                var viewer = Application.OpenForms.OfType<FrmViewFile>().Single();
+                Assert.Equal("north.dat\nsouth.dat\n", Field<TextBox>(viewer, "txtFile").Text.Replace("\r", ""));
+                Assert.True(form.IsDisposed);
+                viewer.Dispose();
+                owner.Dispose();
+            }
+        }
+
+        [Fact]
+        public void CreateGraphStartsTheViewerForTheChosenSeriesAndGraphs()
+        {
+            using (var dir = new TestDir())
+            {
+                dir.Write("sales.gmt", "srsnam: sales\ntitle: Sales\nfreq: 12\n");
+                dir.Write("stock.gmt", "srsnam: stock\n");
+                var procs = new ArrayList();
+                string java = Folder + "JavaGraphics\\";
+                var form = new frmCreateGraph(java, dir.Slash, procs, "");
+                form.Show();
+                var list = Field<ListBox>(form, "lstGMT");
+                Assert.Equal(new[] { "sales", "stock" }, list.Items.Cast<string>().OrderBy(n => n));
+                list.SelectedItem = "sales";
+                foreach (string box in new[] { "cbLogori", "cbOverlay", "cbSpcori", "cbSpcrsd", "cbSpcsa", "cbSpcirr", "cbRsi" })
+                    Field<CheckBox>(form, box).Checked = false;
+                Call(form, "btnGraph_Click", null, EventArgs.Empty);
+
+                var viewer = (Process)procs[0];
+                try
+                {
+                    Assert.NotNull(viewer);
+                    Assert.EndsWith("censusx12.x12graphs \"\" \"sales\" \"" + dir.Path + "\" ori sf acf        ", viewer.StartInfo.Arguments);
+                }
+                finally
+                {
+                    if (viewer != null) viewer.Kill();
+                    form.Dispose();
+                }
+            }
+        }
+    }
+}
