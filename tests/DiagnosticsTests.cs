@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -64,7 +65,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 var f = Shown(dir.Write("sales.udg", Sales), dir.Write("bad.udg", "freq: x\r\n"));
                 foreach (DataGridView g in (DataGridView[])Get(f, "dgv"))
                     Assert.Equal(1, g.Rows.Count);
-                Assert.Equal(Path.Combine(dir.Path, "sales.spc"), Cell(f, 0, 0, "Link").Value);
+                dir.Write("sales.spc", "x11{ }");
+                typeof(frmDiagSpreadsheet).GetMethod("dataGridView1_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(f, new object[] { null, new DataGridViewCellEventArgs(1, 0) });   // View Spec
+                var spec = Application.OpenForms.OfType<FrmViewFile>().Last();
+                Assert.Equal("x11{ }", spec.Controls.Find("txtFile", true)[0].Text);
+                ViewFileInfo.CloseWindows();
                 Assert.Equal("1990.01 to 2005.12", Cell(f, 0, 0, "Span").Value);
                 Assert.Equal("(0 1 1)(0 1 1)", Cell(f, 1, 0, "ARIMA Model").Value);
                 Assert.Equal(1234.5f, Cell(f, 2, 0, "AICC").Value);
