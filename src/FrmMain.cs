@@ -2989,7 +2989,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     ViewInputFile();
                 }
             }
-            else if (e.KeyValue == (int)Keys.V && e.Control)
+            else if (e.KeyCode == Keys.V && e.Control)
             {
                 ViewInputFile();
             }
@@ -3008,7 +3008,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         #region lstOutputFiles_KeyDown
         private void lstOutputFiles_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.KeyValue == (int)Keys.Enter || (e.KeyValue == (int)Keys.V && e.Control))
+            if (e.KeyValue == (int)Keys.Enter || (e.KeyCode == Keys.V && e.Control))
             {
                 ViewOutput(lstOutputFiles.Text);
             }

@@ -57,7 +57,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			try
 			{
 				// Quoting keeps a path with spaces as one argument to the viewer.
-				sFilename = "\"" + sFilename + "\"";
+				sFilename = "\"" + sFilename.Replace('\\', Path.DirectorySeparatorChar) + "\"";
 
 				Process myProcess = new Process();
 				myProcess.StartInfo.FileName = sViewer;

@@ -49,6 +49,8 @@ namespace ExpTreeLib
 			tree.HideSelection = false;
 			tree.BeforeExpand += delegate(object s, TreeViewCancelEventArgs e) { LoadNode(e.Node); };
 			tree.AfterSelect += delegate(object s, TreeViewEventArgs e) { SelectNode(e.Node); };
+			// A folder selected before the tree is on screen is scrolled into view when it shows.
+			tree.HandleCreated += delegate { tree.BeginInvoke((MethodInvoker)delegate { if (tree.SelectedNode != null) tree.SelectedNode.EnsureVisible(); }); };
 			Controls.Add(tree);
 			StartUpDirectory = StartDir.Desktop;
 		}
