@@ -1523,7 +1523,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             // "..\" prefixes.
                             do
                             {
-                                tempReviewerDrive = tempReviewerDrive.Substring(0, tempReviewerDrive.LastIndexOf("\\"));
+                                tempReviewerDrive = tempReviewerDrive.Substring(0, tempReviewerDrive.LastIndexOf(Path.DirectorySeparatorChar));
                                 sOutputDirectory = sOutputDirectory.Substring(3, sOutputDirectory.Length - 3);
                             }
                             while (sOutputDirectory.Length > 2 && sOutputDirectory.Substring(0, 3) == @"..\");
@@ -1776,7 +1776,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     {
                         do
                         {
-                            tempReviewerDrive = tempReviewerDrive.Substring(0, tempReviewerDrive.LastIndexOf("\\"));
+                            tempReviewerDrive = tempReviewerDrive.Substring(0, tempReviewerDrive.LastIndexOf(Path.DirectorySeparatorChar));
                             tempGraphicsPath = tempGraphicsPath.Substring(3, tempGraphicsPath.Length - 3);
                         }
                         while (tempGraphicsPath.Length > 2 && tempGraphicsPath.Substring(0, 3) == @"..\");
@@ -2394,9 +2394,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             {
                                 filename1 = x12Series.Substring(x12Series.LastIndexOf(@"\") + 1);
                                 filename2 = filename1;
-                                // This path is taken without a trailing backslash, unlike the
-                                // other branches, which keep it.
-                                filepath1 = x12Series.Substring(0, x12Series.LastIndexOf(@"\"));
+                                filepath1 = x12Series.Substring(0, x12Series.LastIndexOf(@"\") + 1);
                                 filepath2 = filepath1;
                             }
                             else

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ExpTreeLib;
 using Xunit;
+using static Seldalia.JALROLIO.WinX12.WinGUI.Tests.DialogAnswer;
 using static Seldalia.JALROLIO.WinX12.WinGUI.Tests.ProgramDomain;
 
 namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
@@ -13,15 +14,6 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
     /// <summary>File > Delete X-12 files, Create > Metafile / Data metafile, Create > Graph, as FrmMain opens them.</summary>
     public class MenuJobTests
     {
-        /// <summary>Runs act while a timer answers each dialog T that opens.</summary>
-        static void Answer<T>(Action act, Action<T> answer) where T : Form
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) => { foreach (var f in Application.OpenForms.OfType<T>().Where(f => f.Modal).ToList()) answer(f); };
-            timer.Start();
-            try { act(); } finally { timer.Dispose(); }
-        }
-
         [Fact]
         public void DeleteRemovesTheChosenRunsFilesWithCheckedExtensions()
         {

@@ -1,0 +1,210 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Xunit;
+using static Seldalia.JALROLIO.WinX12.WinGUI.Tests.DialogAnswer;
+using static Seldalia.JALROLIO.WinX12.WinGUI.Tests.ProgramDomain;
+
+namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
+{
+    /// <summary>Runs from the main window (FrmMain.GetReadyToRunX12) with the engine stand-in, and what they leave.</summary>
+    public class RunTests
+    {
+        static readonly int[] Values = Enumerable.Range(0, 36).Select(i => 100 + i + (i % 12 < 6 ? 3 : -2) * (i % 12)).ToArray();
+
+        /// <summary>A spec and its data file in folder.</summary>
+        static void Series(string folder, string name)
+        {
+            File.WriteAllText(Path.Combine(folder, name + ".dat"), string.Join("\n", Values));
+            File.WriteAllText(Path.Combine(folder, name + ".spc"), "series{ title=\"" + name + "\" file=\"" + name + ".dat\" start=2000.1 period=12 }\nx11{ }\n");
+        }
+
+        /// <summary>Starts the program on the browsed folder, with these settings, and runs body there with args.</summary>
+        static void Start(string folder, CrossAppDomainDelegate body, string graphing = "NONE", params string[] args)
+        {
+            WriteSettings(new Dictionary<string, string> { { "DataPath", folder }, { "GraphingProgram", graphing } });
+            Run(body, args);
+        }
+
+        /// <summary>Selects file in the input list, checks the option boxes, fills the output and graphics boxes and presses Run.</summary>
+        static FrmMain RunInput(string file, string boxes, string output = "", string graphics = "")
+        {
+            var main = new FrmMain();
+            main.Show();
+            Field<ListView>(main, "lvInputFiles").Items.Cast<ListViewItem>().Single(i => i.Text == file).Selected = true;
+            foreach (string box in boxes.Split(' ')) Field<CheckBox>(main, box).Checked = true;
+            Field<TextBox>(main, "tbxOutputPath").Text = output;
+            Field<TextBox>(main, "tbxGraphicsPath").Text = graphics;
+            Call(main, "btnRunX12_Click", null, EventArgs.Empty);
+            return main;
+        }
+
+        static string Files(string folder)
+        {
+            return string.Join(" ", Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n));
+        }
+
+        /// <summary>The shown Diagnostics window's rows: series, the spec copy it links, udg name.</summary>
+        static string[] Rows(FrmMain main)
+        {
+            var diag = Field<frmDiagSpreadsheet>(main, "oDiag");
+            Assert.True(diag.Visible);
+            return Field<DataGridView[]>(diag, "dgv")[0].Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " +
+                Regex.Match(r.Cells[2].Value.ToString(), @"([^\\/]*)_\d{14}\.spc$").Groups[1] + " " + r.Cells[3].Value).ToArray();
+        }
+
+        static void CloseAll()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+        }
+
+        [Fact]
+        public void SpecRunWithNewOutputNameAboveAndSummaryShowsOutputAndDiagnostics()
+        {
+            using (var dir = new TestDir())
+            {
+                Directory.CreateDirectory(Path.Combine(dir.Path, "data"));
+                Directory.CreateDirectory(Path.Combine(dir.Path, "outs"));
+                Series(Path.Combine(dir.Path, "data"), "sales");
+                Start(Path.Combine(dir.Path, "data"), SpecRun, "NONE", dir.Path);
+            }
+        }
+
+        static void SpecRun()
+        {
+            FrmMain main = RunInput("sales.spc", "cbxOflag cbxSflag cbxViewOutput cbxViewDiagnostics", @"..\outs\renamed");
+            Assert.Equal("renamed.err renamed.log renamed.out renamed.udg", Files(Path.Combine(Arg(0), "outs")));
+            Assert.Equal(new[] { "sales sales renamed" }, Rows(main));
+            var view = Application.OpenForms.OfType<frmViewOutput>().Single();
+            Assert.EndsWith(@"outs\renamed.out", view.Text);
+            Assert.Equal(File.ReadAllText(Path.Combine(Arg(0), "outs", "renamed.out")), Field<TextBox>(view, "txtOutput").Text);
+            CloseAll();
+        }
+
+        [Fact]
+        public void MetafileRunsEachSeriesWithDiagnosticsAndTheMetafileView()
+        {
+            using (var dir = new TestDir())
+            {
+                Series(dir.Path, "sales");
+                Series(dir.Path, "stock");
+                Directory.CreateDirectory(Path.Combine(dir.Path, "my dir"));
+                File.Move(Path.Combine(dir.Path, "sales.spc"), Path.Combine(dir.Path, "my dir", "sales.spc"));
+                dir.Write("both.mta", "\"" + dir.Path.Replace('/', '\\') + "\\my dir\\sales\"\nstock stockout\n");
+                Start(dir.Path, MetafileRun, "NONE", dir.Path);
+            }
+        }
+
+        static void MetafileRun()
+        {
+            FrmMain main = RunInput("both.mta", "cbxSflag cbxViewOutput cbxViewDiagnostics");
+            Assert.Equal("sales.err sales.log sales.out sales.spc sales.udg", Files(Path.Combine(Arg(0), "my dir")));
+            Assert.Equal("both.log both.mta sales.dat stock.dat stock.spc stockout.err stockout.log stockout.out stockout.udg", Files(Arg(0)));
+            Assert.Equal(new[] { "sales sales sales", "stock stock stockout" }, Rows(main));
+            var view = Application.OpenForms.OfType<frmViewOutput>().Single();
+            Assert.Equal(new[] { "sales", "stock (stockout)" }, Field<ComboBox>(view, "cbxSeries").Items.Cast<object>().Skip(1));
+            Assert.Contains("stockout.out", Field<ListBox>(main, "lstOutputFiles").Items.Cast<string>());
+            CloseAll();
+        }
+
+        [Fact]
+        public void DataMetafileRunsEachDataFileWithTheChosenSpec()
+        {
+            using (var dir = new TestDir())
+            {
+                Series(dir.Path, "sales");
+                Series(dir.Path, "stock");
+                dir.Write("plain.spc", "series{ start=2000.1 period=12 }\nx11{ }\n");
+                dir.Write("both.dta", "sales.dat\nstock.dat\n");
+                Start(dir.Path, DataMetafileRun, "NONE", dir.Path);
+            }
+        }
+
+        static void DataMetafileRun()
+        {
+            FrmMain main = null;
+            Answer<frmDataMetaFile>(() => main = RunInput("both.dta", "cbxSflag cbxViewOutput cbxViewDiagnostics"), f =>
+            {
+                var specs = Field<ListBox>(f, "lbxDataForNewSpec");
+                specs.SelectedItem = specs.Items.Cast<FileInfo>().Single(s => s.Name == "plain.spc");
+                Call(f, "btnOK_Click", null, EventArgs.Empty);
+            });
+            foreach (string name in new[] { "sales", "stock" })
+                Assert.Contains("Spec file: " + Path.Combine(Arg(0), "plain.spc"), File.ReadAllText(Path.Combine(Arg(0), name + ".out")));
+            Assert.Equal(new[] { "sales plain sales", "stock plain stock" }, Rows(main));
+            Assert.Equal(new[] { "sales", "stock" }, Field<ComboBox>(Application.OpenForms.OfType<frmViewOutput>().Single(), "cbxSeries").Items.Cast<object>().Skip(1));
+            CloseAll();
+        }
+
+        [Fact]
+        public void VerifyWritesOnlyTheErrorFileAndOpensItsTab()
+        {
+            using (var dir = new TestDir())
+            {
+                Series(dir.Path, "sales");
+                Start(dir.Path, VerifyRun, "NONE", dir.Path);
+            }
+        }
+
+        static void VerifyRun()
+        {
+            FrmMain main = RunInput("sales.spc", "cbxVflag cbxSflag cbxViewDiagnostics");
+            Assert.Equal("sales.dat sales.err sales.spc", Files(Arg(0)));
+            var view = Application.OpenForms.OfType<frmViewOutput>().Single();
+            Assert.Equal(2, Field<TabControl>(view, "tcOutput").SelectedIndex);
+            Assert.Contains("sales.spc", Field<TextBox>(view, "txtErr").Text);
+            Assert.False(Field<frmDiagSpreadsheet>(main, "oDiag").Visible);
+            CloseAll();
+        }
+
+        [Fact]
+        public void HtmlTablesHoldTheSeriesValues()
+        {
+            using (var dir = new TestDir())
+            {
+                Series(dir.Path, "sales");
+                Start(dir.Path, HtmlTablesRun, "NONE", dir.Path);
+            }
+        }
+
+        static void HtmlTablesRun()
+        {
+            RunInput("sales.spc", "cbxOutTables2HTML");
+            Func<string, double[]> column = page => Regex.Matches(File.ReadAllText(Path.Combine(Arg(0), "sales_" + page + ".html")), @"<TD>([^<]*)</TD></TR>")
+                .Cast<Match>().Select(m => double.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+            Assert.Equal(Values.Select(v => (double)v), column("Original"));
+            foreach (string page in new[] { "SeasonalFactors", "SeasAdjSeries", "Trend" })
+                Assert.Equal(36, column(page).Length);
+            string css = Regex.Match(File.ReadAllText(Path.Combine(Arg(0), "sales_Trend.html")), "LINK href=\"([^\"]*)\"").Groups[1].Value;
+            Assert.True(File.Exists(css));
+            CloseAll();
+        }
+
+        [Fact]
+        public void GraphicsModeStartsTheGraphViewerOnTheGraphicsFolder()
+        {
+            using (var dir = new TestDir())
+            {
+                Directory.CreateDirectory(Path.Combine(dir.Path, "data"));
+                Directory.CreateDirectory(Path.Combine(dir.Path, "graphs"));
+                Series(Path.Combine(dir.Path, "data"), "sales");
+                Start(Path.Combine(dir.Path, "data"), GraphicsRun, "JAVA", dir.Path);
+            }
+        }
+
+        static void GraphicsRun()
+        {
+            FrmMain main = RunInput("sales.spc", "cbxGflag", "", @"..\graphs");
+            Assert.Equal("sales.a1 sales.d10 sales.d11 sales.d12 sales.d16 sales.gmt sales.udg", Files(Path.Combine(Arg(0), "graphs")));
+            var viewer = Field<ArrayList>(main, "alJavaGraphs").Cast<Process>().Single();
+            try { Assert.Contains("\"sales\" \"" + Arg(0) + @"\graphs"" ori ", viewer.StartInfo.Arguments); }
+            finally { viewer.Kill(); }
+            CloseAll();
+        }
+    }
+}
