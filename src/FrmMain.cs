@@ -2991,7 +2991,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             {
                 ViewInputFile();
             }
-            else if (e.KeyValue == (int)Keys.R && e.Control && lvInputFiles.SelectedItems.Count > 0)
+            else if (e.KeyCode == Keys.R && e.Control && lvInputFiles.SelectedItems.Count > 0)
             {
                 string sExtension = lvInputFiles.SelectedItems[0].Text;
                 sExtension = sExtension.Substring(sExtension.LastIndexOf("."));
