@@ -32,23 +32,19 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             File.WriteAllText(Config, xml.Append("  </appSettings>\n</configuration>\n").ToString());
         }
 
-        /// <summary>Runs body in a new domain; an exception there fails the test here.</summary>
+        /// <summary>
+        /// Runs body in a new domain; an exception there fails the test here. The domain is not
+        /// unloaded: unloading it shuts down Mono's native GDI+ for the whole process.
+        /// </summary>
         public static void Run(CrossAppDomainDelegate body, params string[] data)
         {
             var setup = new AppDomainSetup { ApplicationBase = Folder, ConfigurationFile = Config };
             AppDomain domain = AppDomain.CreateDomain("WinX12", null, setup);
-            try
-            {
-                for (int i = 0; i < data.Length; i++) domain.SetData("arg" + i, data[i]);
-                domain.SetData("body", body);
-                domain.DoCallBack(Guard);
-                string error = (string)domain.GetData("error");
-                if (error != null) throw new Exception(error);
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            for (int i = 0; i < data.Length; i++) domain.SetData("arg" + i, data[i]);
+            domain.SetData("body", body);
+            domain.DoCallBack(Guard);
+            string error = (string)domain.GetData("error");
+            if (error != null) throw new Exception(error);
         }
 
         static void Guard()
