@@ -296,7 +296,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             }
             // The install path is given a trailing backslash only when it is set, because
             // UpdateSettings already adds one when it runs.
-            if (!bSettingsNeeded && !sInstallPath.EndsWith("\\"))
+            if (!bSettingsNeeded && !sInstallPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
             {
                 sInstallPath += "\\";
             }
@@ -1184,7 +1184,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             if (dResult == DialogResult.OK)
             {
                 sInstallPath = newSettings.InstallPath;
-                if (!sInstallPath.EndsWith("\\"))
+                if (!sInstallPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 {
                     sInstallPath += "\\";
                 }

@@ -1170,13 +1170,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						}
 						else
 						{
-							if(tempProgramDir.ToLower().EndsWith("\\appl\\"))
+							if(tempProgramDir.ToLower().EndsWith(Path.DirectorySeparatorChar + "appl\\"))
 							{
 								// A path ending in "\appl\" is stored as its parent, without a
 								// trailing backslash. Example: "D:\x12graph\appl\" becomes
 								// "D:\x12graph". Any other accepted path is stored with its
 								// trailing backslash.
-								this.sSASGraphingProgramDirectory = tempProgramDir.Substring(0, tempProgramDir.LastIndexOf("\\appl\\"));
+								this.sSASGraphingProgramDirectory = tempProgramDir.Substring(0, tempProgramDir.LastIndexOf(Path.DirectorySeparatorChar + "appl\\"));
 							}
 							else
 							{
@@ -1220,7 +1220,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					// treated as an input error.
 					Assembly ass1 = Assembly.GetExecutingAssembly();
 					string graphicsDir = ass1.Location;
-					graphicsDir = graphicsDir.Substring(0, graphicsDir.LastIndexOf("\\")) + @"\JavaGraphics\";
+					graphicsDir = graphicsDir.Substring(0, graphicsDir.LastIndexOf(Path.DirectorySeparatorChar)) + @"\JavaGraphics\";
 					
 					DirectoryInfo tempDirInfo = new DirectoryInfo(graphicsDir);
 					if(!tempDirInfo.Exists)
