@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static Seldalia.JALROLIO.WinX12.WinGUI.Tests.ProgramDomain;
@@ -35,29 +34,14 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             Assert.Null(refused);
         }
 
-        /// <summary>
-        /// Run, after which X errors go to this domain's handler again: Mono's X11 layer sets a handler for
-        /// the whole process in each domain, and the unloaded domain's one would crash the next test.
-        /// </summary>
-        static void Start(CrossAppDomainDelegate body, params string[] data)
-        {
-            try { Run(body, data); }
-            finally
-            {
-                Type x11 = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11");
-                object handler = x11?.GetField("ErrorHandler", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
-                if (handler != null) x11.GetMethod("XSetErrorHandler", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new[] { handler });
-            }
-        }
-
         static void OpenSettings(FrmMain main) { Call(main, "miSettings_Click", null, EventArgs.Empty); }
 
         [Fact]
         public void ExecutableChosenAtFirstStartIsReadByTheNextStartAndKeptBySavingAgain()
         {
             WriteSettings(new Dictionary<string, string> { { "InstallPath", "" } });
-            Start(FirstStart, Engine + "x12a.exe");
-            Start(NextStart, Engine);
+            Run(FirstStart, Engine + "x12a.exe");
+            Run(NextStart, Engine);
         }
 
         static void FirstStart()
@@ -81,8 +65,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         public void GraphsNoneSavedDisablesCreateGraphAtTheNextStart()
         {
             WriteSettings(new Dictionary<string, string> { { "GraphingProgram", "JAVA" } });
-            Start(ChooseNoGraphs);
-            Start(CreateGraphIsDisabled);
+            Run(ChooseNoGraphs);
+            Run(CreateGraphIsDisabled);
         }
 
         static void ChooseNoGraphs()
@@ -117,7 +101,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 dir.Write("sales.gmt", "srsnam: sales\n");
                 WriteSettings(new Dictionary<string, string> { { "GraphicPath", dir.Path } });
                 Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", reg.Path);
-                try { Start(ChooseSasThenJava, dir.Path); }
+                try { Run(ChooseSasThenJava, dir.Path); }
                 finally { Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", null); }
             }
         }
