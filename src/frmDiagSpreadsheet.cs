@@ -73,6 +73,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 dataGridView6_RowsAdded(dataGridView6, new DataGridViewRowsAddedEventArgs(0, dataGridView6.RowCount));
         }
 
+        /// <summary>The shared cell and row styles from ds, edited in place.</summary>
         private void SetStyles()
         {
             failCellStyle.Font = ds.FailCellFont;

@@ -764,13 +764,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 }
                 // Editing the shared style objects in place restyles every cell that already
                 // refers to them, so no recheck is needed.
-                this.failCellStyle.Font = this.ds.FailCellFont;
-                this.warnCellStyle.Font = this.ds.WarnCellFont;
-                this.failRowStyle.ForeColor = ColorTranslator.FromHtml(this.ds.FailRowForeColor);
-                this.failRowStyle.BackColor = ColorTranslator.FromHtml(this.ds.FailRowBackColor);
-                this.warnRowStyle.ForeColor = ColorTranslator.FromHtml(this.ds.WarnRowForeColor);
-                this.warnRowStyle.BackColor = ColorTranslator.FromHtml(this.ds.WarnRowBackColor);
-                this.regCellStyle.Font = this.ds.RegCellFont;
+                this.SetStyles();
                 for (int k = 0; k < 6; k++)
                 {
                     this.dgv[k].ResumeLayout(true);

@@ -348,7 +348,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
         /// Accepts YYYY.MM or YYYY.mon, e.g. "1990.3", "1990.12" or "1990.Jan". The year is any
         /// integer of at most four characters, so "-1" or "0" also passes.
         /// </summary>
-        private bool IsX12Date(string sDate) 
+        internal static bool IsX12Date(string sDate) 
         {
             sDate = sDate.Trim();
             if( sDate.IndexOf(".") < 0)

@@ -322,7 +322,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
                 }
             }
 
-            return this.IsX12Date(date) ? date : "bad2";
+            return TabPriorAdjFile.IsX12Date(date) ? date : "bad2";
         }
 
         /// <summary>
@@ -337,69 +337,6 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
             this.cbxEasterWindow.Enabled = this.cbxRegEaster.Checked;
             this.lblLSRun.Enabled = this.cbxOutlierLS.Checked;
             this.cbxLSRun.Enabled = this.cbxOutlierLS.Checked;
-        }
-
-        /// <summary>
-        /// Accepts YYYY.MM or YYYY.mon, e.g. "1990.3", "1990.12" or "1990.Jan".
-        /// </summary>
-        private bool IsX12Date(string sDate)
-        {
-            if (sDate.IndexOf(".") < 0)
-                return false;
-            string sbegin = sDate.Substring(0, sDate.IndexOf("."));
-            string send = sDate.Substring(sDate.IndexOf(".") + 1);
-            if ((sbegin.IndexOf(" ") > -1) || (send.IndexOf(" ") > -1))
-                return false;
-
-            if (send.Length == 3)
-            {
-                switch (send.ToLower())
-                {
-                    case "jan":
-                    case "feb":
-                    case "mar":
-                    case "apr":
-                    case "may":
-                    case "jun":
-                    case "jul":
-                    case "aug":
-                    case "sep":
-                    case "oct":
-                    case "nov":
-                    case "dec":
-                        break;
-                    default:
-                        return false;
-                }
-            }
-            else if ((send.Length == 2) || (send.Length == 1))
-            {
-                try
-                {
-                    int imnth = Int32.Parse(send);
-                    if (imnth < 1 || imnth > 12)
-                        return false;
-                }
-                catch
-                {
-                    return false;
-                }
-            }
-            else
-                return false;
-
-            if (sbegin.Length > 4)
-                return false;
-
-            try
-            {
-                Int32.Parse(sbegin);
-            }
-            catch
-            {
-                return false;
-            }
-            return true;
         }
     }
 }
