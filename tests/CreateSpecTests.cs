@@ -1,41 +1,21 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Seldalia.JALROLIO.WinX12.WinGUI.Controls;
 using Xunit;
+using static Seldalia.JALROLIO.WinX12.WinGUI.Tests.ProgramDomain;
 
 namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
 {
     /// <summary>Create > Spec file (FrmNewSpec) driven as FrmMain starts it.</summary>
     public class CreateSpecTests
     {
-        static T F<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
-        static void Call(object o, string name)
-        {
-            o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-        }
-
         /// <summary>Runs act while a timer hands each dialog that opens to answer; returns their captions.</summary>
         static string Answering(Action act, Action<Form> answer)
         {
             string captions = "";
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    captions += f.Text + ";";
-                    answer(f);
-                }
-            };
-            timer.Start();
-            try { act(); } finally { timer.Dispose(); }
+            DialogAnswer.Answer<Form>(act, f => { captions += f.Text + ";"; answer(f); });
             return captions;
         }
 
@@ -50,7 +30,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         static string Create(FrmNewSpec form, string data, string spec)
         {
             if (data != null)
-                F<TextBox>(F<TabData>(form, "tabData1"), "tbxData").Text = data;
+                Field<TextBox>(Field<TabData>(form, "tabData1"), "tbxData").Text = data;
             var owner = form.Owner;
             form.btnCreateSpec_Click(null, EventArgs.Empty);
             string text = File.Exists(spec) ? File.ReadAllText(spec) : null;
@@ -66,7 +46,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         /// <summary>The seasonal adjustment tab starts with the hard-coded global MSR: choose the plain one.</summary>
         static void NoHardcode(FrmNewSpec form)
         {
-            F<TabSeasonalAdjustment>(form, "tabSeasonalAdjustment1").SetDefaultOptions(true, false, false, "msr", false, "", true, true, "");
+            Field<TabSeasonalAdjustment>(form, "tabSeasonalAdjustment1").SetDefaultOptions(true, false, false, "msr", false, "", true, true, "");
         }
 
         /// <summary>The spec without its header comment lines.</summary>
@@ -82,11 +62,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             {
                 string data = dir.Write("sales.dat", "2001 1 5.5\n");
                 var form = Open(dir.Slash);
-                F<TabData>(form, "tabData1").SetDefaultOptions(true, false, false, false, "Sales", "Datevalue", "", "", 2, "", "");
-                F<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("log", false, false, true, false, false,
+                Field<TabData>(form, "tabData1").SetDefaultOptions(true, false, false, false, "Sales", "Datevalue", "", "", 2, "", "");
+                Field<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("log", false, false, true, false, false,
                     true, "31", true, "15", true, "ao2001.jan", true, true, true, false, false, "2", "(1995.jan,2000.dec)");
-                F<TabARIMAModel>(form, "tabARIMAModel1").SetDefaultOptions(false, false, "(0 1 1)(0 1 1)", true, new[] { 0, 1 }, new[] { 1 }, 2);
-                F<TabMetadata>(form, "tabmetadata1").Store.MetaData.Rows.Add("source", "shop tills");
+                Field<TabARIMAModel>(form, "tabARIMAModel1").SetDefaultOptions(false, false, "(0 1 1)(0 1 1)", true, new[] { 0, 1 }, new[] { 1 }, 2);
+                Field<TabMetadata>(form, "tabmetadata1").Store.MetaData.Rows.Add("source", "shop tills");
                 NoHardcode(form);
 
                 string spec = Create(form, data, Path.Combine(dir.Path, "sales.spc"));
@@ -114,14 +94,14 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         public void MetadataGridHoldsAtMostTwentyPairs()
         {
             var form = Open(Path.GetTempPath());
-            var tab = F<TabMetadata>(form, "tabmetadata1");
+            var tab = Field<TabMetadata>(form, "tabmetadata1");
             for (int i = 0; i < 20; i++)
                 tab.Store.MetaData.Rows.Add("k" + i, "v");
             Application.DoEvents();
-            Assert.False(F<DataGridView>(tab, "dgvMetaData").AllowUserToAddRows);
+            Assert.False(Field<DataGridView>(tab, "dgvMetaData").AllowUserToAddRows);
             tab.Store.MetaData.Rows[0].Delete();
             Application.DoEvents();
-            Assert.True(F<DataGridView>(tab, "dgvMetaData").AllowUserToAddRows);
+            Assert.True(Field<DataGridView>(tab, "dgvMetaData").AllowUserToAddRows);
             form.Owner.Dispose();
         }
 
@@ -131,11 +111,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             using (var dir = new TestDir())
             {
                 var form = Open(dir.Slash);
-                F<TabData>(form, "tabData1").SetDefaultOptions(false, false, false, false, "Total", "Datevalue", "", "", 1, "", "");
-                F<TextBox>(F<TabData>(form, "tabData1"), "tbxNewSpecFile").Text = Path.Combine(dir.Path, "total.spc");
-                F<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("auto", false, true, true, true, false,
+                Field<TabData>(form, "tabData1").SetDefaultOptions(false, false, false, false, "Total", "Datevalue", "", "", 1, "", "");
+                Field<TextBox>(Field<TabData>(form, "tabData1"), "tbxNewSpecFile").Text = Path.Combine(dir.Path, "total.spc");
+                Field<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("auto", false, true, true, true, false,
                     true, "15", false, "8", false, "", false, false, false, false, false, "0", "");
-                F<TabARIMAModel>(form, "tabARIMAModel1").SetDefaultOptions(true, false, "", false, new int[0], new int[0], 0);
+                Field<TabARIMAModel>(form, "tabARIMAModel1").SetDefaultOptions(true, false, "", false, new int[0], new int[0], 0);
 
                 string spec = Body(Create(form, null, Path.Combine(dir.Path, "total.spc")));
 
@@ -159,9 +139,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                     "sfmsr: 3x9\r\naictest.td: yes\r\naictest.td.reg: td\r\naictest.e.window: 8\r\nautoout: 2\r\n" +
                     "AutoOutlier$AO2001.Jan: 3.1\r\nAutoOutlier$LS2003.Mar: 4.2\r\n");
                 var form = Open(dir.Slash);
-                F<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("auto", true, false, true, true, true,
+                Field<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("auto", true, false, true, true, true,
                     false, "31", false, "8", false, "", true, false, true, false, true, "0", "");
-                F<TabARIMAModel>(form, "tabARIMAModel1").SetDefaultOptions(true, true, "", false, new int[0], new int[0], 0);
+                Field<TabARIMAModel>(form, "tabARIMAModel1").SetDefaultOptions(true, true, "", false, new int[0], new int[0], 0);
 
                 string spec = Create(form, data, Path.Combine(dir.Path, "sales.spc"));
 
@@ -184,12 +164,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             {
                 string data = dir.Write("sales.dat", "2001 1 5.5\n");
                 var form = Open(dir.Slash);
-                F<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("auto", false, false, true, true, false,
+                Field<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("auto", false, false, true, true, false,
                     false, "31", false, "8", false, "", true, false, true, false, false, "0", "(1995.13,2000.dec)");
                 string captions = Answering(() => Create(form, data, Path.Combine(dir.Path, "sales.spc")), f => f.Close());
 
                 Assert.Equal("Invalid Date Format Error;", captions);
-                Assert.Equal(1, F<TabControl>(form, "tcNewSpec").SelectedIndex);
+                Assert.Equal(1, Field<TabControl>(form, "tcNewSpec").SelectedIndex);
                 Assert.False(File.Exists(Path.Combine(dir.Path, "sales.spc")));
                 form.Dispose();
             }
@@ -204,13 +184,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 dir.Write("south.dat", "2001 1 6.5\n");
                 string mta = dir.Write("shops.mta", "north\nsouth\n");
                 var form = Open(dir.Slash);
-                var tab = F<TabData>(form, "tabData1");
-                F<TextBox>(tab, "tbxData").Text = mta;
+                var tab = Field<TabData>(form, "tabData1");
+                Field<TextBox>(tab, "tbxData").Text = mta;
                 NoHardcode(form);
-                Answering(() => Call(tab, "btnTitle_Click"), f =>
+                Answering(() => Call(tab, "btnTitle_Click", null, EventArgs.Empty), f =>
                 {
-                    F<RadioButton>(f, "rbTitle").Checked = true;
-                    F<TextBox>(f, "tbxTitle").Text = "Sales of _series_";
+                    Field<RadioButton>(f, "rbTitle").Checked = true;
+                    Field<TextBox>(f, "tbxTitle").Text = "Sales of _series_";
                     f.DialogResult = DialogResult.OK;
                 });
 
@@ -228,24 +208,24 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             var form = Open(program, "x13as.exe");
             try
             {
-                F<TabData>(form, "tabData1").SetDefaultOptions(true, false, true, false, "Sales", "free", "", "", 1, "", "");
-                F<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("none", false, true, false, true, false,
+                Field<TabData>(form, "tabData1").SetDefaultOptions(true, false, true, false, "Sales", "free", "", "", 1, "", "");
+                Field<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("none", false, true, false, true, false,
                     true, "20", true, "1", true, "ls2001.jan", false, true, false, true, false, "0", "(1999.2,2003.4)");
-                F<TabARIMAModel>(form, "tabARIMAModel1").SetDefaultOptions(false, false, "(1 1 0)", true, new[] { 2 }, new[] { 0, 1 }, 3);
-                F<TabSeasonalAdjustment>(form, "tabSeasonalAdjustment1").SetDefaultOptions(false, false, true, "", false, "", false, true, "");
-                Call(form, "miSaveAsDefault_Click");
+                Field<TabARIMAModel>(form, "tabARIMAModel1").SetDefaultOptions(false, false, "(1 1 0)", true, new[] { 2 }, new[] { 0, 1 }, 3);
+                Field<TabSeasonalAdjustment>(form, "tabSeasonalAdjustment1").SetDefaultOptions(false, false, true, "", false, "", false, true, "");
+                Call(form, "miSaveAsDefault_Click", null, EventArgs.Empty);
 
                 var next = Open(program, "x13as.exe");
-                Assert.True(F<MenuItem>(next, "miClearDefault").Enabled);
-                var data = F<TabData>(next, "tabData1");
+                Assert.True(Field<MenuItem>(next, "miClearDefault").Enabled);
+                var data = Field<TabData>(next, "tabData1");
                 Assert.Equal("Sales|True|1", data.GetTitle() + "|" + data.UseFullDataPath + "|" + data.Period);
-                var prior = F<TabPriorAdjustment>(next, "tabPriorAdjustment1");
+                var prior = Field<TabPriorAdjustment>(next, "tabPriorAdjustment1");
                 Assert.Equal("none|tdstock[20] easterstock[1] const ls2001.jan|( easterstock )|( TC SO )|(1999.2,2003.4)",
                     prior.GetTransformation() + "|" + prior.GetRegVariables("4") + "|" + prior.GetAICtest() + "|" +
                     prior.GetOutlierType() + "|" + prior.GetOutlierSpan("4"));
-                var arima = F<TabARIMAModel>(next, "tabARIMAModel1");
+                var arima = Field<TabARIMAModel>(next, "tabARIMAModel1");
                 Assert.Equal("(1 1 0)|(2)|(0 1)|12", arima.ArimaModel + "|" + arima.IdentityDiff + "|" + arima.IdentitySDiff + "|" + arima.GetForecast("", "4"));
-                Assert.True(F<TabSeasonalAdjustment>(next, "tabSeasonalAdjustment1").SEATS);
+                Assert.True(Field<TabSeasonalAdjustment>(next, "tabSeasonalAdjustment1").SEATS);
                 next.Owner.Dispose();
             }
             finally

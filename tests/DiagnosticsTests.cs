@@ -2,9 +2,9 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Seldalia.JALROLIO.WinX12.WinGUI.Tests.ProgramDomain;
 
 namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
 {
@@ -15,14 +15,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             "aicc: 1234.5\r\naocrit: 3.8\r\nr01.lag00.aar.all: 0.75\r\nf3.m01: 3.5\r\nf3.m02: 0.4\r\n";
         static readonly string Settings = AppDomain.CurrentDomain.BaseDirectory + "DiagnosticSettings.xml";
 
-        static object Get(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         static void Click(object o, string name)
         {
-            object c = Get(o, name);
+            object c = Field<object>(o, name);
             if (c is Button) ((Button)c).PerformClick(); else ((ToolStripItem)c).PerformClick();
         }
 
@@ -39,7 +34,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
 
         static DataGridViewCell Cell(frmDiagSpreadsheet f, int grid, int row, string header)
         {
-            var g = ((DataGridView[])Get(f, "dgv"))[grid];
+            var g = Field<DataGridView[]>(f, "dgv")[grid];
             foreach (DataGridViewColumn c in g.Columns)
                 if (c.HeaderText == header) return g.Rows[row].Cells[c.Index];
             throw new ArgumentException(header);
@@ -63,11 +58,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             using (var dir = new TestDir())
             {
                 var f = Shown(dir.Write("sales.udg", Sales), dir.Write("bad.udg", "freq: x\r\n"));
-                foreach (DataGridView g in (DataGridView[])Get(f, "dgv"))
+                foreach (DataGridView g in Field<DataGridView[]>(f, "dgv"))
                     Assert.Equal(1, g.Rows.Count);
                 dir.Write("sales.spc", "x11{ }");
-                typeof(frmDiagSpreadsheet).GetMethod("dataGridView1_CellClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(f, new object[] { null, new DataGridViewCellEventArgs(1, 0) });   // View Spec
+                Call(f, "dataGridView1_CellClick", null, new DataGridViewCellEventArgs(1, 0));   // View Spec
                 var spec = Application.OpenForms.OfType<FrmViewFile>().Last();
                 Assert.Equal("x11{ }", spec.Controls.Find("txtFile", true)[0].Text);
                 ViewFileInfo.CloseWindows();
@@ -76,14 +70,14 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 Assert.Equal(1234.5f, Cell(f, 2, 0, "AICC").Value);
                 Assert.Equal("3.8", Cell(f, 3, 0, "AO Crit").Value);
                 Assert.Equal(0.75f, Cell(f, 4, 0, "SA.AAR").Value);
-                Assert.Same(Get(f, "failCellStyle"), Cell(f, 5, 0, "M1").Style);
-                Assert.NotSame(Get(f, "failCellStyle"), Cell(f, 5, 0, "M2").Style);
-                Assert.Same(Get(f, "failRowStyle"), Cell(f, 1, 0, "ARIMA Model").OwningRow.DefaultCellStyle);
+                Assert.Same(Field<object>(f, "failCellStyle"), Cell(f, 5, 0, "M1").Style);
+                Assert.NotSame(Field<object>(f, "failCellStyle"), Cell(f, 5, 0, "M2").Style);
+                Assert.Same(Field<object>(f, "failRowStyle"), Cell(f, 1, 0, "ARIMA Model").OwningRow.DefaultCellStyle);
 
                 // a later run adds to the open window
                 f.ProcessNewUDG(dir.Write("exports.udg", "srsnam: exports\r\nf3.m01: 0.5\r\nautoout: 6\r\n"), "");
-                Assert.Same(Get(f, "warnCellStyle"), Cell(f, 3, 1, "# Auto").Style);
-                Assert.Same(Get(f, "warnRowStyle"), Cell(f, 5, 1, "M1").OwningRow.DefaultCellStyle);
+                Assert.Same(Field<object>(f, "warnCellStyle"), Cell(f, 3, 1, "# Auto").Style);
+                Assert.Same(Field<object>(f, "warnRowStyle"), Cell(f, 5, 1, "M1").OwningRow.DefaultCellStyle);
                 f.Dispose();
             }
         }
@@ -108,26 +102,26 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             var f = Shown();
             OnDialog<frmDiagFailures>(d =>
             {
-                ((NumericUpDown)Get(d, "nudFailLBQ")).Value = 5;
+                Field<NumericUpDown>(d, "nudFailLBQ").Value = 5;
                 Click(d, "btnOkay");
             });
             Click(f, "failureWarningThreshholdsToolStripMenuItem");
             OnDialog<frmTableStyle>(d =>
             {
-                ((Label)Get(d, "lblFailRow")).BackColor = Color.Red;
-                ((Label)Get(d, "lblWarnFont")).Font = new Font(FontFamily.GenericSerif, 11, FontStyle.Bold);
+                Field<Label>(d, "lblFailRow").BackColor = Color.Red;
+                Field<Label>(d, "lblWarnFont").Font = new Font(FontFamily.GenericSerif, 11, FontStyle.Bold);
                 Click(d, "btnOK");
             });
             Click(f, "tableStylesToolStripMenuItem");
-            Assert.Equal(Color.Red.ToArgb(), ((DataGridViewCellStyle)Get(f, "failRowStyle")).BackColor.ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), Field<DataGridViewCellStyle>(f, "failRowStyle").BackColor.ToArgb());
             f.Dispose();
 
             var again = new frmDiagSpreadsheet("");
-            var ds = (DiagnosticSettings)Get(again, "ds");
+            var ds = Field<DiagnosticSettings>(again, "ds");
             File.Delete(Settings);
             Assert.Equal(5, ds.FailNumLBQ);
-            Assert.Equal(Color.Red.ToArgb(), ((DataGridViewCellStyle)Get(again, "failRowStyle")).BackColor.ToArgb());
-            Font warn = ((DataGridViewCellStyle)Get(again, "warnCellStyle")).Font;
+            Assert.Equal(Color.Red.ToArgb(), Field<DataGridViewCellStyle>(again, "failRowStyle").BackColor.ToArgb());
+            Font warn = Field<DataGridViewCellStyle>(again, "warnCellStyle").Font;
             Assert.Equal(11f, warn.Size);
             Assert.Equal(FontStyle.Bold, warn.Style);
             Assert.Equal("genss", ds.RegFontFamilyName);
@@ -140,8 +134,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             using (var dir = new TestDir())
             {
                 var f = Shown(dir.Write("sales.udg", Sales));
-                var m = typeof(frmDiagSpreadsheet).GetMethod("OutputTableWithColors", BindingFlags.NonPublic | BindingFlags.Instance);
-                m.Invoke(f, new object[] { dir.Slash + "c.html" });
+                Call(f, "OutputTableWithColors", dir.Slash + "c.html");
                 string html = File.ReadAllText(Path.Combine(dir.Path, "c.html"));
                 Assert.Contains("<TR class=\"fail\"><TD>sales</TD>", html);
                 Assert.Contains("<TD class=\"cfail\">3.5</TD>", html);
@@ -177,12 +170,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 list.Show();
                 Click(list, "btnSelectAll");
                 Click(list, "btnOK");
-                Assert.Equal(2, ((DataGridView)Get(f, "dataGridView1")).Rows.Count);
+                Assert.Equal(2, Field<DataGridView>(f, "dataGridView1").Rows.Count);
 
                 // a .dta list names data files; the run writes <name>.udg without the data extension
                 dir.Write("runs.dta", "exports.dat\r\n");
-                ((ComboBox)Get(list, "cbxExtension")).SelectedIndex = 1;
-                ((ListBox)Get(list, "lbxFiles")).SelectedIndex = 0;
+                Field<ComboBox>(list, "cbxExtension").SelectedIndex = 1;
+                Field<ListBox>(list, "lbxFiles").SelectedIndex = 0;
                 Click(list, "btnOK");
                 Assert.Equal("exports", Cell(f, 0, 2, "Series Name").Value);
                 list.Dispose();

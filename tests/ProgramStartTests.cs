@@ -111,19 +111,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             var viewer = Process.Start("sleep", "60");
             Field<ArrayList>(main, "alJavaGraphs").Add(viewer);
             bool quiet = false;
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            DialogAnswer.Answer<FrmRunX12Options>(() => Call(main, "btnOptions_Click", null, EventArgs.Empty), f =>
             {
-                foreach (var f in Application.OpenForms.OfType<FrmRunX12Options>().ToList())
-                {
-                    quiet = Field<CheckBox>(f, "cbxQflag").Checked;
-                    Field<CheckBox>(f, "cbxWflag").Checked = true;
-                    Field<Button>(f, "btnOK").PerformClick();
-                }
-            };
-            timer.Start();
-            Call(main, "btnOptions_Click", null, EventArgs.Empty);
-            timer.Dispose();
+                quiet = Field<CheckBox>(f, "cbxQflag").Checked;
+                Field<CheckBox>(f, "cbxWflag").Checked = true;
+                Field<Button>(f, "btnOK").PerformClick();
+            });
             Assert.True(quiet);
             Field<CheckBox>(main, "cbxGflag").Checked = true;
             main.Show();
