@@ -1198,7 +1198,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (sHtmlOutput.ToLower() == "yes")
                 {
                     sConverter = newSettings.Converter;
-                    sConverter = sConverter.ToLower().Replace(".exe", "");
+                    sConverter = sConverter.Replace(".exe", "");
                     sHtmlDir = newSettings.HTMLDir;
                     if (!sHtmlDir.EndsWith("\\") && sHtmlDir != "")
                     {
@@ -1475,10 +1475,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     if (newDataFileMeta.ShowDialog() == DialogResult.OK)
                     {
                         sInputFilesForX12 = newDataFileMeta.GetSpecName;
-                        sInputFilesForX12 = sInputFilesForX12.ToLower();
                         sSpecName = sFileToRun + sGraphicsDir;
                         // For a .dta file the user picks a spec in a dialog. The engine gets -i
-                        // with that spec name (lower-cased, ".spc" removed) and -d with the
+                        // with that spec name (as chosen, ".spc" removed) and -d with the
                         // browsed folder, plus the data metafile name.
                         sInputExec = "-i " + sGraphicsDir + sInputFilesForX12.Replace(".spc", "") + sGraphicsDir + 
                             " -d " + sGraphicsDir + sReviewerDrive.Trim();

@@ -15,7 +15,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			FileInfo fi = new FileInfo( pFileName);
 			if( fi.Exists)
 			{
-				pFileName = pFileName.Substring( pFileName.LastIndexOf( "\\") + 1);
+				pFileName = pFileName.Substring( pFileName.LastIndexOfAny( new char[] { '\\', '/' }) + 1);
 				// A base name with no dot makes Substring throw here.
 				pFileName = pFileName.Substring( 0, pFileName.LastIndexOf( "."));
 				Add( "filename", pFileName);

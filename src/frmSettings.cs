@@ -1236,7 +1236,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						RegistryKey swKey = regKeyLocalMachine.OpenSubKey("Software");
 						RegistryKey jsKey = swKey.OpenSubKey("JavaSoft");
 
-						// With no JavaSoft registry key and no path from the constructor, two
+						// With no JavaSoft registry key and no path from the constructor, three
 						// fixed install locations are probed. The stored path leaves off ".exe",
 						// matching the JavaCommandPath format that 1214 extends.
 						if(jsKey == null && this.sJavaHomePath == "")
@@ -1257,6 +1257,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 									{
 										this.sGraphingProgram = "JAVA";
 										this.sJavaHomePath = @"C:\program files (x86)\java\jre6\bin\java";
+									}
+									else if((javaExe = new FileInfo("/usr/bin/java")).Exists)
+									{
+										this.sGraphingProgram = "JAVA";
+										this.sJavaHomePath = "/usr/bin/java";
 									}
 									else
 									{

@@ -171,6 +171,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 Click(list, "btnSelectAll");
                 Click(list, "btnOK");
                 Assert.Equal(2, Field<DataGridView>(f, "dataGridView1").Rows.Count);
+                Assert.Equal(new object[] { "exports", "sales" }, new[] { 0, 1 }.Select(r => Cell(f, 0, r, "Filename").Value).OrderBy(n => n));
 
                 // a .dta list names data files; the run writes <name>.udg without the data extension
                 dir.Write("runs.dta", "exports.dat\r\n");

@@ -113,15 +113,16 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         [Fact]
-        public void DataMetafileRunsEachDataFileWithTheChosenSpec()
+        public void DataMetafileRunsEachDataFileWithTheChosenSpecFromAFolderWithCapitals()
         {
             using (var dir = new TestDir())
             {
-                Series(dir.Path, "sales");
-                Series(dir.Path, "stock");
-                dir.Write("plain.spc", "series{ start=2000.1 period=12 }\nx11{ }\n");
-                dir.Write("both.dta", "sales.dat\nstock.dat\n");
-                Start(dir.Path, DataMetafileRun, "NONE", dir.Path);
+                string data = Directory.CreateDirectory(Path.Combine(dir.Path, "Data")).FullName;
+                Series(data, "sales");
+                Series(data, "stock");
+                File.WriteAllText(Path.Combine(data, "plain.spc"), "series{ start=2000.1 period=12 }\nx11{ }\n");
+                File.WriteAllText(Path.Combine(data, "both.dta"), "sales.dat\nstock.dat\n");
+                Start(data, DataMetafileRun, "NONE", data);
             }
         }
 

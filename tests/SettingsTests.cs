@@ -37,7 +37,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         static void OpenSettings(FrmMain main) { Call(main, "miSettings_Click", null, EventArgs.Empty); }
 
         [Fact]
-        public void ExecutableChosenAtFirstStartIsReadByTheNextStartAndKeptBySavingAgain()
+        public void ExecutableChosenAtFirstStartIsReadByTheNextStartAndKeptWithHtmlAndJavaBySavingTwice()
         {
             WriteSettings(new Dictionary<string, string> { { "InstallPath", "" } });
             Run(FirstStart, Engine + "x12a.exe");
@@ -56,8 +56,20 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             var main = new FrmMain();
             Assert.Equal(Arg(0), main.sInstallPath);
             Assert.Equal("x12a", main.sExecutable);
-            Save(() => OpenSettings(main), f => { });
+            // a message box from the checks is closed, so that a failed check fails the test instead of waiting
+            DialogAnswer.Answer<Form>(() =>
+            {
+                Save(() => OpenSettings(main), f =>
+                {
+                    Field<ComboBox>(f, "cbxHTMLOutput").SelectedIndex = 0;
+                    Field<ComboBox>(f, "cbxGraphs").SelectedIndex = 1;
+                });
+                Save(() => OpenSettings(main), f => { });
+            }, box => { if (!(box is frmSettings)) box.Close(); });
             Assert.Equal(Arg(0) + "x12a", main.sInstallPath + main.sExecutable);
+            Assert.Equal(Engine + "x12html", Field<string>(main, "sConverter"));
+            Assert.Equal("JAVA", Field<string>(main, "sGraphingProgram"));
+            Assert.True(Field<MenuItem>(main, "miCreateGraph").Enabled);
             main.Dispose();
         }
 
