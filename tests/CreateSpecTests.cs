@@ -49,6 +49,20 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             Field<TabSeasonalAdjustment>(form, "tabSeasonalAdjustment1").SetDefaultOptions(true, false, false, "msr", false, "", true, true, "");
         }
 
+        /// <summary>Types the cells into the metadata grid, key then value, row after row, as a user does; the last cell is left in its edit.</summary>
+        static DataGridView TypeMetadata(FrmNewSpec form, params string[] cells)
+        {
+            Field<TabControl>(form, "tcNewSpec").SelectedTab = Field<TabPage>(form, "tpMetadata");
+            var grid = Field<DataGridView>(Field<TabMetadata>(form, "tabmetadata1"), "dgvMetaData");
+            for (int i = 0; i < cells.Length; i++)
+            {
+                grid.CurrentCell = grid.Rows[i / 2].Cells[i % 2];
+                grid.BeginEdit(false);
+                grid.EditingControl.Text = cells[i];
+            }
+            return grid;
+        }
+
         /// <summary>The spec without its header comment lines.</summary>
         static string Body(string spec)
         {
@@ -66,14 +80,14 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 Field<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("log", false, false, true, false, false,
                     true, "31", true, "15", true, "ao2001.jan", true, true, true, false, false, "2", "(1995.jan,2000.dec)");
                 Field<TabARIMAModel>(form, "tabARIMAModel1").SetDefaultOptions(false, false, "(0 1 1)(0 1 1)", true, new[] { 0, 1 }, new[] { 1 }, 2);
-                Field<TabMetadata>(form, "tabmetadata1").Store.MetaData.Rows.Add("source", "shop tills");
+                TypeMetadata(form, "source", "shop tills", "dept", "sales");
                 NoHardcode(form);
 
                 string spec = Create(form, data, Path.Combine(dir.Path, "sales.spc"));
 
                 Assert.StartsWith("# ", spec);
                 Assert.Equal(
-                    "metadata{\n   keys = (\"source\")\n   values = (\"shop tills\")\n}\n" +
+                    "metadata{\n   keys = (\"source\" \"dept\")\n   values = (\"shop tills\" \"sales\")\n}\n" +
                     "series{\n   title = \"Sales\"\n   file = \"sales.dat\"\n   format = Datevalue\n   period = 12\n   savelog = peaks\n}\n" +
                     "transform{\n   function = log\n}\n" +
                     "regression{\n   variables = (td easter[15] const ao2001.jan)\n   aictest = ( td )\n   savelog = aictest\n}\n" +
@@ -94,14 +108,14 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         public void MetadataGridHoldsAtMostTwentyPairs()
         {
             var form = Open(Path.GetTempPath());
-            var tab = Field<TabMetadata>(form, "tabmetadata1");
+            var grid = TypeMetadata(form);
             for (int i = 0; i < 20; i++)
-                tab.Store.MetaData.Rows.Add("k" + i, "v");
+                grid.Rows.Add("k" + i, "v");
             Application.DoEvents();
-            Assert.False(Field<DataGridView>(tab, "dgvMetaData").AllowUserToAddRows);
-            tab.Store.MetaData.Rows[0].Delete();
+            Assert.False(grid.AllowUserToAddRows);
+            grid.Rows.RemoveAt(0);
             Application.DoEvents();
-            Assert.True(Field<DataGridView>(tab, "dgvMetaData").AllowUserToAddRows);
+            Assert.True(grid.AllowUserToAddRows);
             form.Owner.Dispose();
         }
 

@@ -7,8 +7,6 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
     /// </summary>
     public partial class TabMetadata : UserControl
     {
-        private Data.MetaDataStore store;
-
         /// <summary>
         /// Initializes a new instance of the TabMetadata class.
         /// </summary>
@@ -18,26 +16,38 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
         }
 
         /// <summary>
-        /// Gets the key/value pairs shown in the grid.
+        /// Gets the key/value pairs typed into the grid, read from its rows now: a cell still being
+        /// edited is ended first, and the new row and rows with nothing typed are left out.
         /// </summary>
         public Data.MetaDataStore Store
         {
             get
             {
-                return this.store;
+                this.dgvMetaData.EndEdit();
+                Data.MetaDataStore store = new Data.MetaDataStore();
+                foreach (DataGridViewRow row in this.dgvMetaData.Rows)
+                {
+                    string key = System.Convert.ToString(row.Cells[0].Value), value = System.Convert.ToString(row.Cells[1].Value);
+                    if (!row.IsNewRow && (key != string.Empty || value != string.Empty))
+                    {
+                        store.MetaData.Rows.Add(key, value);
+                    }
+                }
+
+                return store;
             }
         }
 
         /// <summary>
-        /// Creates the store and binds the grid to its MetaData table.
+        /// Gives the grid its Key and Value columns, unbound, so that a pair typed into its new row
+        /// stays in the grid.
         /// </summary>
         public void SetupMetaData()
         {
-            this.store = new Data.MetaDataStore();
-            this.dgvMetaData.DataSource = this.store;
-            this.dgvMetaData.DataMember = "MetaData";
-            this.store.MetaData.RowChanged += new System.Data.DataRowChangeEventHandler(this.MetaData_RowChanged);
-            this.store.MetaData.RowDeleted += new System.Data.DataRowChangeEventHandler(this.MetaData_RowChanged);
+            this.dgvMetaData.Columns.Add("Key", "Key");
+            this.dgvMetaData.Columns.Add("Value", "Value");
+            this.dgvMetaData.RowsAdded += new DataGridViewRowsAddedEventHandler(this.MetaData_RowsChanged);
+            this.dgvMetaData.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this.MetaData_RowsChanged);
         }
 
         /// <summary>
@@ -58,7 +68,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
         /// The spec holds at most 20 pairs: the grid offers its new row only below that. The
         /// change waits until the grid has finished with the row that raised the event.
         /// </summary>
-        private void MetaData_RowChanged(object sender, System.Data.DataRowChangeEventArgs e)
+        private void MetaData_RowsChanged(object sender, System.EventArgs e)
         {
             if (this.IsHandleCreated)
             {
@@ -72,7 +82,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 
         private void LimitRows()
         {
-            this.dgvMetaData.AllowUserToAddRows = this.store.MetaData.Rows.Count < 20;
+            int pairs = this.dgvMetaData.Rows.Count - (this.dgvMetaData.AllowUserToAddRows ? 1 : 0);
+            this.dgvMetaData.AllowUserToAddRows = pairs < 20;
         }
     }
 }
