@@ -1258,7 +1258,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 										this.sGraphingProgram = "JAVA";
 										this.sJavaHomePath = @"C:\program files (x86)\java\jre6\bin\java";
 									}
-									else if((javaExe = new FileInfo("/usr/bin/java")).Exists)
+									else if(new FileInfo("/usr/bin/java").Exists)
 									{
 										this.sGraphingProgram = "JAVA";
 										this.sJavaHomePath = "/usr/bin/java";
