@@ -184,18 +184,19 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				string nextFile;
 				nextFile = @ctmExplorerWindow.SelectedItem.Path.ToString();
 				
+				FileInfo[] SpecFiles, GMTFiles, UDGFiles, OUTFiles;
 				try
 				{
 					DI =new DirectoryInfo(nextFile) ;
+					SpecFiles = DI.GetFiles("*.spc");
+					GMTFiles = DI.GetFiles("*.gmt");
+					UDGFiles = DI.GetFiles("*.udg");
+					OUTFiles = DI.GetFiles("*.out");
 				}
 				catch
 				{
 					return;
 				}
-				FileInfo[] SpecFiles = DI.GetFiles("*.spc");
-				FileInfo[] GMTFiles = DI.GetFiles("*.gmt");
-				FileInfo[] UDGFiles = DI.GetFiles("*.udg");
-				FileInfo[] OUTFiles = DI.GetFiles("*.out");
 				ArrayList allNames= new ArrayList();
 				ArrayList allExt = new ArrayList();
 				for (int i=0;i<SpecFiles.Length;i++)
@@ -210,11 +211,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					FileInfo[] files2 = DI.GetFiles(ext);
 					foreach (FileInfo fileinfo in files2)
 					{
-						string Ext = fileinfo.Name;
 						// Extensions are stored as a lowercase "*.ext" pattern, e.g. "Run1.OUT"
 						// becomes "*.out"; btnDelete_Click builds the same form to match against
 						// the checked items.
-						Ext="*"+Ext.Substring(Ext.LastIndexOf(".")).ToLower();
+						string Ext="*"+fileinfo.Extension.ToLower();
 						// No duplicate check here, so two spec files that share an extension add
 						// it twice; the Contains test before filling clbExtensions drops the
 						// repeat.
@@ -236,8 +236,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					FileInfo[] files2 = DI.GetFiles(ext);
 					foreach (FileInfo fileinfo in files2)
 					{
-						string Ext = fileinfo.Name;
-						Ext="*"+Ext.Substring(Ext.LastIndexOf(".")).ToLower();
+						string Ext="*"+fileinfo.Extension.ToLower();
 						if (!allExt.Contains(Ext))
 						{
 							allExt.Add(Ext);
@@ -258,8 +257,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					FileInfo[] files2 = DI.GetFiles(ext);
 					foreach (FileInfo fileinfo in files2)
 					{
-						string Ext = fileinfo.Name;
-						Ext="*"+Ext.Substring(Ext.LastIndexOf(".")).ToLower();
+						string Ext="*"+fileinfo.Extension.ToLower();
 						if (!allExt.Contains(Ext)) 
 						{
 							allExt.Add(Ext);
@@ -280,8 +278,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					FileInfo[] files2 = DI.GetFiles(ext);
 					foreach (FileInfo fileinfo in files2)
 					{
-						string Ext = fileinfo.Name;
-						Ext="*"+Ext.Substring(Ext.LastIndexOf(".")).ToLower();
+						string Ext="*"+fileinfo.Extension.ToLower();
 						if (!allExt.Contains(Ext)) 
 						{
 							allExt.Add(Ext);
@@ -325,7 +322,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					DirectoryInfo DI =new DirectoryInfo(ctmExplorerWindow.SelectedItem.Path.ToString()) ;
 					FileInfo[] RelatedFiles = DI.GetFiles(next + ".*");
 					for (int j=0; j<RelatedFiles.Length;j++){
-						if(clbExtensions.CheckedItems.Contains("*" + RelatedFiles[j].Extension.ToLower())) 
+						// Only this run's own files: "a.*" also matches "a.b.spc" of the run "a.b".
+						if(clbExtensions.CheckedItems.Contains("*" + RelatedFiles[j].Extension.ToLower())
+							&& string.Compare(Path.GetFileNameWithoutExtension(RelatedFiles[j].Name), next, true) == 0) 
 						{
 							frm.addFile(RelatedFiles[j].Name);
 							allNames.Add(RelatedFiles[j]);
@@ -419,6 +418,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						}
 					}
 				}
+				frm.Dispose();
 			}
 		}
 	}

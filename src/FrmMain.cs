@@ -1671,8 +1671,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 newform.Owner = this;
                 threadX12A = new System.Threading.Thread(new System.Threading.ThreadStart(RunX12Arima));
                 threadX12A.Start();
-                // Cancel only aborts the worker thread. The code here does nothing to stop an
-                // engine process the worker may already have launched.
+                // Cancel aborts the worker thread and stops the engine process it launched.
                 if (newform.ShowDialog() == DialogResult.Cancel)
                 {
                     try
@@ -1680,6 +1679,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         if (threadX12A.IsAlive)
                         {
                             threadX12A.Abort();
+                            oX12.InterruptProcess();
                         }
                     }
                     catch
@@ -1743,6 +1743,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     if (newform.ShowDialog() == DialogResult.Cancel && threadX12A.IsAlive)
                     {
                         threadX12A.Abort();
+                        oX12.InterruptProcess();
                     }
                 }
                 Speclog oSpecs;
@@ -2252,7 +2253,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         {
             oX12 = new RunX12(sInstallPath, sExecutable, sAssemblyPath);
             oX12.StartProcess(runX12p1, runX12p2);
-            if (newform.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 // Invoke marshals the close onto the UI thread. Closing a form from the worker
                 // thread directly would touch a control from a thread that does not own it.
@@ -2287,7 +2288,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             // StartConverter is called on the RunX12 object that RunX12Arima created. The
             // converter therefore depends on the engine step having run first in this session.
             oX12.StartConverter(runX12p1, runX12p2, sConverter, sHtmlDir);
-            if (newform.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 CloseProgFormCallback d = new CloseProgFormCallback(CloseProgressForm);
                 this.Invoke(d);
@@ -2789,9 +2790,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             if (lvInputFiles.SelectedItems.Count > 0)
             {
                 string sExtension = lvInputFiles.SelectedItems[0].Text;
-                // Files without a dot throw here. Files with one run as input when they are spec,
-                // data or metafiles, and open in the viewer otherwise.
-                sExtension = sExtension.Substring(sExtension.LastIndexOf("."));
+                // Files run as input when they are spec, data or metafiles, and open in the viewer
+                // otherwise (a file without a dot has no extension).
+                sExtension = Path.GetExtension(sExtension);
                 if (sExtension.ToLower() == ".spc" || sExtension.ToLower() == ".dta" || sExtension.ToLower() == ".mta")
                 {
                     GetReadyToRunX12();
@@ -2811,7 +2812,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 miViewSpec.Enabled = true;
                 string temp = lvInputFiles.SelectedItems[0].Text;
                 miViewSpec.Text = "V&iew " + temp;
-                string ext = temp.Substring(temp.LastIndexOf("."));
+                string ext = Path.GetExtension(temp);
                 if (ext.ToLower() == ".spc")
                 {
                     temp = temp.Substring(0, temp.LastIndexOf(".")) + ".out";
@@ -2976,7 +2977,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             if (e.KeyValue == (int)Keys.Enter && lvInputFiles.SelectedItems.Count > 0)
             {
                 string sExtension = lvInputFiles.SelectedItems[0].Text;
-                sExtension = sExtension.Substring(sExtension.LastIndexOf("."));
+                sExtension = Path.GetExtension(sExtension);
                 if (sExtension.ToLower() == ".spc" || sExtension.ToLower() == ".dta" || sExtension.ToLower() == ".mta")
                 {
                     GetReadyToRunX12();
@@ -2993,7 +2994,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             else if (e.KeyCode == Keys.R && e.Control && lvInputFiles.SelectedItems.Count > 0)
             {
                 string sExtension = lvInputFiles.SelectedItems[0].Text;
-                sExtension = sExtension.Substring(sExtension.LastIndexOf("."));
+                sExtension = Path.GetExtension(sExtension);
                 if (sExtension.ToLower() == ".spc" || sExtension.ToLower() == ".dta" || sExtension.ToLower() == ".mta")
                 {
                     GetReadyToRunX12();
@@ -3288,9 +3289,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             if (lvInputFiles.SelectedItems.Count > 0)
             {
                 string temp = lvInputFiles.SelectedItems[0].Text;
-                temp = temp.Substring(temp.LastIndexOf("."));
-                // The comparison is case-sensitive here, so ".SPC" does not run from this menu,
-                // unlike double-click and Enter.
+                temp = temp.Substring(temp.LastIndexOf(".")).ToLower();
+                // The comparison ignores case, as for double-click and Enter.
                 if (temp == ".spc" || temp == ".mta" || temp == ".dta")
                 {
                     GetReadyToRunX12();

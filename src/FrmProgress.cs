@@ -12,7 +12,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         private System.Windows.Forms.TextBox tbxProgress;
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.ProgressBar pbProgress;
-        private System.Collections.ArrayList alOutFiles;
+        private System.Collections.ArrayList alOutFiles = new System.Collections.ArrayList();
         private int iCurr;
         private System.DateTime dtStart;
         private System.Windows.Forms.Timer timer1;
@@ -201,6 +201,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             int startCount = this.tickCount;
             do
             {
+                // The ticks arrive through the message loop, which must run while waiting.
+                Application.DoEvents();
             }
             while (tickCount < startCount + 4);
 

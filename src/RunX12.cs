@@ -34,9 +34,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				p.StartInfo.WorkingDirectory = pSpecPath.TrimEnd('\\');
 				p.StartInfo.Arguments = pArguments;
 				p.StartInfo.FileName = sWinX12Dir + sWinX12Exe;
-				// Both streams are redirected, but only stdout is read. Output on stderr that
-				// fills its buffer can block the child.
+				// Both streams are redirected; stderr is drained in the background so that output
+				// on it cannot fill its buffer and block the child while stdout is read below.
 				p.Start();
+				p.BeginErrorReadLine();
                 // The one-second wait does not bound the run, because ReadToEnd below blocks until
                 // the program closes its output.
                 p.WaitForExit( 1000 );
@@ -61,7 +62,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			}
 			catch ( Exception kW )
 			{
-				kW.ToString( );
+				// As for the converter, the exception text becomes the screen output, so the
+				// caller's output view shows why the run failed.
+				Directory.CreateDirectory( sWinOutDir );
+				StreamWriter sW = new StreamWriter( @sWinOutDir + @"\X12WindowsScreenOutput.out" );
+				sW.Write( kW.ToString( ) );
+				sW.Close();
 			}
 		}
 
@@ -95,8 +101,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			catch ( Exception hlc )
 			{
 				// On failure, the exception text overwrites the screen-output file, which serves
-				// as the error record. If the log folder is missing, this write throws as well.
+				// as the error record. The log folder is created first if it is missing.
 				string s = hlc.ToString( );
+				Directory.CreateDirectory( sWinOutDir );
 				StreamWriter sW = new StreamWriter( @sWinOutDir + @"\X12HTMLConverterScreenOutput.out" );
 				sW.Write( s );
 				sW.Close();
@@ -107,8 +114,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 		{
 			try
 			{
-				// Close releases the process handle but does not terminate the program. Before any
-				// start, p is null, and the exception is swallowed.
+				// Kill ends the program and Close releases the process handle. Before any start,
+				// p is null, and the exception is swallowed.
+				p.Kill( );
 				p.Close( );
 			}
 			catch

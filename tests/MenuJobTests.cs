@@ -42,6 +42,40 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         [Fact]
+        public void DeleteKeepsTheFilesOfARunNamedWithTheChosenRunAndADot()
+        {
+            using (var dir = new TestDir())
+            using (var form = new FrmDeleteFiles())
+            {
+                foreach (string name in new[] { "a.spc", "a.out", "a.b.spc", "a.b.out" })
+                    dir.Write(name, "");
+                Field<ExpTree>(form, "ctmExplorerWindow").ExpandANode(dir.Slash);
+                var files = Field<CheckedListBox>(form, "clbFiles");
+                files.SetItemChecked(files.Items.IndexOf("a"), true);
+                Answer<FrmConfirmDelete>(() => Call(form, "btnDelete_Click", null, EventArgs.Empty), f => f.DialogResult = DialogResult.OK);
+
+                Assert.Equal(new[] { "a.b.out", "a.b.spc" }, Directory.GetFiles(dir.Path).Select(Path.GetFileName).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
+        public void DeleteShowsNoRunsForAFolderThatCannotBeRead()
+        {
+            using (var dir = new TestDir())
+            using (var form = new FrmDeleteFiles())
+            {
+                string gone = Directory.CreateDirectory(Path.Combine(dir.Path, "gone")).FullName;
+                dir.Write("a.spc", "");
+                var tree = Field<ExpTree>(form, "ctmExplorerWindow");
+                tree.ExpandANode(dir.Slash);
+                Assert.Equal(new object[] { "a" }, Field<CheckedListBox>(form, "clbFiles").Items.Cast<object>());
+                Directory.Delete(gone);
+                tree.ExpandANode(gone);
+                Assert.Empty(Field<CheckedListBox>(form, "clbFiles").Items);
+            }
+        }
+
+        [Fact]
         public void DataMetafileListsTheTwoDataFilesAndOpensForEditing()
         {
             using (var dir = new TestDir())

@@ -94,6 +94,29 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             main.Dispose();
         }
 
+        /// <summary>With the all-files filter, a file without a dot can be selected, not run.</summary>
+        [Fact]
+        public void InputFileWithoutADotIsSelectedNotRun()
+        {
+            using (var dir = new TestDir())
+            {
+                dir.Write("README", "NOTES");
+                WriteSettings(new Dictionary<string, string> { { "DataPath", dir.Path } });
+                Run(SelectsPlainFile);
+            }
+        }
+
+        static void SelectsPlainFile()
+        {
+            var main = new FrmMain();
+            main.Show();
+            Field<ComboBox>(main, "cbInputExt").SelectedItem = "*.*";
+            var input = Field<ListView>(main, "lvInputFiles");
+            input.Items.Cast<ListViewItem>().Single(i => i.Text == "README").Selected = true;
+            Assert.False(Field<Button>(main, "btnRunX12").Enabled);
+            main.Dispose();
+        }
+
         [Fact]
         public void ClosingSavesTheLettersAfterTheAdvancedFlagsForTheNextStart()
         {

@@ -58,6 +58,23 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 Regex.Match(r.Cells[2].Value.ToString(), @"([^\\/]*)_\d{14}\.spc$").Groups[1] + " " + r.Cells[3].Value).ToArray();
         }
 
+        /// <summary>Runs act while a timer cancels each progress dialog still open after seconds; says whether it had to.</summary>
+        static bool ProgressLeftOpen(Action act, double seconds)
+        {
+            var watch = Stopwatch.StartNew();
+            bool left = false;
+            Answer<FrmProgress>(act, f => { if (watch.Elapsed.TotalSeconds > seconds) { left = true; f.DialogResult = DialogResult.Cancel; } });
+            return left;
+        }
+
+        /// <summary>An engine in folder: a shell script with these lines.</summary>
+        static void Script(string folder, string name, string lines)
+        {
+            File.WriteAllText(Path.Combine(folder, name), "#!/bin/sh\n" + lines);
+            Process.Start("chmod", "+x " + Path.Combine(folder, name)).WaitForExit();
+            WriteSettings(new Dictionary<string, string> { { "DataPath", folder }, { "InstallPath", folder + Path.DirectorySeparatorChar }, { "Executable", name } });
+        }
+
         static void CloseAll()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
@@ -83,6 +100,62 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             var view = Application.OpenForms.OfType<frmViewOutput>().Single();
             Assert.EndsWith(@"outs\renamed.out", view.Text);
             Assert.Equal(File.ReadAllText(Path.Combine(Arg(0), "outs", "renamed.out")), Field<TextBox>(view, "txtOutput").Text);
+            CloseAll();
+        }
+
+        [Fact]
+        public void EngineThatCannotStartClosesItsProgressAndTheOutputViewSaysWhy()
+        {
+            using (var dir = new TestDir())
+            {
+                Series(dir.Path, "sales");
+                WriteSettings(new Dictionary<string, string> { { "DataPath", dir.Path }, { "Executable", "missing.exe" } });
+                Run(UnstartableRun);
+            }
+        }
+
+        static void UnstartableRun()
+        {
+            Assert.False(ProgressLeftOpen(() => RunInput("sales.spc", "cbxViewOutput"), 15));
+            var view = Application.OpenForms.OfType<frmViewOutput>().Single();
+            Assert.Contains("Win32Exception", Field<TextBox>(view, "txtScreen").Text);
+            CloseAll();
+        }
+
+        [Fact]
+        public void EngineWritingMuchOnItsErrorStreamFinishes()
+        {
+            using (var dir = new TestDir())
+            {
+                Series(dir.Path, "sales");
+                Script(dir.Path, "noisy", "head -c 200000 /dev/zero >&2\necho engine done\n");
+                Run(NoisyRun);
+            }
+        }
+
+        static void NoisyRun()
+        {
+            Assert.False(ProgressLeftOpen(() => RunInput("sales.spc", "cbxSflag"), 15));
+            Assert.Contains("engine done", File.ReadAllText(Folder + "log" + Path.DirectorySeparatorChar + "X12WindowsScreenOutput.out"));
+            CloseAll();
+        }
+
+        [Fact]
+        public void CancelStopsTheEngine()
+        {
+            using (var dir = new TestDir())
+            {
+                Series(dir.Path, "sales");
+                Script(dir.Path, "slow", "sleep 3\necho late > late.txt\n");
+                Run(CancelledRun, dir.Path);
+            }
+        }
+
+        static void CancelledRun()
+        {
+            Assert.True(ProgressLeftOpen(() => RunInput("sales.spc", "cbxSflag"), 1));
+            System.Threading.Thread.Sleep(5000);
+            Assert.False(File.Exists(Path.Combine(Arg(0), "late.txt")));
             CloseAll();
         }
 
@@ -171,6 +244,23 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 Series(dir.Path, "sales");
                 Start(dir.Path, HtmlTablesRun, "NONE", dir.Path);
             }
+        }
+
+        [Fact]
+        public void HtmlConverterThatCannotStartClosesItsProgress()
+        {
+            using (var dir = new TestDir())
+            {
+                Series(dir.Path, "sales");
+                WriteSettings(new Dictionary<string, string> { { "DataPath", dir.Path }, { "HTMLOutput", "yes" }, { "Converter", Engine + "missing.exe" } });
+                Run(UnstartableConverterRun);
+            }
+        }
+
+        static void UnstartableConverterRun()
+        {
+            Assert.False(ProgressLeftOpen(() => RunInput("sales.spc", "cbxSflag"), 15));
+            CloseAll();
         }
 
         static void HtmlTablesRun()
