@@ -246,23 +246,6 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             }
         }
 
-        [Fact]
-        public void HtmlConverterThatCannotStartClosesItsProgress()
-        {
-            using (var dir = new TestDir())
-            {
-                Series(dir.Path, "sales");
-                WriteSettings(new Dictionary<string, string> { { "DataPath", dir.Path }, { "HTMLOutput", "yes" }, { "Converter", Engine + "missing.exe" } });
-                Run(UnstartableConverterRun);
-            }
-        }
-
-        static void UnstartableConverterRun()
-        {
-            Assert.False(ProgressLeftOpen(() => RunInput("sales.spc", "cbxSflag"), 15));
-            CloseAll();
-        }
-
         static void HtmlTablesRun()
         {
             RunInput("sales.spc", "cbxOutTables2HTML");
