@@ -60,10 +60,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				}
 
 			}
-			catch ( Exception kW )
+			catch ( Exception kW ) when ( !( kW is System.Threading.ThreadAbortException ) )
 			{
 				// As for the converter, the exception text becomes the screen output, so the
-				// caller's output view shows why the run failed.
+				// caller's output view shows why the run failed. A cancelled run (the worker
+				// thread aborted) is not recorded.
 				Directory.CreateDirectory( sWinOutDir );
 				StreamWriter sW = new StreamWriter( @sWinOutDir + @"\X12WindowsScreenOutput.out" );
 				sW.Write( kW.ToString( ) );
