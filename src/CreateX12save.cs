@@ -45,6 +45,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 sb.Append( "\n" );
                 TextReader tr = od.OpenText( );
                 string sRead = tr.ReadToEnd( );
+                tr.Close( );
                 char[] sSplitchar = new char[] { '\n' };
                 string[] sValues = sRead.Split( sSplitchar );
                 string sValue = "";

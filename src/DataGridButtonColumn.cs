@@ -148,6 +148,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 			// Draw the image onto the received graphical dc
 			g.DrawImageUnscaled(tempImage, bounds);
+			backBrush.Dispose();
+			foreBrush.Dispose();
+			tempImageDC.Dispose();
+			tempImage.Dispose();
 			return;
 		}
 
@@ -220,7 +224,6 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 bool AlignToRight)
 		{
 			Rectangle rect = TextBounds;
-			RectangleF theRect = (RectangleF) rect;
 			StringFormat theStringAlign = new StringFormat();  
 			
 			// Honors the grid's right-to-left request by reversing the text direction.
@@ -247,6 +250,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			// build theRect
 			rect.Offset(0, _yMargin);
 			rect.Height -= _yMargin;
+			RectangleF theRect = (RectangleF) rect;
 
 			// paint theRect with theBrush
 			g.DrawString(Text,

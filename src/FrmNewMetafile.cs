@@ -369,13 +369,17 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			try
 
 			{
-				// Any failure reading the chosen node empties the list, so files from the
-				// previously selected folder are not kept.
+				// A node that is no existing folder, or any failure reading it, empties the list,
+				// so files from the previously selected folder are not kept.
 				DirectoryInfo tempDir = new DirectoryInfo(Item.Path);
 
 				if (tempDir.Exists)
 				{
 					PopulateSeriesForMetafile();
+				}
+				else
+				{
+					lbxSeriesForMetafile.Items.Clear();
 				}
 			}
 			catch(Exception)
@@ -636,9 +640,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 								}
 								else
 								{
-									// e.g. "gdp.dat" with folder C:\out gives `  "C:\out\gdp"`.
+									// e.g. "gdp.dat" with folder C:\out gives `  "C:\out\gdp"`; a name
+									// without a dot is kept whole.
 									newOutput = altOutput +
-										specFileRef.Substring(0,specFileRef.LastIndexOf(".")) +
+										Path.GetFileNameWithoutExtension(specFileRef) +
 										quote;
 								}
 							}
@@ -694,7 +699,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 								else
 								{
 									newOutput = altOutput +
-										specFileRef.Substring(0,specFileRef.LastIndexOf(".")) +
+										Path.GetFileNameWithoutExtension(specFileRef) +
 										quote;
 								}
 							}
@@ -728,7 +733,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 					if (altOutput != "")
 					{
-						sbuild.Append(altOutput + ComposSpecFile + quote);
+						sbuild.Append(altOutput + ComposSpecFile.Replace(quote, "") + quote);
 					}
 					sbuild.Append("\n");
 				}

@@ -82,9 +82,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				if (fiDefaults.Exists)
 				{
 					XmlSerializer serializer = new XmlSerializer(typeof(SpecDefaults));
-					System.IO.TextReader reader = new System.IO.StreamReader(fiDefaults.FullName);
-					SpecDefaults specdefaults = (SpecDefaults) serializer.Deserialize(reader);
-					reader.Close();
+					SpecDefaults specdefaults;
+					using (System.IO.TextReader reader = new System.IO.StreamReader(fiDefaults.FullName))
+						specdefaults = (SpecDefaults) serializer.Deserialize(reader);
 
 					tabData1.SetDefaultOptions(specdefaults.IsIndividualSpec, specdefaults.IsDateMetafile, specdefaults.UseFullDataPath, specdefaults.HasAlternateOutputName,
 						specdefaults.Title, specdefaults.Format, specdefaults.Start, specdefaults.Name, specdefaults.Period, specdefaults.Span, specdefaults.ModelSpan);
@@ -689,7 +689,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 									aout = aoutarr[i].Trim();
 									// Each entry is cut at its ":", so only the outlier name
 									// before the colon goes into the regression text.
-									outliercorrection = outliercorrection + aoutarr[i].Trim().Substring(0, aoutarr[i].IndexOf(":")) + " ";
+									outliercorrection = outliercorrection + aout.Substring(0, aout.IndexOf(":")) + " ";
 									if (i > 0)
 									{
 										try
@@ -998,6 +998,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				// set bHardcode
 				if (bHardcodeAutomdl || bHardcodeTransform || bHardcodeAIC || bHardcodeOutlier || bHardcodeX11GMSR)
 					bHardcode = true;
+				else
+					bHardcode = false;
 			}
 			else // Don't hardcode composites or dta spec files
 				bHardcode = false;
@@ -1005,8 +1007,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			if (isDta || isComposite)
 			{
 				sSpecName = tabData1.GetSpecialSpecName();
-				if (sSpecName.LastIndexOf("\\") > -1)
-					sSpecPath = sSpecName.Substring(0, sSpecName.LastIndexOf("\\"));
+				if (sSpecName.LastIndexOf(Path.DirectorySeparatorChar) > -1)
+					sSpecPath = sSpecName.Substring(0, sSpecName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 				sDataFile = "";
 				if (sSpecName == "")
 				{
@@ -1034,9 +1036,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 							{
 								string output_name = "";
 								output_name = frmfile.sNewNameVar;
-								// sSpecPath is set only when the name holds a backslash; if it
-								// does not, the new name is joined to whatever path was left in
-								// that field from earlier.
+								// sSpecPath, with its trailing separator, is set only when the
+								// name holds a separator; if it does not, the new name is joined
+								// to whatever path was left in that field from earlier.
 								sSpecName = sSpecPath + output_name.Replace(".spc", "");
 							}
 							else if (result == DialogResult.Ignore)
@@ -1232,9 +1234,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 								if (tempspec.IndexOf("\"") == 0)
 								{
 									sSpec = tempspec.Substring(1, tempspec.IndexOf("\"", 1) - 1);
-									// The alias is taken after the first backslash, not after the
-									// closing quote.
-									aliasname = tempspec.Substring(tempspec.IndexOf("\\", 1) + 1).Trim();
+									// The alias is taken after the closing quote.
+									aliasname = tempspec.Substring(tempspec.IndexOf("\"", 1) + 1).Trim();
 									if (!aliasname.Equals(""))
 									{
 										if (isAltOutput)
@@ -1338,7 +1339,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 										{
 											string newfilename = "";
 											newfilename = frmfile.sNewNameVar;
-											sSpecName = sSpecPath + newfilename.Replace(".spc", "");
+											sSpec = newfilename.Replace(".spc", "");
+											sSpecName = sSpecPath + sSpec;
 										}
 										else if (result == DialogResult.Ignore)
 											overwrite = false;

@@ -143,6 +143,46 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         [Fact]
+        public void CompositeParentSpecTakesTheFilterRestoredOnItsSeasonalTab()
+        {
+            using (var dir = new TestDir())
+            {
+                var form = Open(dir.Slash);
+                Field<TabData>(form, "tabData1").SetDefaultOptions(false, false, false, false, "Total", "Datevalue", "", "", 1, "", "");
+                Field<TextBox>(Field<TabData>(form, "tabData1"), "tbxNewSpecFile").Text = Path.Combine(dir.Path, "total.spc");
+                Field<TabARIMAModel>(form, "tabARIMAModel1").SetDefaultOptions(true, false, "", false, new int[0], new int[0], 0);
+                Field<TabControl>(form, "tcNewSpec").SelectedTab = Field<TabPage>(form, "tpNewSpecSA");
+                Field<TabSeasonalAdjustment>(form, "tabSeasonalAdjustment1").SetDefaultOptions(true, false, false, "s3x9", false, "", true, true, "");
+
+                string spec = Body(Create(form, null, Path.Combine(dir.Path, "total.spc")));
+
+                Assert.Contains("forecast{\n   maxlead = 20\n", spec);
+                Assert.Contains("x11{\n   seasonalma = s3x9\n", spec);
+            }
+        }
+
+        [Fact]
+        public void CompositeParentSpecRenamedStaysInItsFolder()
+        {
+            using (var dir = new TestDir())
+            {
+                string total = dir.Write("total.spc", "old");
+                var form = Open(dir.Slash);
+                Field<TabData>(form, "tabData1").SetDefaultOptions(false, false, false, false, "Total", "Datevalue", "", "", 1, "", "");
+                Field<TextBox>(Field<TabData>(form, "tabData1"), "tbxNewSpecFile").Text = total;
+                string spec = null;
+                Answering(() => spec = Create(form, null, Path.Combine(dir.Path, "total2.spc")), f =>
+                {
+                    Field<TextBox>(f, "tbxNewName").Text = "total2.spc";
+                    Field<Button>(f, "btnRename").PerformClick();
+                });
+
+                Assert.Contains("composite{", spec);
+                Assert.Equal("old", File.ReadAllText(total));
+            }
+        }
+
+        [Fact]
         public void HardcodeRoundRewritesSpecWithUdgValues()
         {
             using (var dir = new TestDir())
@@ -150,8 +190,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 string data = dir.Write("sales.dat", "2001 1 5.5\n");
                 Directory.CreateDirectory(Path.Combine(dir.Path, "log"));
                 dir.Write("log/sales.udg", "version: 0.3\r\nbuild: 192\r\naictrans: Log(y)\r\nautomdl: (2 1 0)(0 1 1) 0.1\r\n" +
-                    "sfmsr: 3x9\r\naictest.td: yes\r\naictest.td.reg: td\r\naictest.e.window: 8\r\nautoout: 2\r\n" +
-                    "AutoOutlier$AO2001.Jan: 3.1\r\nAutoOutlier$LS2003.Mar: 4.2\r\n");
+                    "sfmsr: 3x9\r\naictest.td: yes\r\naictest.td.reg: td\r\naictest.e.window: 8\r\nautoout: 3\r\n" +
+                    "AutoOutlier$AO2001.Jan: 3.1\r\nAutoOutlier$LS2003.Mar: 4.2\r\nAutoOutlier$ TC2004.Apr: 2.5\r\n");
                 var form = Open(dir.Slash);
                 Field<TabPriorAdjustment>(form, "tabPriorAdjustment1").SetDefaultOptions("auto", true, false, true, true, true,
                     false, "31", false, "8", false, "", true, false, true, false, true, "0", "");
@@ -162,12 +202,61 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 Assert.Contains("# Version 0.3 build 192\n", spec.Replace("\r", ""));
                 spec = Body(spec);
                 Assert.Contains("transform{\n   function = log\n}\n", spec);
-                Assert.Matches(@"regression\{\n   variables = \(td +easter\[8\] +AO2001.Jan LS2003.Mar\)\n   #aictest = \( td easter \)\n   #savelog = aictest\n\}", spec);
+                Assert.Matches(@"regression\{\n   variables = \(td +easter\[8\] +AO2001.Jan LS2003.Mar TC2004.Apr\)\n   #aictest = \( td easter \)\n   #savelog = aictest\n\}", spec);
                 Assert.Contains("arima{\n   model = (2 1 0)(0 1 1)\n}\n", spec);
                 Assert.Contains("forecast{\n   maxlead = 60\n", spec);
                 Assert.Contains("x11{\n   seasonalma = s3x9\n", spec);
                 Assert.Contains("slidingspans{", spec);
                 Assert.Contains("history{", spec);
+            }
+        }
+
+        [Fact]
+        public void HardcodeTurnedOffAfterACancelRunsNoEngine()
+        {
+            using (var dir = new TestDir())
+            {
+                string data = dir.Write("sales.dat", "2001 1 5.5\n");
+                dir.Write("sales.spc", "old");
+                var form = Open(dir.Slash);
+                Field<TextBox>(Field<TabData>(form, "tabData1"), "tbxData").Text = data;
+                string captions = Answering(() => form.btnCreateSpec_Click(null, EventArgs.Empty), f => Field<Button>(f, "btnCancel").PerformClick());
+                NoHardcode(form);
+                captions += Answering(() => Create(form, null, Path.Combine(dir.Path, "sales.spc")), f =>
+                {
+                    if (f is FrmFileExist) Field<Button>(f, "btnOverwrite").PerformClick();
+                    else f.Close();
+                });
+
+                Assert.Equal("Warning: File Already Exists;Warning: File Already Exists;", captions);
+            }
+        }
+
+        [Fact]
+        public void MetafileSpecRenamedIsHardcodedUnderItsNewName()
+        {
+            using (var dir = new TestDir())
+            {
+                dir.Write("north.dat", "2001 1 5.5\n");
+                dir.Write("north.spc", "old");
+                string mta = dir.Write("shops.mta", "north\n");
+                Directory.CreateDirectory(Path.Combine(dir.Path, "log"));
+                dir.Write("log/north2.udg", "version: 0.3\r\nbuild: 192\r\nsfmsr: 3x9\r\n");
+                var form = Open(dir.Slash);
+                Field<TextBox>(Field<TabData>(form, "tabData1"), "tbxData").Text = mta;
+                string captions = Answering(() => Create(form, null, mta), f =>
+                {
+                    if (f is FrmFileExist)
+                    {
+                        Field<TextBox>(f, "tbxNewName").Text = "north2.spc";
+                        Field<Button>(f, "btnRename").PerformClick();
+                    }
+                    else f.Close();
+                });
+
+                Assert.Equal("Warning: File Already Exists;", captions);
+                Assert.Contains("x11{\n   seasonalma = s3x9\n", File.ReadAllText(Path.Combine(dir.Path, "north2.spc")).Replace("\r", ""));
+                Assert.Equal("old", File.ReadAllText(Path.Combine(dir.Path, "north.spc")));
             }
         }
 
@@ -186,6 +275,38 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 Assert.Equal(1, Field<TabControl>(form, "tcNewSpec").SelectedIndex);
                 Assert.False(File.Exists(Path.Combine(dir.Path, "sales.spc")));
                 form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void DataFileWithoutExtensionInAFolderWithADotNamesNoSpec()
+        {
+            using (var dir = new TestDir())
+            {
+                Directory.CreateDirectory(Path.Combine(dir.Path, "shop.data"));
+                string data = dir.Write(Path.Combine("shop.data", "sales"), "2001 1 5.5\n");
+                var form = Open(dir.Slash);
+                var tab = Field<TabData>(form, "tabData1");
+                Field<TextBox>(tab, "tbxData").Text = data;
+
+                Assert.Equal("", Field<TextBox>(tab, "tbxSpcName").Text);
+                form.Owner.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PriorAdjFileNameOrStartBoxFollowsTheFormatWhenTheFileChanges()
+        {
+            using (var dir = new TestDir())
+            {
+                var form = Open(dir.Slash);
+                var tab = Field<TabPriorAdjFile>(form, "tabPriorAdjFile1");
+                Field<TextBox>(tab, "tbxPriorAdjFile").Text = dir.Write("prior.dat", "2001 1 1.0\n");
+                Field<ComboBox>(tab, "cbxPriorAdjFileFormat").SelectedItem = "free";
+                Field<TextBox>(tab, "tbxPriorAdjFile").Text = dir.Write("prior2.dat", "2001 1 1.0\n");
+
+                Assert.True(Field<TextBox>(tab, "tbxPriorAdjFileNameStart").Enabled);
+                form.Owner.Dispose();
             }
         }
 
@@ -212,6 +333,25 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
 
                 Assert.Contains("title = \"Sales of north\"\n   file = \"north.dat\"", File.ReadAllText(Path.Combine(dir.Path, "north.spc")).Replace("\r", ""));
                 Assert.Contains("title = \"Sales of south\"\n   file = \"south.dat\"", File.ReadAllText(Path.Combine(dir.Path, "south.spc")).Replace("\r", ""));
+            }
+        }
+
+        [Fact]
+        public void MetafileLineWithAQuotedSeriesAndAnAliasNamesTheSpecByTheAlias()
+        {
+            using (var dir = new TestDir())
+            {
+                dir.Write("north shop.dat", "2001 1 5.5\n");
+                string mta = dir.Write("shops.mta", "\"north shop\" north\n");
+                var form = Open(dir.Slash);
+                var tab = Field<TabData>(form, "tabData1");
+                Field<TextBox>(tab, "tbxData").Text = mta;
+                Field<CheckBox>(tab, "cbxSpecHasOutName").Checked = true;
+                NoHardcode(form);
+
+                Create(form, null, mta);
+
+                Assert.Contains("file = \"north shop.dat\"", File.ReadAllText(Path.Combine(dir.Path, "north.spc")));
             }
         }
 
@@ -246,6 +386,39 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             {
                 File.Delete(program + "SpecDefaults.xml");
                 form.Owner.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SavedDefaultsKeepThePriorFileSeriesNameAndTheUserRegressorTypes()
+        {
+            string program = Application.StartupPath + Path.DirectorySeparatorChar;
+            var form = Open(program);
+            var dir = new TestDir();
+            try
+            {
+                string file = dir.Write("prior.dat", "2001 1 1.0\n");
+                var prior = Field<TabPriorAdjFile>(form, "tabPriorAdjFile1");
+                Field<TextBox>(prior, "tbxPriorAdjFile").Text = file;
+                Field<ComboBox>(prior, "cbxPriorAdjFileFormat").SelectedItem = "1L";
+                Field<TextBox>(prior, "tbxPriorAdjFileNameStart").Text = "sales";
+                Field<TabUserDefReg>(form, "tabUserDefReg1").SetDefaultOptions(file, "datevalue", "", "strike promo", "ao ls");
+                Call(form, "miSaveAsDefault_Click", null, EventArgs.Empty);
+
+                var next = Open(program);
+                Assert.Equal("sales", Field<TabPriorAdjFile>(next, "tabPriorAdjFile1").GetName());
+                var reg = Field<TabUserDefReg>(next, "tabUserDefReg1");
+                Field<ListBox>(reg, "lbxUserRegs").SelectedIndex = 0;
+                Field<TextBox>(reg, "tbxUserName").Text = "strikes";
+                Call(reg, "btnChange_Click", null, EventArgs.Empty);
+                Assert.Equal("strikes promo |ao ls ", reg.UserRegNames + "|" + reg.UserRegTypes);
+                next.Owner.Dispose();
+            }
+            finally
+            {
+                File.Delete(program + "SpecDefaults.xml");
+                form.Owner.Dispose();
+                dir.Dispose();
             }
         }
     }

@@ -71,6 +71,29 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         [Fact]
+        public void DataMetafileWithAlternateOutputTakesEveryFileOfTheFolder()
+        {
+            using (var dir = new TestDir())
+            {
+                dir.Write("north.dat", "2001 1 5.5\n");
+                dir.Write("readme", "");
+                var owner = new Form();
+                var form = new FrmNewMetafile(false, dir.Path, "") { Owner = owner };
+                form.Show();
+                Field<ComboBox>(form, "cbxMetafileDataExt").SelectedItem = "*.*";
+                Field<TextBox>(form, "tbxMetafileName").Text = "shops";
+                Field<RadioButton>(form, "rdbAOYes").Checked = true;
+                Field<TextBox>(form, "tbxAltOutput").Text = "C:\\out";
+                Call(form, "btnCreateMetafile_Click", null, EventArgs.Empty);
+
+                Assert.Equal(new[] { "north.dat  \"C:\\out\\north\"", "readme  \"C:\\out\\readme\"" },
+                    File.ReadAllLines(Path.Combine(dir.Path, "shops.dta")).OrderBy(l => l));
+                Application.OpenForms.OfType<FrmViewFile>().Single().Dispose();
+                owner.Dispose();
+            }
+        }
+
+        [Fact]
         public void CreateGraphStartsTheViewerForTheChosenSeriesAndGraphs()
         {
             using (var dir = new TestDir())

@@ -950,7 +950,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 			int p = tbxData.Text.LastIndexOf(".");
 			int k = tbxData.Text.LastIndexOf(Path.DirectorySeparatorChar) + 1;
 
-			if (p > 0)
+			// A dot in a folder name, before the file name, is no extension.
+			if (p > 0 && p >= k)
 			{
 				// Check to make sure it exists before enabling
 				try
@@ -1777,6 +1778,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 					strMetaTitle = "";
 				}
 			}
+			title.Dispose();
 		}
 
 		public string GetMetafileTitleType()

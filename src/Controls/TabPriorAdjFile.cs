@@ -90,8 +90,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
             // The combo's item order must match these indexes, as listed in the constructor.
             this.cbxPriorAdjFileFormat.SelectedIndex = index;
 
-            // set name/start date
-            this.tbxPriorAdjFileNameStart.Text = startdate;
+            // set name/start date: the name for the one- and two-column formats, else the start date
+            this.tbxPriorAdjFileNameStart.Text = index >= 4 ? name : startdate;
 
             // The mode match is case-sensitive, and any value other than "percent" or "ratio"
             // selects the subtract mode.
@@ -334,14 +334,17 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
         {
             this.lblMode.Enabled = bYN;
             this.lblPriorAdjFileFormat.Enabled = bYN;
-            // The name/start pair is always disabled here, even when bYN is true. Only a change of
-            // format re-enables it, so an already-selected free or name format stays disabled
-            // until the format changes.
+            // The name/start pair is disabled here; with bYN true the selected format then
+            // re-enables it when that format needs a name or start date.
             this.lblPriorAdjFileNameStart.Enabled = false;
             this.cbxPriorAdjFileFormat.Enabled = bYN;
             this.cbxPriorAdjFileMode.Enabled = bYN;
             this.tbxPriorAdjFileNameStart.Enabled = false;
             this.lblPriorAdjWarning.Visible = bYN;
+            if (bYN)
+            {
+                this.cbxPriorAdjFileFormat_SelectedIndexChanged(this, EventArgs.Empty);
+            }
         }
 
         /// <summary>

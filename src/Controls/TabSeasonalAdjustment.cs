@@ -74,19 +74,22 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 				rbSANone.Checked = true;
 			
 			//select the appropiate filter from restore defaults options
+			// Without the hard-code entry (see EnableHardcodeOptions) every later item sits one
+			// place earlier, and the hard-coded MSR falls back to "Global MSR".
+			int nNoHardcode = cbxx11Filter.Items[1].ToString() == "Hard-code Global MSR" ? 0 : 1;
 
 			if ( x11filter.ToLower().Equals("msr") && hcmsr != false )
-				cbxx11Filter.SelectedIndex = 1;
+				cbxx11Filter.SelectedIndex = 1 - nNoHardcode;
 			else if ( x11filter.ToLower().Equals("msr") )
 				cbxx11Filter.SelectedIndex = 0;
 			else if ( x11filter.ToLower().Equals("x11default") )
-				cbxx11Filter.SelectedIndex = 2;
+				cbxx11Filter.SelectedIndex = 2 - nNoHardcode;
 			else if ( x11filter.ToLower().Equals("s3x3") )
-				cbxx11Filter.SelectedIndex = 3;
+				cbxx11Filter.SelectedIndex = 3 - nNoHardcode;
 			else if ( x11filter.ToLower().Equals("s3x5") )
-				cbxx11Filter.SelectedIndex = 4;
+				cbxx11Filter.SelectedIndex = 4 - nNoHardcode;
 			else if ( x11filter.ToLower().Equals("s3x9") )
-				cbxx11Filter.SelectedIndex = 5;
+				cbxx11Filter.SelectedIndex = 5 - nNoHardcode;
 
 			//Select the appropriate option for the composite restore defaults
 			int nAggregateSelectedIndex = 0;
@@ -168,8 +171,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 												"3x5",
 												"3x9"});
 
-					// Once the hard-code entry is removed, index 0 is "Global MSR". The filter
-					// indices used in SetDefaultOptions then point one place later than intended.
+					// Once the hard-code entry is removed, index 0 is "Global MSR", and
+					// SetDefaultOptions moves its filter indices one place earlier.
 					cbxx11Filter.SelectedIndex = 0;
 				}
 			}

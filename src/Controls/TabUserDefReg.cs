@@ -65,7 +65,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 			cbxNumRegs.SelectedIndex = m - 1;
 			lbxUserRegs.Items.Clear();
 			for(int k = 0; k < m; k++)
+			{
+				// The types come as short codes (see UserRegTypes); the rows show the type box's words.
+				foreach(object t in cbxUserType.Items)
+					if(RealUserType(t.ToString()) == st[k]) st[k] = t.ToString();
 				lbxUserRegs.Items.Add("Name: " + sn[k] + "\tType: " + st[k]);
+			}
 		}
 		#endregion
 		/// <summary> 
@@ -442,8 +447,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 			for(int i = 0; i < lbxUserRegs.Items.Count; i++)
 			{
 				string sitem = lbxUserRegs.Items[i].ToString();
-				// The offset of 6 skips "Type: " past the start of "Type".
-				sitem = sitem.Substring(sitem.IndexOf("Type") + 6).Trim();
+				// The offset of 7 skips "\tType: ", which follows the name.
+				sitem = sitem.Substring(sitem.IndexOf("\tType") + 7).Trim();
 				sitem = RealUserType(sitem);
 				retour = retour + sitem + " ";
 			}
