@@ -385,9 +385,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						return;
 
 					// Row count of the month grid spanning minTime..maxTime inclusive. Example:
-					// 2000-03 to 2001-02 gives 24012+2-(24000-3+1) = 16 rows, so the grid can run
-					// past maxTime and the extra rows stay empty.
-					row = maxTime.Year * 12 + maxTime.Month - (minTime.Year * 12 - minTime.Month + 1);
+					// 2000-03 to 2001-02 gives 24012+2-(24000+3-1) = 12 rows.
+					row = maxTime.Year * 12 + maxTime.Month - (minTime.Year * 12 + minTime.Month - 1);
 					string[,] Mat = new String[row,arrResM.Count+2];
 					Mat[0,0] = minTime.Year.ToString();
 					Mat[0,1] = minTime.Month.ToString();
@@ -414,14 +413,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 							col = i+2;
 							int tRow = 0;
 							string[,] cur = (string[,]) arrRes[i];
-							// Advances tRow until either the year or the period matches the
-							// series' first row (the loop stops when one of the two is equal), so
-							// the series is placed from that grid row onward.
-							for(;cur[0,0] != Mat[tRow,0] && cur[0,1] != Mat[tRow,1];tRow++);
+							// Advances tRow until both the year and the period (read from the file
+							// as "01", in the grid as "1") match the series' first row, so the
+							// series is placed from that grid row onward.
+							for(;cur[0,0] != Mat[tRow,0] || Int32.Parse(cur[0,1]).ToString() != Mat[tRow,1];tRow++);
 							int rv = 0;
-							// Mat.Length/3 equals the row count only when Mat has exactly three
-							// columns; with more series it exceeds the row count.
-							for(int j=tRow; j<Mat.Length/3; j++)
+							for(int j=tRow; j<row; j++)
 								if(cur[rv,0] != null)
 								{
 									Mat[j,col]=cur[rv,2];
@@ -503,8 +500,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 					// Same span formula with 4 periods per year, where DateTime.Month holds the
 					// quarter number (1-4) read from the file. Example: 2000 Q2 to 2001 Q1 gives
-					// 8005-(8000-2+1) = 6 rows.
-					row = maxTime.Year * 4 + maxTime.Month - (minTime.Year * 4 - minTime.Month + 1);
+					// 8005-(8000+2-1) = 4 rows.
+					row = maxTime.Year * 4 + maxTime.Month - (minTime.Year * 4 + minTime.Month - 1);
 					string[,] Mat = new String[row,arrMM.Count+2];
 					Mat[0,0] = minTime.Year.ToString();
 					Mat[0,1] = minTime.Month.ToString();
@@ -531,9 +528,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 							col = i+2;
 							int tRow = 0;
 							string[,] cur = (string[,]) arrMh[i];
-							for(;cur[0,0] != Mat[tRow,0] && cur[0,1] != Mat[tRow,1];tRow++);
+							for(;cur[0,0] != Mat[tRow,0] || Int32.Parse(cur[0,1]).ToString() != Mat[tRow,1];tRow++);
 							int rv = 0;
-							for(int j=tRow; j<Mat.Length/3; j++)
+							for(int j=tRow; j<row; j++)
 								if(cur[rv,0] != null)
 								{
 									Mat[j,col]=cur[rv,2];
@@ -715,10 +712,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 							values[1] = lines[rowA].ToString().Substring(4,2);
 							test2 = Int32.Parse(values[0]);
 							test3 = Int32.Parse(values[1]);
-							// Skips forward until either the year or the period matches. A line
-							// that never matches leaves rowA unchanged, so the loop repeats on the
-							// same line until rowB reaches test.
-							for(;test2 != dates[rowB,0] && test3 != dates[rowB,1];rowB++);
+							// Skips forward until both the year and the period match.
+							for(;test2 != dates[rowB,0] || test3 != dates[rowB,1];rowB++);
 							if(test2 == dates[rowB,0] && test3 == dates[rowB,1])
 							{
 								sheetData[rowB,arrCount] = lines[rowA].ToString().Substring(7,22);

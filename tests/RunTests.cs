@@ -18,10 +18,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         static readonly int[] Values = Enumerable.Range(0, 36).Select(i => 100 + i + (i % 12 < 6 ? 3 : -2) * (i % 12)).ToArray();
 
         /// <summary>A spec and its data file in folder.</summary>
-        static void Series(string folder, string name)
+        static void Series(string folder, string name, string start = "2000.1", int period = 12)
         {
             File.WriteAllText(Path.Combine(folder, name + ".dat"), string.Join("\n", Values));
-            File.WriteAllText(Path.Combine(folder, name + ".spc"), "series{ title=\"" + name + "\" file=\"" + name + ".dat\" start=2000.1 period=12 }\nx11{ }\n");
+            File.WriteAllText(Path.Combine(folder, name + ".spc"), "series{ title=\"" + name + "\" file=\"" + name + ".dat\" start=" + start + " period=" + period + " }\nx11{ }\n");
         }
 
         /// <summary>Starts the program on the browsed folder, with these settings, and runs body there with args.</summary>
@@ -183,6 +183,35 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 Assert.Equal(36, column(page).Length);
             string css = Regex.Match(File.ReadAllText(Path.Combine(Arg(0), "sales_Trend.html")), "LINK href=\"([^\"]*)\"").Groups[1].Value;
             Assert.True(File.Exists(css));
+            CloseAll();
+        }
+
+        [Fact]
+        public void MetafileHtmlTablesLineUpSeriesWithDifferentStarts()
+        {
+            using (var dir = new TestDir())
+            {
+                Series(dir.Path, "ma", "2000.2");
+                Series(dir.Path, "mb", "2000.5");
+                Series(dir.Path, "qa", "2000.2", 4);
+                Series(dir.Path, "qb", "2000.3", 4);
+                dir.Write("all.mta", "ma\nmb\nqa\nqb\n");
+                Start(dir.Path, MetafileHtmlTablesRun, "NONE", dir.Path);
+            }
+        }
+
+        static void MetafileHtmlTablesRun()
+        {
+            RunInput("all.mta", "cbxOutTables2HTML");
+            Func<string, string[]> rows = page => Regex.Matches(File.ReadAllText(Path.Combine(Arg(0), "all_" + page + ".html")), "<TR>(<TD>.*?)</TR>")
+                .Cast<Match>().Select(m => Regex.Replace(m.Groups[1].Value, "<TD> *([^<]*?)</TD>", "$1|")).ToArray();
+            Func<int, string> v = i => Values[i].ToString("0.000000000000000E+00", System.Globalization.CultureInfo.InvariantCulture);
+            string[] month = rows("MonthlyOriginal"), quarter = rows("QuarterlyOriginal");
+            // months 2000.2 to 2003.4 and quarters 2000.2 to 2009.2, each series from its own start
+            Assert.Equal(39, month.Length);
+            Assert.Equal(new[] { "2000|2|" + v(0) + "||", "2000|5|" + v(3) + "|" + v(0) + "|", "2003|4||" + v(35) + "|" }, new[] { month[0], month[3], month[38] });
+            Assert.Equal(37, quarter.Length);
+            Assert.Equal(new[] { "2000|2|" + v(0) + "||", "2000|3|" + v(1) + "|" + v(0) + "|", "2009|2||" + v(35) + "|" }, new[] { quarter[0], quarter[1], quarter[36] });
             CloseAll();
         }
 
