@@ -16,8 +16,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			if( fi.Exists)
 			{
 				pFileName = pFileName.Substring( pFileName.LastIndexOfAny( new char[] { '\\', '/' }) + 1);
-				// A base name with no dot makes Substring throw here.
-				pFileName = pFileName.Substring( 0, pFileName.LastIndexOf( "."));
+				if( pFileName.LastIndexOf( ".") > -1)
+					pFileName = pFileName.Substring( 0, pFileName.LastIndexOf( "."));
 				Add( "filename", pFileName);
 				TextReader reader = fi.OpenText();
 				string temp;
@@ -25,8 +25,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				reader.Close();
 				string[] lines;
 				string[] nameVal;
-				// In CRLF files each value keeps a trailing '\r'.
-				lines = temp.Split( '\n');
+				// CRLF files leave empty pieces between '\r' and '\n', skipped below.
+				lines = temp.Split( '\r', '\n');
 
 				for( int i=0; i<lines.Length; i++)
 				{
@@ -34,10 +34,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					{
 						try
 						{
-							// Splitting on every colon keeps only the first two pieces. A line
-							// with no colon throws an index error in Fixit, and the catch skips
-							// that line.
-							nameVal = lines[i].Split( ':');
+							// Splitting at the first colon keeps any later colons in the value. A
+							// line with no colon throws an index error, and the catch skips that
+							// line.
+							nameVal = lines[i].Split( new char[] { ':' }, 2);
 							Fixit( nameVal);
 							Add( GetGoodName( nameVal[0]), nameVal[1]);
 						}

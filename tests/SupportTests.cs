@@ -57,14 +57,14 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
             {
                 string file = dir.Write("series.udg",
                     "srsnam: series\r\nMA Nonseasonal 01: 0.5\r\nAutoOutlier$AO2001.Jan: 3.1\r\n" +
-                    "AutoOutlier$LS2002.Feb: 2.2\r\nEaster[8]: 1.7\r\nno colon line\r\nfreq: 12:x\r\n");
+                    "AutoOutlier$LS2002.Feb: 2.2\r\nEaster[8]: 1.7\r\nno colon line\r\ntime: 10:15:30\r\n");
                 var udg = new ReadUDG(dir.Slash + "series.udg");
                 Assert.Equal("series", udg["filename"]);
-                Assert.Equal(" series\r", udg["srsnam"]);
-                Assert.Equal("Nonseasonal 01: 0.5\r", udg["MA"]);
-                Assert.Equal("AO2001.Jan: 3.1\r,LS2002.Feb: 2.2\r", udg["AutoOutlier"]);
-                Assert.Equal(" 1.7\r", udg["Easter"]);
-                Assert.Equal(" 12", udg["freq"]);
+                Assert.Equal(" series", udg["srsnam"]);
+                Assert.Equal("Nonseasonal 01: 0.5", udg["MA"]);
+                Assert.Equal("AO2001.Jan: 3.1,LS2002.Feb: 2.2", udg["AutoOutlier"]);
+                Assert.Equal(" 1.7", udg["Easter"]);
+                Assert.Equal(" 10:15:30", udg["time"]);
                 Assert.Null(udg["no colon line"]);
             }
         }
