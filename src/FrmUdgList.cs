@@ -289,10 +289,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 							{
 								seriesName = strToExtract.Substring(strToExtract.LastIndexOf("\\") + 1);
 								specFile = seriesName;
-								// Unlike the other branches, this path has no trailing backslash,
-								// so the output path joins the folder and spec name without a
-								// separator.
-								dataFile = strToExtract.Substring(0, strToExtract.LastIndexOf("\\"));
+								dataFile = strToExtract.Substring(0, strToExtract.LastIndexOf("\\") + 1);
 								pathOut = dataFile;
 							}
 							else
@@ -495,6 +492,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				DirectoryInfo dirInfo = new DirectoryInfo(tbxDirectory.Text);
 				if (dirInfo.Exists)
 				{
+					// Nothing of the previous folder's list stays: its names, selection and
+					// enabled state are cleared before this folder's files are listed.
+					lbxFiles.Enabled = false;
+					lbxFiles.Items.Clear();
+					cbxExtension.Enabled = false;
+					btnOK.Enabled = false;
 					// Summary files take priority: if any exist, the list shows them and job lists
 					// are only offered through the combo box.
 					FileInfo [] fi = dirInfo.GetFiles("*.udg");

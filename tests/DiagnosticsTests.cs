@@ -175,10 +175,28 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
 
                 // a .dta list names data files; the run writes <name>.udg without the data extension
                 dir.Write("runs.dta", "exports.dat\r\n");
+                // a metafile line of one quoted full path: the summary file is in that folder
+                Directory.CreateDirectory(Path.Combine(dir.Path, "my dir"));
+                dir.Write(Path.Combine("my dir", "imports.udg"), "srsnam: imports\r\n");
+                dir.Write("one.mta", "\"" + dir.Path.Replace('/', '\\') + "\\my dir\\imports\"\r\n");
                 Field<ComboBox>(list, "cbxExtension").SelectedIndex = 1;
-                Field<ListBox>(list, "lbxFiles").SelectedIndex = 0;
+                var files = Field<ListBox>(list, "lbxFiles");
+                files.SelectedItem = "runs.dta";
                 Click(list, "btnOK");
                 Assert.Equal("exports", Cell(f, 0, 2, "Series Name").Value);
+                files.SelectedItem = "one.mta";
+                Click(list, "btnOK");
+                Assert.Equal("imports", Cell(f, 0, 3, "Series Name").Value);
+
+                // another folder lists only its own files
+                Directory.CreateDirectory(Path.Combine(dir.Path, "jobs"));
+                dir.Write(Path.Combine("jobs", "j.mta"), "sales\r\n");
+                Field<TextBox>(list, "tbxDirectory").Text = Path.Combine(dir.Path, "jobs");
+                Assert.Equal(new object[] { "j.mta" }, files.Items.Cast<object>());
+                files.SelectedIndex = 0;
+                Field<TextBox>(list, "tbxDirectory").Text = Directory.CreateDirectory(Path.Combine(dir.Path, "empty")).FullName;
+                Assert.Empty(files.Items);
+                Assert.False(Field<Button>(list, "btnOK").Enabled);
                 list.Dispose();
                 f.Dispose();
             }
