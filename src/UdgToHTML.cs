@@ -242,8 +242,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						aResFile.Write(System.String.Format(HTMLPAGE,sCSS, aSB.ToString()) );
 						aResFile.Close();
 					}
-					catch
+					catch (Exception ex1)
 					{
+						System.Windows.Forms.MessageBox.Show("Cannot write the HTML table " + aOutputTitle[j] + ": " + ex1.Message);
 					}
 				}
 			}
@@ -478,6 +479,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					}
 					catch (Exception ex1)
 					{
+						System.Windows.Forms.MessageBox.Show("Cannot write the HTML table " + aOutputTitle[k] + ": " + ex1.Message);
 					}
 				}
 
@@ -587,6 +589,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					}
 					catch (Exception ex1)
 					{
+						System.Windows.Forms.MessageBox.Show("Cannot write the HTML table " + aOutputTitle[k] + ": " + ex1.Message);
 					}
 				}
 
@@ -772,6 +775,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				}
 				catch (Exception ex1)
 				{
+					System.Windows.Forms.MessageBox.Show("Cannot write the HTML table " + aOutputTitle[v] + ": " + ex1.Message);
 				}
 			}
 		}
