@@ -3166,12 +3166,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI {
 			} else {
 				ds.FailLBQ24=false;
 			}
-			if (chkWarnLbq12.Checked) {
+			if (chkWarnLbq12.Checked && chkWarnLbq12.Enabled) {
 				ds.WarnLBQ12=true;
 			} else {
 				ds.WarnLBQ12=false;
 			}
-			if (chkWarnLbq24.Checked) {
+			if (chkWarnLbq24.Checked && chkWarnLbq24.Enabled) {
 				ds.WarnLBQ24=true;
 			} else {
 				ds.WarnLBQ24=false;
@@ -3193,12 +3193,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI {
 			} else {
 				ds.FailBPQ24=false;
 			}
-			if (chkWarnBPQ12.Checked) {
+			if (chkWarnBPQ12.Checked && chkWarnBPQ12.Enabled) {
 				ds.WarnBPQ12=true;
 			} else {
 				ds.WarnBPQ12=false;
 			}
-			if (chkWarnBPQ24.Checked) {
+			if (chkWarnBPQ24.Checked && chkWarnBPQ24.Enabled) {
 				ds.WarnBPQ24=true;
 			} else {
 				ds.WarnBPQ24=false;

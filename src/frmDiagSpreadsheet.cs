@@ -796,11 +796,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                     {
                                         // xreg not needed
                                         if (CalendarsigValues[0].ToLower().IndexOf("mult") > -1)
-                                            tdString = "TD[t" + tdSub + "]";   // This setting may become obsolete if we use LD(m)
+                                            tdString = "TD[p" + tdSub + "]";   // This setting may become obsolete if we use LD(m)
                                         else
                                         {
-                                            tdString = "TDNoLpyear[t" + tdSub + "]";
-                                            tdExtras = "c{TD1NoLY&";
+                                            tdString = "TDNoLpyear[p" + tdSub + "]";
+                                            tdExtras = "c{TDNoLY&";
                                         }
 
                                     }
@@ -1008,11 +1008,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             {
                                 double num = (double)Double.Parse(ssTarget);
                                 ssTarget = num.ToString("0.00");
-                                adjString = ssAdj + "SR[chi-p" + adjString + "/f-p" + ssTarget + "]";
                             }
                         catch
                                 {}
+                            adjString = ssAdj + "SR[chi-p" + adjString + "/f-p" + ssTarget + "]";
                         }
+                        else
+                            adjString = ssAdj + "SR[p" + adjString + "]";
                     }
                     else
                         adjString = ssAdj + "SR[p" + adjString + "]";
@@ -1391,8 +1393,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             {
                 regress = udgreader["Automatically Identified Outliers"].Trim();
                 string[] check = regress.Split(',');
-                // Only the number of X-11 regression outliers goes into the count text, for
-                // example " + 3 x11reg outliers". That text is added to autout below.
+                // regress marks that X-11 regression outliers exist, for example " + 3 x11reg
+                // outliers". Their number is added to the count in autout below.
                 regress = " + " + check.Length + " x11reg outliers";
             }
 
@@ -1413,7 +1415,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             outlist = outlist.Substring(outlist.LastIndexOf(" ") + 1);
                             double num = (double)Double.Parse(outlist);
                             outlist = num.ToString("##0.00");
-                            user01 = user01 + Outliers[i].Trim().Substring(0, Outliers[i].IndexOf(":"))
+                            user01 = user01 + Outliers[i].Trim().Substring(0, Outliers[i].Trim().IndexOf(":"))
                             + "[t" + outlist + "] ";
                         }
                     }
@@ -1435,7 +1437,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             autolist = autolist.Substring(autolist.LastIndexOf(" ") + 1);
                             double num = (double)Double.Parse(autolist);
                             autolist = num.ToString("##0.00");
-                            regress01 = regress01 + Outliers[i].Trim().Substring(0, Outliers[i].IndexOf(":"))
+                            regress01 = regress01 + Outliers[i].Trim().Substring(0, Outliers[i].Trim().IndexOf(":"))
                             + "[t" + autolist + "] ";
                         }
                     }
@@ -1445,10 +1447,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             // measure the regression, if any
             if (regress != "")
             {
-                // After this step autout is no longer a plain integer, so Int32.Parse(autout)
-                // throws when the row is filled whenever X-11 regression outliers exist.
-                autout += regress;
+                // autout stays a plain integer for the "# Auto" column: the automatic outliers
+                // and the X-11 regression outliers together.
                 string[] check = udgreader["Automatically Identified Outliers"].Trim().Split(',');
+                autout = ((autout == "" ? 0 : Int32.Parse(autout)) + check.Length).ToString();
                 regress01 += "x11regression[";
                 for (int i = 0; i < check.Length; i++)
                 {
@@ -1456,7 +1458,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     autolist = autolist.Substring(autolist.LastIndexOf(" ") + 1);
                     double num = (double)Double.Parse(autolist);
                     autolist = num.ToString("##0.00");
-                    regress01 = regress01 + check[i].Trim().Substring(0, check[i].IndexOf(":"))
+                    regress01 = regress01 + check[i].Trim().Substring(0, check[i].Trim().IndexOf(":"))
                     + "[t" + autolist.Trim() + " ] ";
                 }
                 regress01 += "]";
@@ -2424,8 +2426,14 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 // cannot be written.
                 ysw = new XmlSerializer(typeof(DiagnosticSettings));
                 tw = new StreamWriter(xmf);
-                ysw.Serialize(tw, ds);
-                tw.Close();
+                try
+                {
+                    ysw.Serialize(tw, ds);
+                }
+                finally
+                {
+                    tw.Close();
+                }
             }
             catch { }//do nohing
         }

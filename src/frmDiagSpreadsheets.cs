@@ -173,12 +173,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     }
                     flag = true;
                 }
-                // Unlike the fail list, warning entries are not checked for being empty, so a
-                // doubled space in the warning list matches every peaks cell it reaches.
+                // Empty warning entries from repeated spaces are dropped by the split, as they
+                // would match every peaks cell.
                 if (warnSpectrumPeaks.Trim().Length > 0)
                 {
                     string str5 = warnSpectrumPeaks;
-                    strArray = str5.Split(new char[] { ' ' });
+                    strArray = str5.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     for (int k = 0; k < strArray.Length; k++)
                     {
                         if (!flagArray[0] && (this.dataGridView1.Rows[i].Cells["residPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf(strArray[k]) > -1))
@@ -369,10 +369,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     warnSpectrumPeaks = this.dataGridView3.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Value.ToString().Trim();
                     if (!warnSpectrumPeaks.Equals(""))
                     {
-                        // These IndexOf tests match substrings, so "4" also matches inside "24" or
-                        // "14", and "12" in "120". Fail conditions are checked before warnings,
-                        // and the first matching branch sets the style.
-                        if (this.ds.FailLBQ12 && ((warnSpectrumPeaks.IndexOf("12") > -1) || (warnSpectrumPeaks.IndexOf("4") > -1)))
+                        // The cell lists seasonal lags as "s12s24"; the lag-12 rule looks for "12"
+                        // or "s4" (quarterly), so that "24" does not match it. Fail conditions are
+                        // checked before warnings, and the first matching branch sets the style.
+                        if (this.ds.FailLBQ12 && ((warnSpectrumPeaks.IndexOf("12") > -1) || (warnSpectrumPeaks.IndexOf("s4") > -1)))
                         {
                             this.dataGridView3.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Style = this.failCellStyle;
                             flag = true;
@@ -382,7 +382,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             this.dataGridView3.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Style = this.failCellStyle;
                             flag = true;
                         }
-                        else if (this.ds.WarnLBQ12 && ((warnSpectrumPeaks.IndexOf("12") > -1) || (warnSpectrumPeaks.IndexOf("4") > -1)))
+                        else if (this.ds.WarnLBQ12 && ((warnSpectrumPeaks.IndexOf("12") > -1) || (warnSpectrumPeaks.IndexOf("s4") > -1)))
                         {
                             this.dataGridView3.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Style = this.warnCellStyle;
                             flag2 = true;
@@ -419,7 +419,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     warnSpectrumPeaks = this.dataGridView3.Rows[i].Cells["dataGridViewTextBoxColumn13"].Value.ToString().Trim();
                     if (!warnSpectrumPeaks.Equals(""))
                     {
-                        if (this.ds.FailBPQ12 && ((warnSpectrumPeaks.IndexOf("12") > -1) || (warnSpectrumPeaks.IndexOf("4") > -1)))
+                        if (this.ds.FailBPQ12 && ((warnSpectrumPeaks.IndexOf("12") > -1) || (warnSpectrumPeaks.IndexOf("s4") > -1)))
                         {
                             this.dataGridView3.Rows[i].Cells["dataGridViewTextBoxColumn13"].Style = this.failCellStyle;
                             flag = true;
@@ -429,7 +429,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             this.dataGridView3.Rows[i].Cells["dataGridViewTextBoxColumn13"].Style = this.failCellStyle;
                             flag = true;
                         }
-                        else if (this.ds.WarnBPQ12 && ((warnSpectrumPeaks.IndexOf("12") > -1) || (warnSpectrumPeaks.IndexOf("4") > -1)))
+                        else if (this.ds.WarnBPQ12 && ((warnSpectrumPeaks.IndexOf("12") > -1) || (warnSpectrumPeaks.IndexOf("s4") > -1)))
                         {
                             this.dataGridView3.Rows[i].Cells["dataGridViewTextBoxColumn13"].Style = this.warnCellStyle;
                             flag2 = true;
@@ -744,8 +744,14 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(DiagnosticSettings));
                     TextWriter writer = new StreamWriter(this.xmf);
-                    serializer.Serialize(writer, this.ds);
-                    writer.Close();
+                    try
+                    {
+                        serializer.Serialize(writer, this.ds);
+                    }
+                    finally
+                    {
+                        writer.Close();
+                    }
                 }
                 catch
                 {
@@ -774,8 +780,14 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(DiagnosticSettings));
                     TextWriter writer = new StreamWriter(this.xmf);
-                    serializer.Serialize(writer, this.ds);
-                    writer.Close();
+                    try
+                    {
+                        serializer.Serialize(writer, this.ds);
+                    }
+                    finally
+                    {
+                        writer.Close();
+                    }
                 }
                 catch
                 {

@@ -97,6 +97,40 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         [Fact]
+        public void X11RegressionOutliersAreCountedWithTheAutomaticOnes()
+        {
+            using (var dir = new TestDir())
+            {
+                var f = Shown(dir.Write("x11.udg", "srsnam: x11\r\nautoout: 1\r\nAutoOutlier$AO1995.Mar: -4.2\r\n" +
+                    "Automatically Identified Outliers$AO1990.Jan: 3.5\r\n"));
+                Assert.Equal((short)2, Cell(f, 3, 0, "# Auto").Value);
+                Assert.Equal("AO1995.Mar[t-4.20] x11regression[AO1990.Jan[t3.50 ] ]", Cell(f, 3, 0, "Auto Outliers").Value);
+                f.Dispose();
+            }
+        }
+
+        [Fact]
+        public void LagTwelveFailRulesLeaveALagTwentyFourFailureAWarning()
+        {
+            using (var dir = new TestDir())
+            {
+                var f = Shown(dir.Write("sales.udg", "srsnam: sales\r\nfreq: 12\r\nnlbq: 1\r\nlbq$24: 40.1\r\nnbpq: 1\r\nbpq$24: 30.2\r\n"));
+                OnDialog<frmDiagFailures>(d =>
+                {
+                    Field<CheckBox>(d, "chkFailLbq12").Checked = true;
+                    Field<CheckBox>(d, "chkFailBPQ12").Checked = true;
+                    Click(d, "btnOkay");
+                });
+                Click(f, "failureWarningThreshholdsToolStripMenuItem");
+                File.Delete(Settings);
+                Assert.Equal("s24", Cell(f, 2, 0, "Sig Seas LBQ").Value);
+                Assert.Same(Field<object>(f, "warnCellStyle"), Cell(f, 2, 0, "Sig Seas LBQ").Style);
+                Assert.Same(Field<object>(f, "warnCellStyle"), Cell(f, 2, 0, "Sig Seas BPQ").Style);
+                f.Dispose();
+            }
+        }
+
+        [Fact]
         public void ThresholdsAndTableStylesAreSavedForTheNextWindow()
         {
             var f = Shown();
