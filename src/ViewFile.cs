@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Windows.Forms;
 
 namespace Seldalia.JALROLIO.WinX12.WinGUI
 {
@@ -12,14 +13,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 
 		/// <summary>
-		/// All the work happens in the constructor. A filename with no "." makes LastIndexOf return
-		/// -1, and Substring then throws.
+		/// All the work happens in the constructor. A filename with no "." has an empty extension.
 		/// </summary>
 		public  ViewFile ( string pFilenName, string pViewer) 
 		{
 			sViewer = pViewer;
 			sFilename = pFilenName;
-			sExtention = sFilename.Substring(sFilename.LastIndexOf(".")).ToUpper();
+			sExtention = Path.GetExtension(sFilename).ToUpper();
 
 			// Precedence: "default" in any case, then .XLS/.HTM/.HTML files, go to the shell
 			// association. "ns" opens the built-in form without saving, an empty string opens it
@@ -47,8 +47,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				}
 				myFrmViewFile.Show();
 			}
-			catch 
+			catch (Exception exception)
 			{
+				MessageBox.Show("Cannot view " + sFilename + ": " + exception.Message);
 			}
 		}
 
@@ -94,8 +95,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					}
 				}
 			}
-			catch
+			catch (Exception exception)
 			{
+				MessageBox.Show("Cannot view " + sFilename + ": " + exception.Message);
 			}
 		}
 		

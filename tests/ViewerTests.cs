@@ -46,6 +46,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 Assert.True(((TextBox)Find(form, "txtFile")).ReadOnly);
                 Assert.Equal("log", Find(new FrmViewFile("\"" + dir.Slash + "a.log\""), "txtFile").Text);
                 Assert.Equal("", Find(new FrmViewFile(dir.Slash + "none.out"), "txtFile").Text);
+                dir.Write("README", "plain");
+                new ViewFile(dir.Slash + "README", "");
+                Assert.Equal("plain", Find(Application.OpenForms.OfType<FrmViewFile>().Last(), "txtFile").Text);
                 ViewFileInfo.CloseWindows();
             }
         }
