@@ -1176,7 +1176,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 								// trailing backslash. Example: "D:\x12graph\appl\" becomes
 								// "D:\x12graph". Any other accepted path is stored with its
 								// trailing backslash.
-								this.sSASGraphingProgramDirectory = tempProgramDir.Substring(0, tempProgramDir.LastIndexOf(Path.DirectorySeparatorChar + "appl\\"));
+								this.sSASGraphingProgramDirectory = tempProgramDir.Substring(0, tempProgramDir.ToLower().LastIndexOf(Path.DirectorySeparatorChar + "appl\\"));
 							}
 							else
 							{

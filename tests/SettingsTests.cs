@@ -96,9 +96,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
         }
 
         /// <summary>
-        /// The graph program's checks, applied at once: SAS given the appl folder of X-12-Graph takes its
-        /// parent, where FrmMain writes X12Graph.gls; Java, where the registry names it (Mono's registry,
-        /// kept in MONO_REGISTRY_PATH), enables Create > Graph, which lists the graphics folder's series.
+        /// The graph program's checks, applied at once: SAS given the appl folder of X-12-Graph (in any
+        /// case) takes its parent, where FrmMain writes X12Graph.gls; Java, where the registry names it
+        /// (Mono's registry, kept in MONO_REGISTRY_PATH), enables Create > Graph, which lists the
+        /// graphics folder's series.
         /// </summary>
         [Fact]
         public void GraphProgramChosenPassesItsChecksAndIsAppliedAtOnce()
@@ -110,6 +111,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 Directory.CreateDirectory(java);
                 File.WriteAllText(Path.Combine(java, "values.xml"), "<values><value name=\"CurrentVersion\" type=\"string\">1.8</value></values>");
                 Directory.CreateDirectory(Path.Combine(dir.Path, "x12graph", "appl"));
+                Directory.CreateDirectory(Path.Combine(dir.Path, "SasGraph", "APPL"));
                 dir.Write("sales.gmt", "srsnam: sales\n");
                 WriteSettings(new Dictionary<string, string> { { "GraphicPath", dir.Path } });
                 Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", reg.Path);
@@ -128,6 +130,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                 Field<TextBox>(f, "tbxSASGraphicsProgramDirectory").Text = Path.Combine(x12graph, "appl");
             });
             Assert.True(File.Exists(Path.Combine(x12graph, "X12Graph.gls")));
+            Save(() => OpenSettings(main), f => Field<TextBox>(f, "tbxSASGraphicsProgramDirectory").Text = Path.Combine(Arg(0), "SasGraph", "APPL"));
+            Assert.True(File.Exists(Path.Combine(Arg(0), "SasGraph", "X12Graph.gls")));
 
             Save(() => OpenSettings(main), f => Field<ComboBox>(f, "cbxGraphs").SelectedIndex = 1);
             Assert.True(Field<MenuItem>(main, "miCreateGraph").Enabled);
