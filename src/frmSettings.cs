@@ -1279,16 +1279,21 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						else
 						{
 							// Here only the constructor's path exists. If its file is missing,
-							// sGraphingProgram keeps whatever value it had before.
+							// graphs are switched off with a message.
 							if(jsKey == null)
 							{
 								try
 								{
 									FileInfo javaExe = new FileInfo(this.sJavaHomePath + ".exe");
 
-									if(javaExe.Exists)
+									if(javaExe.Exists || File.Exists(this.sJavaHomePath))
 									{
 										this.sGraphingProgram = "JAVA";
+									}
+									else
+									{
+										System.Windows.Forms.MessageBox.Show("Java cannot be found on this computer. The graphs will not be produced.");
+										this.sGraphingProgram = "NONE";
 									}
 								}
 								catch
@@ -1438,11 +1443,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			//if one or more output file types is selected, set up view array for those files
 
 			//get file view options
+			// Reset on every check, so that with no selection an empty list is saved.
+			this.sOutputFiles = "";
 			if(this.lbxOutputFiles.SelectedItems.Count > 0)
 			{
-				// This is reset only when something is selected. With no selection, sOutputFiles
-				// keeps its earlier value, which starts as "".
-				this.sOutputFiles = "";
 				for(int i=0; i < this.lbxOutputFiles.SelectedItems.Count; i++)
 				{
 					this.sOutputFiles += this.lbxOutputFiles.SelectedItems[i].ToString().Trim() + ";";
@@ -1453,7 +1457,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				// This runs only when "*.*" is followed by another entry. Example:
 				// "*.out;*.*;*.err" becomes "*.out;*.err;*.*". If "*.*" is already last, there is
 				// no "*.*;" to find and the string stays as it is.
-				if(this.sOutputFiles.IndexOf("*.*;") > 0)
+				if(this.sOutputFiles.IndexOf("*.*;") >= 0)
 					// x12a names ending in *.* as avail0.out, etc., so need to put this tag at the end of available list if exists
 				{
 					this.sOutputFiles = this.sOutputFiles.Replace("*.*;", "");
@@ -1624,7 +1628,17 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						}
 					}
 				}
-				configDoc.Save(configFile.FullName);
+				try
+				{
+					configDoc.Save(configFile.FullName);
+				}
+				catch (Exception exception)
+				{
+					// A settings file that cannot be written, such as one in a write-protected
+					// folder, is reported and the dialog stays open.
+					MessageBox.Show("The settings could not be saved to " + configFile.FullName + ": " + exception.Message, "Error Found", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					return;
+				}
 				// Setting DialogResult tells the caller that the public properties now hold
 				// checked values.
 				this.DialogResult = DialogResult.OK;
