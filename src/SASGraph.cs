@@ -87,9 +87,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			if (Verbs.Length == 0) return;
 			Array.Sort(Verbs);
 			// Sorting descending puts verbs like "submit..." ahead of others, so the first match
-			// is taken. The loop bound Length - 1 never tests the last verb.
+			// is taken.
 			Array.Reverse(Verbs);
-			for (int i = 0; i < Verbs.Length - 1; i++)
+			for (int i = 0; i < Verbs.Length; i++)
 			{
 				string currVerb = "";
 				currVerb = Verbs[i];

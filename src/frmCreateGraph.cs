@@ -993,10 +993,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
       private void btnBrowse_Click_1(object sender, System.EventArgs e)
       {
-          this.folderBrowserDialog1.ShowDialog();
-          // Canceling the folder dialog still assigns SelectedPath, which keeps its previous value
-          // or stays empty.
-          txtGraphicsDirectory.Text = this.folderBrowserDialog1.SelectedPath;
+          // Canceling the folder dialog keeps the path already shown.
+          if (this.folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+          {
+              txtGraphicsDirectory.Text = this.folderBrowserDialog1.SelectedPath;
+          }
       }
 
       private void lstGMT_DoubleClick(object sender, System.EventArgs e)
