@@ -199,9 +199,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			{
 				// These characters are not allowed in Windows file names. An empty name or any of
 				// them keeps Rename, which is also the AcceptButton, disabled.
-				char[] badChars = {(char)('\\'),(char)('/'),(char)(':'),(char)('*'),
-									  (char)('?'),(char)('"'),(char)('<'),(char)('>'),
-									  (char)('|')};
+				char[] badChars = {'\\','/',':','*',
+									  '?','"','<','>',
+									  '|'};
 				if (tbxNewName.Text.IndexOfAny(badChars)>-1)
 				{
 					btnRename.Enabled = false;
