@@ -171,14 +171,14 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 		/// </summary>
 		protected override int GetMinimumHeight()
 		{
-			return(int)(0);
+			return 0;
 		}
  
  
  
 		protected override int GetPreferredHeight( Graphics g, object value)
 		{      
-				return(int)(0);
+				return 0;
 		}
         protected override Size GetPreferredSize( Graphics g, object value)
 		{
