@@ -410,7 +410,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
 
             try
             {
-                int i23 = Int32.Parse(sbegin);
+                Int32.Parse(sbegin);
             }
             catch
             {
