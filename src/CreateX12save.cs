@@ -81,8 +81,6 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 							sb.Append( sValuePairs[0].Trim().ToString() );
 							sb.Append( sValuePairs[1].Trim().ToString() );
 							sb.Append( " " );
-							string ts = sValuePairs[2];
-							decimal tt =  decimal.Parse(ts);
 							// decimal.Parse uses the current culture, so the value's decimal
 							// separator must match it.
 							sb.Append( String.Format( "{0:0.000000000000000E+00}", decimal.Parse(sValuePairs[2]) ) );
