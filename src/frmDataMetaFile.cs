@@ -192,9 +192,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     DirectoryInfo DI = new DirectoryInfo(ctmDataMetafileSpecExplorerWindow.SelectedItem.Path);
                     if ((DI.Exists))
                     {
-                        FileInfo[] directory = DI.GetFiles("*.spc");
-                        for (int i = 0; i < directory.Length; i++)
-                            lbxDataForNewSpec.Items.Add(directory[i]);
+                        FileInfo[] specFiles = DI.GetFiles("*.spc");
+                        for (int i = 0; i < specFiles.Length; i++)
+                            lbxDataForNewSpec.Items.Add(specFiles[i]);
                     }
                 }
                 catch (Exception)
