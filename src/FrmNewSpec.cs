@@ -26,7 +26,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 		private System.Windows.Forms.Button btnGoBack;
 		public string sDate = "", sTime = "", sVersion = "", sBuild = "";
 		public string[] sMetaDataKey = new string[20], sMetaDataValue = new string[20];
-		public string sSpecName = "", sSpec = "", sSpecPath = "", sTitle = "", sDataFile = "", sDataPath = "", sPeriod = "", sFormat = "", sIdentityDiff = "", sIdentitySDiff = "", sName = "", sStart = "", sSpan = "", sModelSpan = "", sTransformation = "", sPriorPath = "";
+		public string sSpecName = "", sSpec = "", sSpecPath = "", sTitle = "", sDataFile = "", sDataPath = "", sPeriod = "", sFormat = "", sName = "", sStart = "", sSpan = "", sModelSpan = "", sTransformation = "", sPriorPath = "";
 		public string sPriorFile = "", sPriorFormat = "", sPriorName = "", sPriorStart = "", sPriorMode = "", sAICtest = "", sRegVariables = "", sRegUserDefPath = "", sRegUserDefFile = "", sRegUserDefFormat = "", sRegUserDefStart="";
 		public string sRegUser = "", sRegUserType = "";
 		public string sOutlierType = "", sOutlierSpan = "", sOutlierLSRun="0", sARIMA = "", sFilter = "", sX11Type = "", sIdentifyDiff = "", sIdentifySDiff = "", sHistoryStart = "", sHistoryEstimates = "", sHistLog = "", sCompositeType="", sSaveLogTransformation="";
@@ -488,8 +488,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			else
 				wseries.ARIMA(sARIMA, "", "", "");
 
-			if (sIdentityDiff != "" || sIdentifySDiff != "")
-				wseries.Identify(sIdentityDiff, "", "", "", sIdentifySDiff);
+			if (sIdentifyDiff != "" || sIdentifySDiff != "")
+				wseries.Identify(sIdentifyDiff, "", "", "", sIdentifySDiff);
 
 			wseries.Forecast("", 0, dForecast, "none", "", "");
 
@@ -738,8 +738,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					else
 						wseries2.ARIMA(harima, "", "", "");
 
-					if (sIdentityDiff != "" || sIdentifySDiff != "")
-						wseries2.Identify(sIdentityDiff, "", "", "", sIdentifySDiff);
+					if (sIdentifyDiff != "" || sIdentifySDiff != "")
+						wseries2.Identify(sIdentifyDiff, "", "", "", sIdentifySDiff);
 
 					wseries2.Forecast("", 0, dforecast, "none", "", "");
 					wseries2.Estimate("(roots regcmatrix acm)", "(aicc aic bic hq afc)", "", "", "", "", "");
@@ -949,8 +949,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			//ARIMA
 			sARIMA = tabARIMAModel1.ArimaModel;
 			dForecast = tabARIMAModel1.GetForecast(tabSeasonalAdjustment1.Filter, sPeriod);
-			sIdentityDiff = tabARIMAModel1.IdentityDiff;
-			sIdentifySDiff = tabARIMAModel1.IdentitySDiff;
+			sIdentifyDiff = tabARIMAModel1.IdentifyDiff;
+			sIdentifySDiff = tabARIMAModel1.IdentifySDiff;
 
 			//SA
 			if (!sPeriod.Equals("1"))
@@ -1478,8 +1478,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			else
 				wcomposite.ARIMA(sARIMA, "", "", "");
 
-			if (sIdentityDiff != "" || sIdentifySDiff != "")
-				wcomposite.Identify(sIdentityDiff, "", "", "", sIdentifySDiff);
+			if (sIdentifyDiff != "" || sIdentifySDiff != "")
+				wcomposite.Identify(sIdentifyDiff, "", "", "", sIdentifySDiff);
 
 			wcomposite.Forecast("", 0, dForecast, "none", "", "");
 			wcomposite.Estimate("(roots regcmatrix acm)", "(aicc aic bic hq afc)", "", "", "", "", "");

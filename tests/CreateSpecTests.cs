@@ -378,7 +378,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Tests
                     prior.GetTransformation() + "|" + prior.GetRegVariables("4") + "|" + prior.GetAICtest() + "|" +
                     prior.GetOutlierType() + "|" + prior.GetOutlierSpan("4"));
                 var arima = Field<TabARIMAModel>(next, "tabARIMAModel1");
-                Assert.Equal("(1 1 0)|(2)|(0 1)|12", arima.ArimaModel + "|" + arima.IdentityDiff + "|" + arima.IdentitySDiff + "|" + arima.GetForecast("", "4"));
+                Assert.Equal("(1 1 0)|(2)|(0 1)|12", arima.ArimaModel + "|" + arima.IdentifyDiff + "|" + arima.IdentifySDiff + "|" + arima.GetForecast("", "4"));
                 Assert.True(Field<TabSeasonalAdjustment>(next, "tabSeasonalAdjustment1").SEATS);
                 next.Owner.Dispose();
             }

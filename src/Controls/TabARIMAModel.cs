@@ -103,12 +103,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Controls
         /// Gets the differences for identify, e.g. "(0 1)", or "" when the series is not
         /// identified or none is chosen.
         /// </summary>
-        public string IdentityDiff
+        public string IdentifyDiff
         {
             get { return this.List(this.IdentifyDiffArray); }
         }
 
-        public string IdentitySDiff
+        public string IdentifySDiff
         {
             get { return this.List(this.IdentifySDiffArray); }
         }
