@@ -1606,16 +1606,16 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 		{
 			// Hard-code options are offered only for regular specs. Each tab is refreshed when it
 			// is opened, so changes made on the Data tab take effect there.
-			bool isParent = tabData1.IsRegularSpec;
+			bool isRegular = tabData1.IsRegularSpec;
 
-			// Only enable hardcode options if isParent
+			// Only enable hardcode options if isRegular
 			if (tcNewSpec.SelectedTab == this.tpNewSpecARIMA)
-				tabARIMAModel1.EnableHardcodeOptions(isParent);
+				tabARIMAModel1.EnableHardcodeOptions(isRegular);
 			else if (tcNewSpec.SelectedTab == this.tpNewSpecPriorAdj)
-				tabPriorAdjustment1.EnableHardcodeOptions(isParent);
+				tabPriorAdjustment1.EnableHardcodeOptions(isRegular);
 			else if (tcNewSpec.SelectedTab == this.tpNewSpecSA)
 			{
-				tabSeasonalAdjustment1.EnableHardcodeOptions(isParent);
+				tabSeasonalAdjustment1.EnableHardcodeOptions(isRegular);
 				tabSeasonalAdjustment1.EnableCompositeOptions(!tabData1.IsComposite);
 			}
 		}
