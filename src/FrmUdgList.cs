@@ -303,8 +303,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						else
 						{
 							//Get data file
-							String fileType = metaFileLine.Remove(0,strToExtract.Length).Trim();
-							fileType = fileType.Replace("\"","");
+							String specPath = metaFileLine.Remove(0,strToExtract.Length).Trim();
+							specPath = specPath.Replace("\"","");
 							strToExtract = strToExtract.Replace("\"","");
 							if (strToExtract.IndexOf("\\")>-1) //Contains full path.
 							{
@@ -316,14 +316,14 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 								seriesName = strToExtract;
 								dataFile = metaFileDirectory;
 							}
-							if (fileType.IndexOf("\\")>-1)
+							if (specPath.IndexOf("\\")>-1)
 							{
-								specFile = fileType.Substring(fileType.LastIndexOf("\\") + 1);
-								pathOut = fileType.Substring(0, fileType.LastIndexOf("\\") + 1);
+								specFile = specPath.Substring(specPath.LastIndexOf("\\") + 1);
+								pathOut = specPath.Substring(0, specPath.LastIndexOf("\\") + 1);
 							}
 							else
 							{
-								specFile = fileType;
+								specFile = specPath;
 								pathOut = metaFileDirectory;
 							}
 						}
@@ -333,19 +333,19 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						// With no quotes, the first space splits data from spec. "C:\d\a C:\s\b"
 						// gives data "C:\d\a" and spec "C:\s\b", so the output is "C:\s\b.udg". A
 						// data path containing spaces is split in the wrong place.
-						String fileType = metaFileLine.Substring(0,metaFileLine.IndexOf(" ") + 1).TrimEnd();
+						String dataPath = metaFileLine.Substring(0,metaFileLine.IndexOf(" ") + 1).TrimEnd();
 						String strToExtract = metaFileLine.Substring(metaFileLine.IndexOf(" ")).Trim();
 
 						strToExtract = strToExtract.Replace("\"","");
 					
-						if (fileType.IndexOf("\\")>-1)
+						if (dataPath.IndexOf("\\")>-1)
 						{
-							seriesName = fileType.Substring(fileType.LastIndexOf("\\") + 1);
-							dataFile = fileType.Substring(0, fileType.LastIndexOf("\\") + 1);
+							seriesName = dataPath.Substring(dataPath.LastIndexOf("\\") + 1);
+							dataFile = dataPath.Substring(0, dataPath.LastIndexOf("\\") + 1);
 						}
 						else
 						{
-							seriesName = fileType;
+							seriesName = dataPath;
 							dataFile = metaFileDirectory;
 						}
 						if (strToExtract.IndexOf("\\") > -1)
