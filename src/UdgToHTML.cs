@@ -255,12 +255,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 			for(int k=0;k<aOutputExt.Length;k++)
 			{
-				ArrayList arrRes = new ArrayList();
-				ArrayList arrMO = new ArrayList();
-				ArrayList arrResM = new ArrayList();
-				ArrayList arrMOtp = new ArrayList();
-				ArrayList arrMM = new ArrayList();
-				ArrayList arrMh = new ArrayList();
+				ArrayList monthlyValues = new ArrayList();
+				ArrayList monthlySpans = new ArrayList();
+				ArrayList monthlyNames = new ArrayList();
+				ArrayList quarterlySpans = new ArrayList();
+				ArrayList quarterlyNames = new ArrayList();
+				ArrayList quarterlyValues = new ArrayList();
 
 				int row = 0;
 				int col;
@@ -316,7 +316,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 						int startY = 1;
 						int startM = 1;
-						bool oneLine = false;
+						bool quarterly = false;
 
 						if(lines[2] != "" && lines[2] != null)
 						{
@@ -326,17 +326,17 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 						// A series is treated as quarterly when the entry four lines after the
 						// first data line has the same period number as the first entry, i.e. the
-						// period cycles every 4 entries. Such series go to arrMh and the quarterly
+						// period cycles every 4 entries. Such series go to quarterlyValues and the quarterly
 						// table; the rest go to the monthly table.
 						if(lines[6] != "" && lines[6] != null)
 						{
 							if(startM == Int32.Parse(lines[6].ToString().Substring(4,2)))
-								oneLine = true;
+								quarterly = true;
 							else
-								oneLine = false;
+								quarterly = false;
 						}
 						else
-							oneLine = false;
+							quarterly = false;
 
 						int sheetRow = 0;
 
@@ -350,30 +350,30 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 							} 
 
-						if (!oneLine)
+						if (!quarterly)
 						{
 							DateTime[] metaTime = {new DateTime(startY,startM,1), new DateTime(Int32.Parse(values[sheetRow,0]),Int32.Parse(values[sheetRow,1]),1)};
-							arrMO.Add(metaTime);
-							arrResM.Add(alSpec[f].ToString().Trim() + sExt);
-							arrRes.Add(values);
+							monthlySpans.Add(metaTime);
+							monthlyNames.Add(alSpec[f].ToString().Trim() + sExt);
+							monthlyValues.Add(values);
 						}
 						else
 						{
 							DateTime[] metaTime = {new DateTime(startY,startM,1), new DateTime(Int32.Parse(values[sheetRow,0]),Int32.Parse(values[sheetRow,1]),1)};
-							arrMOtp.Add(metaTime);
-							arrMM.Add(alSpec[f].ToString().Trim() + sExt);
-							arrMh.Add(values);
+							quarterlySpans.Add(metaTime);
+							quarterlyNames.Add(alSpec[f].ToString().Trim() + sExt);
+							quarterlyValues.Add(values);
 						}
 					}
 				}
-				if(arrResM.Count > 0)
+				if(monthlyNames.Count > 0)
 				{
 					DateTime minTime = new DateTime(9999,12,1);
 					DateTime maxTime = new DateTime(1,1,1);
-					for(int j=0; j<arrMO.Count; j++)
-						if(arrMO[j] != null)
+					for(int j=0; j<monthlySpans.Count; j++)
+						if(monthlySpans[j] != null)
 						{
-							DateTime[] val = (System.DateTime[]) arrMO[j];
+							DateTime[] val = (System.DateTime[]) monthlySpans[j];
 							if(val[0] < minTime)
 								minTime = val[0];
 							if(maxTime < val[1])
@@ -388,7 +388,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					// Row count of the month grid spanning minTime..maxTime inclusive. Example:
 					// 2000-03 to 2001-02 gives 24012+2-(24000+3-1) = 12 rows.
 					row = maxTime.Year * 12 + maxTime.Month - (minTime.Year * 12 + minTime.Month - 1);
-					string[,] Mat = new String[row,arrResM.Count+2];
+					string[,] Mat = new String[row,monthlyNames.Count+2];
 					Mat[0,0] = minTime.Year.ToString();
 					Mat[0,1] = minTime.Month.ToString();
 					int iTest;
@@ -408,12 +408,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						}
 					}
 
-					for(int i=0; i<arrRes.Count; i++)
-						if(arrRes[i] != null)
+					for(int i=0; i<monthlyValues.Count; i++)
+						if(monthlyValues[i] != null)
 						{
 							col = i+2;
 							int tRow = 0;
-							string[,] cur = (string[,]) arrRes[i];
+							string[,] cur = (string[,]) monthlyValues[i];
 							// Advances tRow until both the year and the period (read from the file
 							// as "01", in the grid as "1") match the series' first row, so the
 							// series is placed from that grid row onward.
@@ -434,19 +434,19 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					int aOutputCol = 0;
 					aOutputSB.Append("<TH scope=\"col\" align=\"left\">"); aOutputSB.Append("Year"); aOutputSB.Append("</TH>");
 					aOutputSB.Append("<TH scope=\"col\" align=\"left\">"); aOutputSB.Append("Month"); aOutputSB.Append("</TH>");
-					foreach (string aOutput in arrResM)
+					foreach (string aOutput in monthlyNames)
 					{
 						aOutput.GetType();
-						if(arrResM[aOutputCol]!=null)
+						if(monthlyNames[aOutputCol]!=null)
 						{
-							aOutputSB.Append("<TH scope=\"col\" align=\"left\">"); aOutputSB.Append(arrResM[aOutputCol].ToString()); aOutputSB.Append("</TH>");
+							aOutputSB.Append("<TH scope=\"col\" align=\"left\">"); aOutputSB.Append(monthlyNames[aOutputCol].ToString()); aOutputSB.Append("</TH>");
 						}
 						aOutputCol++;
 					}	
 					aOutputSB.Append("</TR>");
 					aOutputSB.Append("</thead><tbody>");
 			
-					aOutputCol = arrResM.Count + 2;
+					aOutputCol = monthlyNames.Count + 2;
 					for(int aOutputRow=0; aOutputRow<row;aOutputRow++)
 					{
 						aOutputSB.Append("<TR>");
@@ -470,7 +470,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						// When both monthly and quarterly series are present, each table gets a
 						// "_Monthly" or "_Quarterly" suffix so the two files do not overwrite each
 						// other. Otherwise the plain name is used.
-						if(arrMh.Count == 0)
+						if(quarterlyValues.Count == 0)
 							aWWResFile = new StreamWriter(sOutPath + sFile + "_" + aOutputTitle[k] + ".html");
 						else
 							aWWResFile = new StreamWriter(sOutPath + sFile + "_Monthly" + aOutputTitle[k] + ".html");
@@ -483,14 +483,14 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					}
 				}
 
-				if(arrMh.Count > 0)
+				if(quarterlyValues.Count > 0)
 				{
 					DateTime minTime = new DateTime(9999,12,1);
 					DateTime maxTime = new DateTime(1,1,1);
-					for(int j=0; j<arrMOtp.Count; j++)
-						if(arrMOtp[j] != null)
+					for(int j=0; j<quarterlySpans.Count; j++)
+						if(quarterlySpans[j] != null)
 						{
-							DateTime[] val = (System.DateTime[]) arrMOtp[j];
+							DateTime[] val = (System.DateTime[]) quarterlySpans[j];
 							if(val[0] < minTime)
 								minTime = val[0];
 							if(maxTime < val[1])
@@ -504,7 +504,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					// quarter number (1-4) read from the file. Example: 2000 Q2 to 2001 Q1 gives
 					// 8005-(8000+2-1) = 4 rows.
 					row = maxTime.Year * 4 + maxTime.Month - (minTime.Year * 4 + minTime.Month - 1);
-					string[,] Mat = new String[row,arrMM.Count+2];
+					string[,] Mat = new String[row,quarterlyNames.Count+2];
 					Mat[0,0] = minTime.Year.ToString();
 					Mat[0,1] = minTime.Month.ToString();
 					int iTest;
@@ -524,12 +524,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						}
 					}
 
-					for(int i=0; i<arrMh.Count; i++)
-						if(arrMh[i] != null)
+					for(int i=0; i<quarterlyValues.Count; i++)
+						if(quarterlyValues[i] != null)
 						{
 							col = i+2;
 							int tRow = 0;
-							string[,] cur = (string[,]) arrMh[i];
+							string[,] cur = (string[,]) quarterlyValues[i];
 							for(;cur[0,0] != Mat[tRow,0] || Int32.Parse(cur[0,1]).ToString() != Mat[tRow,1];tRow++);
 							int rv = 0;
 							for(int j=tRow; j<row; j++)
@@ -547,19 +547,19 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					int aOutputCol = 0;
 					aOutputSB.Append("<TH scope=\"col\" align=\"left\">"); aOutputSB.Append("Year"); aOutputSB.Append("</TH>");
 					aOutputSB.Append("<TH scope=\"col\" align=\"left\">"); aOutputSB.Append("Quarter"); aOutputSB.Append("</TH>");
-					foreach (string aOutput in arrMM)
+					foreach (string aOutput in quarterlyNames)
 					{
 						aOutput.GetType();
-						if(arrMM[aOutputCol]!=null)
+						if(quarterlyNames[aOutputCol]!=null)
 						{
-							aOutputSB.Append("<TH scope=\"col\" align=\"left\">"); aOutputSB.Append(arrMM[aOutputCol].ToString()); aOutputSB.Append("</TH>");
+							aOutputSB.Append("<TH scope=\"col\" align=\"left\">"); aOutputSB.Append(quarterlyNames[aOutputCol].ToString()); aOutputSB.Append("</TH>");
 						}
 						aOutputCol++;
 					}	
 					aOutputSB.Append("</TR>");
 					aOutputSB.Append("</thead><tbody>");
 			
-					aOutputCol = arrMM.Count + 2;
+					aOutputCol = quarterlyNames.Count + 2;
 					for(int aOutputRow=0; aOutputRow<row;aOutputRow++)
 					{
 						aOutputSB.Append("<TR>");
@@ -580,7 +580,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					try
 					{
 						StreamWriter aWWResFile;
-						if(arrResM.Count == 0)
+						if(monthlyNames.Count == 0)
 							aWWResFile = new StreamWriter(sOutPath + sFile + "_" + aOutputTitle[k] + ".html");
 						else
 							aWWResFile = new StreamWriter(sOutPath + sFile + "_Quarterly" + aOutputTitle[k] + ".html");
