@@ -598,9 +598,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 		private void ProcessMta(ArrayList alSpec)
 		{
 			int startY = 0;
-			int startM = 0;
-			int startQR = 0;
-			int startQM = 0;
+			int endYear = 0;
+			int startPeriod = 0;
+			int endPeriod = 0;
 			int cols = 0;
 
 			FileInfo aFI;
@@ -608,10 +608,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			int test2;
 			int test3;
 			int test4;
-			string year;
-			string month;
-			string year2;
-			string month2;
+			string firstYear;
+			string lastYear;
+			string firstPeriod;
+			string lastPeriod;
 
 			int arrCount = 0;
 			foreach (string value in alSpec)
@@ -624,56 +624,56 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					test2 = 0;
 					test3 = 0;
 					test4 = 0;
-					year = "";
-					month = "";
-					year2 = "";
-					month2 = "";
+					firstYear = "";
+					lastYear = "";
+					firstPeriod = "";
+					lastPeriod = "";
 					TextReader txtRead = aFI.OpenText();
 					string fileText = txtRead.ReadToEnd();
 					String[] lines = fileText.Split('\n');
 					if(lines[2] != "" && lines[2] != null)
 					{
-						year = lines[2].ToString().Substring(0,4);
-						year2 = lines[2].ToString().Substring(4,2);
+						firstYear = lines[2].ToString().Substring(0,4);
+						firstPeriod = lines[2].ToString().Substring(4,2);
 					}
-					month = year;
-					month2 = year2;
+					lastYear = firstYear;
+					lastPeriod = firstPeriod;
 					for(int i=2; i<lines.Length; i++)
 						if(lines[i] != "" && lines[i] != null)
 						{
-							month = lines[i].ToString().Substring(0,4);
-							month2 = lines[i].ToString().Substring(4,2);
-							test = Int32.Parse(month2);
+							lastYear = lines[i].ToString().Substring(0,4);
+							lastPeriod = lines[i].ToString().Substring(4,2);
+							test = Int32.Parse(lastPeriod);
 							if(cols < test)
 								cols = test;
 						}
-					test = Int32.Parse(year);
-					test2 = Int32.Parse(month);
-					test3 = Int32.Parse(year2);
-					test4 = Int32.Parse(month2);
-					if(test < startY || startQR == 0)
+					test = Int32.Parse(firstYear);
+					test2 = Int32.Parse(lastYear);
+					test3 = Int32.Parse(firstPeriod);
+					test4 = Int32.Parse(lastPeriod);
+					if(test < startY || startPeriod == 0)
 					{
 						startY = test;
-						startQR = test3;
+						startPeriod = test3;
 					}
-					else if(test == startY && test3 < startQR)
-						startQR = test3;
-					if(test2 > startM || startQM == 0)
+					else if(test == startY && test3 < startPeriod)
+						startPeriod = test3;
+					if(test2 > endYear || endPeriod == 0)
 					{
-						startM = test2;
-						startQM = test4;
+						endYear = test2;
+						endPeriod = test4;
 					}
-					else if(test2 == startM && test4 > startQM)
-						startQM = test4;
+					else if(test2 == endYear && test4 > endPeriod)
+						endPeriod = test4;
 				}
 				arrCount++;
 			}
-			// Rows span every year from startY through startM, each with cols periods, where cols
+			// Rows span every year from startY through endYear, each with cols periods, where cols
 			// is the largest period number seen across the series.
-			test = (1 + startM - startY) * cols;
+			test = (1 + endYear - startY) * cols;
 			int[,] dates = new int[test,2];
 			string[,] sheetData = new String[test,arrCount];
-			int y = startQR;
+			int y = startPeriod;
 			int x = startY;
 			for(int i=0; i<test; i++)
 			{
@@ -681,7 +681,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				dates[i,1] = y;
 				// Grid slots after the latest end period get period 0, and their Year/Month cells
 				// are left out when the table is written.
-				if((x>startM)||(x==startM && y > startQM))
+				if((x>endYear)||(x==endYear && y > endPeriod))
 					dates[i,1] = 0;
 				y++;
 				if(y>cols)
