@@ -391,20 +391,20 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					string[,] Mat = new String[row,monthlyNames.Count+2];
 					Mat[0,0] = minTime.Year.ToString();
 					Mat[0,1] = minTime.Month.ToString();
-					int iTest;
+					int next;
 					for(int i=1; i<row; i++)
 					{
 						if(Mat[i-1,1]=="12")
 						{
-							iTest = Int32.Parse(Mat[i-1,0])+1;
-							Mat[i,0]= iTest.ToString();
+							next = Int32.Parse(Mat[i-1,0])+1;
+							Mat[i,0]= next.ToString();
 							Mat[i,1]= "1";
 						}
 						else
 						{
-							iTest = Int32.Parse(Mat[i-1,1])+1;
+							next = Int32.Parse(Mat[i-1,1])+1;
 							Mat[i,0]= Mat[i-1,0];
-							Mat[i,1]= iTest.ToString();
+							Mat[i,1]= next.ToString();
 						}
 					}
 
@@ -507,20 +507,20 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					string[,] Mat = new String[row,quarterlyNames.Count+2];
 					Mat[0,0] = minTime.Year.ToString();
 					Mat[0,1] = minTime.Month.ToString();
-					int iTest;
+					int next;
 					for(int i=1; i<row; i++)
 					{
 						if(Mat[i-1,1]=="4")
 						{
-							iTest = Int32.Parse(Mat[i-1,0])+1;
-							Mat[i,0]= iTest.ToString();
+							next = Int32.Parse(Mat[i-1,0])+1;
+							Mat[i,0]= next.ToString();
 							Mat[i,1]= "1";
 						}
 						else
 						{
-							iTest = Int32.Parse(Mat[i-1,1])+1;
+							next = Int32.Parse(Mat[i-1,1])+1;
 							Mat[i,0]= Mat[i-1,0];
-							Mat[i,1]= iTest.ToString();
+							Mat[i,1]= next.ToString();
 						}
 					}
 
