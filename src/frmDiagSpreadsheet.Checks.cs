@@ -16,19 +16,19 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         /// </summary>
         private string SeasFailuresToString(string[] aFail, int iPer)
         {
-            string str = "";
+            string seasLags = "";
             for (int i = 0; i < aFail.Length; i++)
             {
                 if (aFail[i].ToString() != "")
                 {
-                    int num2 = int.Parse(aFail[i].ToString());
-                    if (((num2 == iPer) || (num2 == (iPer * 2))) || (num2 == (iPer * 3)))
+                    int lag = int.Parse(aFail[i].ToString());
+                    if (((lag == iPer) || (lag == (iPer * 2))) || (lag == (iPer * 3)))
                     {
-                        str = str + "s" + num2.ToString();
+                        seasLags = seasLags + "s" + lag.ToString();
                     }
                 }
             }
-            return str;
+            return seasLags;
         }
 
         /// <summary>
@@ -38,48 +38,48 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         /// </summary>
         private string FailuresToString(string[] aFail, int nFail)
         {
-            int[] numArray = new int[nFail];
+            int[] lags = new int[nFail];
             for (int i = 0; i < nFail; i++)
             {
                 aFail[i] = aFail[i].Trim();
                 aFail[i] = aFail[i].Substring(0, aFail[i].IndexOf(":"));
-                numArray[i] = int.Parse(aFail[i]);
+                lags[i] = int.Parse(aFail[i]);
             }
             if (nFail == 1)
             {
-                return numArray[0].ToString();
+                return lags[0].ToString();
             }
-            string str = numArray[0].ToString();
+            string result = lags[0].ToString();
             for (int j = 1; j < nFail; j++)
             {
-                if (numArray[j] == (numArray[j - 1] + 1))
+                if (lags[j] == (lags[j - 1] + 1))
                 {
-                    str = str + "-" + numArray[j].ToString();
+                    result = result + "-" + lags[j].ToString();
                 }
                 else
                 {
-                    str = str + ":" + numArray[j].ToString();
+                    result = result + ":" + lags[j].ToString();
                 }
             }
-            string[] strArray = str.Split(new char[] { ':' });
-            str = "";
-            for (int k = 0; k < strArray.Length; k++)
+            string[] runs = result.Split(new char[] { ':' });
+            result = "";
+            for (int k = 0; k < runs.Length; k++)
             {
-                if (strArray[k].IndexOf("-") > -1)
+                if (runs[k].IndexOf("-") > -1)
                 {
-                    str = str + " " + strArray[k].Substring(0, strArray[k].IndexOf("-")) + "-" + strArray[k].Substring(strArray[k].LastIndexOf("-") + 1);
+                    result = result + " " + runs[k].Substring(0, runs[k].IndexOf("-")) + "-" + runs[k].Substring(runs[k].LastIndexOf("-") + 1);
                 }
                 else
                 {
-                    str = str + " " + strArray[k];
+                    result = result + " " + runs[k];
                 }
             }
             // When the result is one run such as " 1-3", the dash is doubled to " 1--3".
-            if ((strArray.Length == 1) && (str.IndexOf("-") > -1))
+            if ((runs.Length == 1) && (result.IndexOf("-") > -1))
             {
-                str = str.Substring(0, str.IndexOf("-")) + "--" + str.Substring(str.IndexOf("-") + 1);
+                result = result.Substring(0, result.IndexOf("-")) + "--" + result.Substring(result.IndexOf("-") + 1);
             }
-            return str;
+            return result;
         }
 
         /// <summary>
@@ -98,19 +98,19 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     sfilter = sfilter.Replace("  ", " ");
                 }
                 while (sfilter.IndexOf("  ") > -1);
-                string[] strArray = sfilter.Split(new char[] { ' ' });
-                string str = strArray[0];
-                bool flag = true;
-                for (int i = 1; i < strArray.Length; i++)
+                string[] filters = sfilter.Split(new char[] { ' ' });
+                string firstFilter = filters[0];
+                bool allSame = true;
+                for (int i = 1; i < filters.Length; i++)
                 {
-                    if (!str.Equals(strArray[i]))
+                    if (!firstFilter.Equals(filters[i]))
                     {
-                        flag = false;
+                        allSame = false;
                     }
                 }
-                if (flag)
+                if (allSame)
                 {
-                    return str;
+                    return firstFilter;
                 }
             }
             return sfilter;
@@ -125,79 +125,77 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         {
             try
             {
-                bool flag = false;
-                bool flag2 = false;
-                bool flag3 = false;
-                bool flag4 = false;
+                bool rowFailed = false;
+                bool rowWarned = false;
+                bool regFailed = false;
+                bool cellWarned = false;
                 string warnSpectrumPeaks = this.ds.WarnSpectrumPeaks.Trim();
-                string str3 = this.ds.FailSpectrumPeaks.Trim();
+                string failPeaks = this.ds.FailSpectrumPeaks.Trim();
                 // The fail list is split on single spaces; repeated spaces leave empty entries,
                 // which the length check below skips, because IndexOf of an empty string always
                 // matches.
-                string str4 = str3;
-                string[] strArray = str4.Split(new char[] { ' ' });
-                bool[] flagArray = new bool[3];
-                for (int j = 0; j < strArray.Length; j++)
+                string[] peaks = failPeaks.Split(new char[] { ' ' });
+                bool[] peakMarked = new bool[3];
+                for (int j = 0; j < peaks.Length; j++)
                 {
-                    if (strArray[j].Trim().Length != 0)
+                    if (peaks[j].Trim().Length != 0)
                     {
-                        if (this.dataGridView1.Rows[i].Cells["residPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf(strArray[j]) > -1)
+                        if (this.dataGridView1.Rows[i].Cells["residPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf(peaks[j]) > -1)
                         {
-                            flagArray[0] = true;
+                            peakMarked[0] = true;
                         }
-                        if (this.dataGridView1.Rows[i].Cells["sAdjPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf(strArray[j]) > -1)
+                        if (this.dataGridView1.Rows[i].Cells["sAdjPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf(peaks[j]) > -1)
                         {
-                            flagArray[1] = true;
+                            peakMarked[1] = true;
                         }
-                        if (this.dataGridView1.Rows[i].Cells["irrPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf(strArray[j]) > -1)
+                        if (this.dataGridView1.Rows[i].Cells["irrPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf(peaks[j]) > -1)
                         {
-                            flagArray[2] = true;
+                            peakMarked[2] = true;
                         }
                     }
                 }
                 // Fail styling is applied first, and the flags it sets keep the warning pass from
                 // overwriting a failed cell with the warning style.
-                if ((flagArray[0] || flagArray[1]) || flagArray[2])
+                if ((peakMarked[0] || peakMarked[1]) || peakMarked[2])
                 {
-                    if (flagArray[0])
+                    if (peakMarked[0])
                     {
                         this.dataGridView1.Rows[i].Cells["residPeaksDataGridViewTextBoxColumn"].Style = this.failCellStyle;
                     }
-                    if (flagArray[1])
+                    if (peakMarked[1])
                     {
                         this.dataGridView1.Rows[i].Cells["sAdjPeaksDataGridViewTextBoxColumn"].Style = this.failCellStyle;
                     }
-                    if (flagArray[2])
+                    if (peakMarked[2])
                     {
                         this.dataGridView1.Rows[i].Cells["irrPeaksDataGridViewTextBoxColumn"].Style = this.failCellStyle;
                     }
-                    flag = true;
+                    rowFailed = true;
                 }
                 // Empty warning entries from repeated spaces are dropped by the split, as they
                 // would match every peaks cell.
                 if (warnSpectrumPeaks.Trim().Length > 0)
                 {
-                    string str5 = warnSpectrumPeaks;
-                    strArray = str5.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                    for (int k = 0; k < strArray.Length; k++)
+                    peaks = warnSpectrumPeaks.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                    for (int k = 0; k < peaks.Length; k++)
                     {
-                        if (!flagArray[0] && (this.dataGridView1.Rows[i].Cells["residPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf(strArray[k]) > -1))
+                        if (!peakMarked[0] && (this.dataGridView1.Rows[i].Cells["residPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf(peaks[k]) > -1))
                         {
-                            flagArray[0] = true;
+                            peakMarked[0] = true;
                             this.dataGridView1.Rows[i].Cells["residPeaksDataGridViewTextBoxColumn"].Style = this.warnCellStyle;
-                            flag2 = true;
+                            rowWarned = true;
                         }
-                        if (!flagArray[1] && (this.dataGridView1.Rows[i].Cells["sAdjPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf(strArray[k]) > -1))
+                        if (!peakMarked[1] && (this.dataGridView1.Rows[i].Cells["sAdjPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf(peaks[k]) > -1))
                         {
-                            flagArray[1] = true;
+                            peakMarked[1] = true;
                             this.dataGridView1.Rows[i].Cells["sAdjPeaksDataGridViewTextBoxColumn"].Style = this.warnCellStyle;
-                            flag2 = true;
+                            rowWarned = true;
                         }
-                        if (!flagArray[2] && (this.dataGridView1.Rows[i].Cells["irrPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf(strArray[k]) > -1))
+                        if (!peakMarked[2] && (this.dataGridView1.Rows[i].Cells["irrPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf(peaks[k]) > -1))
                         {
-                            flagArray[2] = true;
+                            peakMarked[2] = true;
                             this.dataGridView1.Rows[i].Cells["irrPeaksDataGridViewTextBoxColumn"].Style = this.warnCellStyle;
-                            flag2 = true;
+                            rowWarned = true;
                         }
                     }
                 }
@@ -208,13 +206,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     if (this.dataGridView1.Rows[i].Cells["seasonalPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf("ori") > -1)
                     {
                         this.dataGridView1.Rows[i].Cells["seasonalPeaksDataGridViewTextBoxColumn"].Style = this.failCellStyle;
-                        flag = true;
+                        rowFailed = true;
                     }
                 }
                 else if (this.ds.WarnOriPeak && (this.dataGridView1.Rows[i].Cells["seasonalPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf("ori") > -1))
                 {
                     this.dataGridView1.Rows[i].Cells["seasonalPeaksDataGridViewTextBoxColumn"].Style = this.warnCellStyle;
-                    flag2 = true;
+                    rowWarned = true;
                 }
                 if (this.ds.FailTDPeak)
                 {
@@ -223,52 +221,52 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     if (this.dataGridView1.Rows[i].Cells["tDPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf("ori") > -1)
                     {
                         this.dataGridView1.Rows[i].Cells["tDPeaksDataGridViewTextBoxColumn"].Style = this.failCellStyle;
-                        flag = true;
+                        rowFailed = true;
                     }
                 }
                 else if (this.ds.WarnTDPeak && (this.dataGridView1.Rows[i].Cells["tDPeaksDataGridViewTextBoxColumn"].Value.ToString().IndexOf("ori") > -1))
                 {
                     this.dataGridView1.Rows[i].Cells["tDPeaksDataGridViewTextBoxColumn"].Style = this.warnCellStyle;
-                    flag2 = true;
+                    rowWarned = true;
                 }
                 double failP = this.ds.FailP;
                 double warnP = this.ds.WarnP;
                 double failT = this.ds.FailT;
                 double warnT = this.ds.WarnT;
-                string[] strArray2;
+                string[] regColumns;
                 // Skip the regression columns entirely when the thresholds sit at 1.0 for p and
                 // 0.0 for t; no p-value can exceed 1.0 and no absolute t can fall below 0.0, so
                 // nothing could be marked.
                 if (((failP != 1.0) || (warnP != 1.0)) || ((failT != 0.0) || (warnT != 0.0)))
                 {
-                    strArray2 = new string[] { "tradingDayDataGridViewTextBoxColumn", "holidayDataGridViewTextBoxColumn", "seasonalDataGridViewTextBoxColumn", "constantDataGridViewTextBoxColumn", "userDataGridViewTextBoxColumn", "codedOutliersDataGridViewTextBoxColumn" };
+                    regColumns = new string[] { "tradingDayDataGridViewTextBoxColumn", "holidayDataGridViewTextBoxColumn", "seasonalDataGridViewTextBoxColumn", "constantDataGridViewTextBoxColumn", "userDataGridViewTextBoxColumn", "codedOutliersDataGridViewTextBoxColumn" };
                     for (int m = 0; m < 6; m++)
                     {
-                        string str6 = this.dataGridView2.Rows[i].Cells[strArray2[m]].Value.ToString();
-                        if (!str6.Equals(""))
+                        string regText = this.dataGridView2.Rows[i].Cells[regColumns[m]].Value.ToString();
+                        if (!regText.Equals(""))
                         {
                             // Reset both markers per column so one column's failure does not spill
                             // into the next.
-                            flag3 = false;
-                            flag4 = false;
-                            string str7 = str6;
-                            while (str7.IndexOf("[p") > -1)
+                            regFailed = false;
+                            cellWarned = false;
+                            string pText = regText;
+                            while (pText.IndexOf("[p") > -1)
                             {
                                 // Step past the "[p" marker and cut at the next "]"; a marker with
                                 // no closing bracket throws from Substring, which the outer catch
                                 // absorbs, leaving the rest of the row unchecked.
-                                string s = str7.Substring(str7.IndexOf("[p") + 2);
+                                string s = pText.Substring(pText.IndexOf("[p") + 2);
                                 s = s.Substring(0, s.IndexOf("]"));
                                 try
                                 {
-                                    double num6 = double.Parse(s);
-                                    if (num6 > failP)
+                                    double pValue = double.Parse(s);
+                                    if (pValue > failP)
                                     {
-                                        flag3 = true;
+                                        regFailed = true;
                                     }
-                                    if (num6 > warnP)
+                                    if (pValue > warnP)
                                     {
-                                        flag4 = true;
+                                        cellWarned = true;
                                     }
                                 }
                                 catch
@@ -277,8 +275,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 // Advance past this marker so the next pass finds the following
                                 // "[p"; stop scanning once any p-value has already failed the
                                 // column.
-                                str7 = str7.Substring(str7.IndexOf("[p") + 2);
-                                if (!flag3)
+                                pText = pText.Substring(pText.IndexOf("[p") + 2);
+                                if (!regFailed)
                                 {
                                     continue;
                                 }
@@ -286,188 +284,187 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             }
                             // The t-value scan runs only while the column has not failed on a
                             // p-value, so a p-value failure wins over any t-value result.
-                            while ((str6.IndexOf("[t") > -1) && !flag3)
+                            while ((regText.IndexOf("[t") > -1) && !regFailed)
                             {
-                                str6 = str6.Substring(str6.IndexOf("[t") + 2);
-                                string str8 = str6.Substring(0, str6.IndexOf("]"));
+                                regText = regText.Substring(regText.IndexOf("[t") + 2);
+                                string tText = regText.Substring(0, regText.IndexOf("]"));
                                 try
                                 {
-                                    double num7 = double.Parse(str8);
+                                    double tValue = double.Parse(tText);
                                     // Compare the absolute value of t: both -1.5 and 1.5 fall
                                     // below a threshold of 2.0.
-                                    if (num7 < 0.0)
+                                    if (tValue < 0.0)
                                     {
-                                        num7 *= -1.0;
+                                        tValue *= -1.0;
                                     }
                                     // Unlike p-values, small t-values are the bad ones: with failT
                                     // = 2.0 a value of 1.5 fails, while 2.5 does not.
-                                    if (num7 < failT)
+                                    if (tValue < failT)
                                     {
-                                        flag3 = true;
+                                        regFailed = true;
                                     }
-                                    if (num7 < warnT)
+                                    if (tValue < warnT)
                                     {
-                                        flag4 = true;
+                                        cellWarned = true;
                                     }
                                 }
                                 catch
                                 {
                                 }
                             }
-                            if (flag3)
+                            if (regFailed)
                             {
-                                this.dataGridView2.Rows[i].Cells[strArray2[m]].Style = this.failCellStyle;
-                                flag = true;
+                                this.dataGridView2.Rows[i].Cells[regColumns[m]].Style = this.failCellStyle;
+                                rowFailed = true;
                             }
-                            else if (flag4)
+                            else if (cellWarned)
                             {
-                                this.dataGridView2.Rows[i].Cells[strArray2[m]].Style = this.warnCellStyle;
-                                flag2 = true;
+                                this.dataGridView2.Rows[i].Cells[regColumns[m]].Style = this.warnCellStyle;
+                                rowWarned = true;
                             }
                         }
                     }
                 }
-                // flag5 is reused for several unrelated "already failed" checks below; each
+                // cellFailed is reused for several unrelated "already failed" checks below; each
                 // section sets it before relying on it.
-                bool flag5 = false;
+                bool cellFailed = false;
                 if (this.ds.FailNormal)
                 {
                     if (this.dataGridView3.Rows[i].Cells["normalDataGridViewTextBoxColumn"].Value.ToString().Trim().Equals("failed") || (this.dataGridView3.Rows[i].Cells["normalDataGridViewTextBoxColumn"].Value.ToString().IndexOf("skewed") > -1))
                     {
                         this.dataGridView3.Rows[i].Cells["normalDataGridViewTextBoxColumn"].Style = this.failCellStyle;
-                        flag = true;
-                        flag5 = true;
+                        rowFailed = true;
+                        cellFailed = true;
                     }
                 }
-                if ((this.ds.WarnNormal && !flag5) && (this.dataGridView3.Rows[i].Cells["normalDataGridViewTextBoxColumn"].Value.ToString().Trim().Equals("failed") || (this.dataGridView3.Rows[i].Cells["normalDataGridViewTextBoxColumn"].Value.ToString().IndexOf("skewed") > -1)))
+                if ((this.ds.WarnNormal && !cellFailed) && (this.dataGridView3.Rows[i].Cells["normalDataGridViewTextBoxColumn"].Value.ToString().Trim().Equals("failed") || (this.dataGridView3.Rows[i].Cells["normalDataGridViewTextBoxColumn"].Value.ToString().IndexOf("skewed") > -1)))
                 {
                     this.dataGridView3.Rows[i].Cells["normalDataGridViewTextBoxColumn"].Style = this.warnCellStyle;
-                    flag2 = true;
+                    rowWarned = true;
                 }
-                warnSpectrumPeaks = this.dataGridView3.Rows[i].Cells["lBQFailDataGridViewTextBoxColumn"].Value.ToString().Trim();
+                string cellText = this.dataGridView3.Rows[i].Cells["lBQFailDataGridViewTextBoxColumn"].Value.ToString().Trim();
                 // The seasonal Ljung-Box check sits inside this block, so it is only evaluated
                 // when the failure count cell is non-empty.
-                if (!warnSpectrumPeaks.Equals(""))
+                if (!cellText.Equals(""))
                 {
                     try
                     {
-                        int num11 = int.Parse(warnSpectrumPeaks);
-                        if (num11 >= this.ds.FailNumLBQ)
+                        int lbqCount = int.Parse(cellText);
+                        if (lbqCount >= this.ds.FailNumLBQ)
                         {
                             this.dataGridView3.Rows[i].Cells["lBQFailDataGridViewTextBoxColumn"].Style = this.failCellStyle;
-                            flag = true;
+                            rowFailed = true;
                         }
-                        else if (num11 >= this.ds.WarnNumLBQ)
+                        else if (lbqCount >= this.ds.WarnNumLBQ)
                         {
                             this.dataGridView3.Rows[i].Cells["lBQFailDataGridViewTextBoxColumn"].Style = this.warnCellStyle;
-                            flag2 = true;
+                            rowWarned = true;
                         }
                     }
                     catch
                     {
                     }
-                    warnSpectrumPeaks = this.dataGridView3.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Value.ToString().Trim();
-                    if (!warnSpectrumPeaks.Equals(""))
+                    cellText = this.dataGridView3.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Value.ToString().Trim();
+                    if (!cellText.Equals(""))
                     {
                         // The cell lists seasonal lags as "s12s24"; the lag-12 rule looks for "12"
                         // or "s4" (quarterly), so that "24" does not match it. Fail conditions are
                         // checked before warnings, and the first matching branch sets the style.
-                        if (this.ds.FailLBQ12 && ((warnSpectrumPeaks.IndexOf("12") > -1) || (warnSpectrumPeaks.IndexOf("s4") > -1)))
+                        if (this.ds.FailLBQ12 && ((cellText.IndexOf("12") > -1) || (cellText.IndexOf("s4") > -1)))
                         {
                             this.dataGridView3.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Style = this.failCellStyle;
-                            flag = true;
+                            rowFailed = true;
                         }
-                        else if (this.ds.FailLBQ24 && ((warnSpectrumPeaks.IndexOf("24") > -1) || (warnSpectrumPeaks.IndexOf("8") > -1)))
+                        else if (this.ds.FailLBQ24 && ((cellText.IndexOf("24") > -1) || (cellText.IndexOf("8") > -1)))
                         {
                             this.dataGridView3.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Style = this.failCellStyle;
-                            flag = true;
+                            rowFailed = true;
                         }
-                        else if (this.ds.WarnLBQ12 && ((warnSpectrumPeaks.IndexOf("12") > -1) || (warnSpectrumPeaks.IndexOf("s4") > -1)))
+                        else if (this.ds.WarnLBQ12 && ((cellText.IndexOf("12") > -1) || (cellText.IndexOf("s4") > -1)))
                         {
                             this.dataGridView3.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Style = this.warnCellStyle;
-                            flag2 = true;
+                            rowWarned = true;
                         }
-                        else if (this.ds.WarnLBQ24 && ((warnSpectrumPeaks.IndexOf("24") > -1) || (warnSpectrumPeaks.IndexOf("8") > -1)))
+                        else if (this.ds.WarnLBQ24 && ((cellText.IndexOf("24") > -1) || (cellText.IndexOf("8") > -1)))
                         {
                             this.dataGridView3.Rows[i].Cells["sigSeasLBQDataGridViewTextBoxColumn"].Style = this.warnCellStyle;
-                            flag2 = true;
+                            rowWarned = true;
                         }
                     }
                 }
-                warnSpectrumPeaks = this.dataGridView3.Rows[i].Cells["dataGridViewTextBoxColumn11"].Value.ToString().Trim();
+                cellText = this.dataGridView3.Rows[i].Cells["dataGridViewTextBoxColumn11"].Value.ToString().Trim();
                 // The BPQ count and its seasonal-lag cell follow the same layout and rules as the
                 // Ljung-Box pair above.
-                if (!warnSpectrumPeaks.Equals(""))
+                if (!cellText.Equals(""))
                 {
                     try
                     {
-                        int num12 = int.Parse(warnSpectrumPeaks);
-                        if (num12 >= this.ds.FailNumBPQ)
+                        int bpqCount = int.Parse(cellText);
+                        if (bpqCount >= this.ds.FailNumBPQ)
                         {
                             this.dataGridView3.Rows[i].Cells["dataGridViewTextBoxColumn11"].Style = this.failCellStyle;
-                            flag = true;
+                            rowFailed = true;
                         }
-                        else if (num12 >= this.ds.WarnNumBPQ)
+                        else if (bpqCount >= this.ds.WarnNumBPQ)
                         {
                             this.dataGridView3.Rows[i].Cells["dataGridViewTextBoxColumn11"].Style = this.warnCellStyle;
-                            flag2 = true;
+                            rowWarned = true;
                         }
                     }
                     catch
                     {
                     }
-                    warnSpectrumPeaks = this.dataGridView3.Rows[i].Cells["dataGridViewTextBoxColumn13"].Value.ToString().Trim();
-                    if (!warnSpectrumPeaks.Equals(""))
+                    cellText = this.dataGridView3.Rows[i].Cells["dataGridViewTextBoxColumn13"].Value.ToString().Trim();
+                    if (!cellText.Equals(""))
                     {
-                        if (this.ds.FailBPQ12 && ((warnSpectrumPeaks.IndexOf("12") > -1) || (warnSpectrumPeaks.IndexOf("s4") > -1)))
+                        if (this.ds.FailBPQ12 && ((cellText.IndexOf("12") > -1) || (cellText.IndexOf("s4") > -1)))
                         {
                             this.dataGridView3.Rows[i].Cells["dataGridViewTextBoxColumn13"].Style = this.failCellStyle;
-                            flag = true;
+                            rowFailed = true;
                         }
-                        else if (this.ds.FailBPQ24 && ((warnSpectrumPeaks.IndexOf("24") > -1) || (warnSpectrumPeaks.IndexOf("8") > -1)))
+                        else if (this.ds.FailBPQ24 && ((cellText.IndexOf("24") > -1) || (cellText.IndexOf("8") > -1)))
                         {
                             this.dataGridView3.Rows[i].Cells["dataGridViewTextBoxColumn13"].Style = this.failCellStyle;
-                            flag = true;
+                            rowFailed = true;
                         }
-                        else if (this.ds.WarnBPQ12 && ((warnSpectrumPeaks.IndexOf("12") > -1) || (warnSpectrumPeaks.IndexOf("s4") > -1)))
+                        else if (this.ds.WarnBPQ12 && ((cellText.IndexOf("12") > -1) || (cellText.IndexOf("s4") > -1)))
                         {
                             this.dataGridView3.Rows[i].Cells["dataGridViewTextBoxColumn13"].Style = this.warnCellStyle;
-                            flag2 = true;
+                            rowWarned = true;
                         }
-                        else if (this.ds.WarnBPQ24 && ((warnSpectrumPeaks.IndexOf("24") > -1) || (warnSpectrumPeaks.IndexOf("8") > -1)))
+                        else if (this.ds.WarnBPQ24 && ((cellText.IndexOf("24") > -1) || (cellText.IndexOf("8") > -1)))
                         {
                             this.dataGridView3.Rows[i].Cells["dataGridViewTextBoxColumn13"].Style = this.warnCellStyle;
-                            flag2 = true;
+                            rowWarned = true;
                         }
                     }
                 }
-                warnSpectrumPeaks = this.dataGridView3.Rows[i].Cells["sigACFDataGridViewTextBoxColumn"].Value.ToString().Trim();
-                if (!warnSpectrumPeaks.Equals(""))
+                cellText = this.dataGridView3.Rows[i].Cells["sigACFDataGridViewTextBoxColumn"].Value.ToString().Trim();
+                if (!cellText.Equals(""))
                 {
                     int[] failACF = this.ds.FailACF;
                     int[] warnACF = this.ds.WarnACF;
-                    string str9 = warnSpectrumPeaks;
                     // Lag lists mix single lags and ranges; "1-3 12" expands to 1, 2, 3, 12. A
                     // malformed range end throws from int.Parse outside any inner catch, which
                     // ends the whole row check.
-                    string[] strArray3 = str9.Split(new char[] { ' ' });
-                    List<int> list = new List<int>();
-                    for (int num13 = 0; num13 < strArray3.Length; num13++)
+                    string[] acfEntries = cellText.Split(new char[] { ' ' });
+                    List<int> acfLags = new List<int>();
+                    for (int j = 0; j < acfEntries.Length; j++)
                     {
-                        if (strArray3[num13].IndexOf("-") > -1)
+                        if (acfEntries[j].IndexOf("-") > -1)
                         {
-                            int num14 = int.Parse(strArray3[num13].Substring(0, strArray3[num13].IndexOf("-")));
-                            int num15 = int.Parse(strArray3[num13].Substring(strArray3[num13].LastIndexOf("-") + 1));
-                            for (int num16 = num14; num16 <= num15; num16++)
+                            int from = int.Parse(acfEntries[j].Substring(0, acfEntries[j].IndexOf("-")));
+                            int to = int.Parse(acfEntries[j].Substring(acfEntries[j].LastIndexOf("-") + 1));
+                            for (int lag = from; lag <= to; lag++)
                             {
-                                list.Add(num16);
+                                acfLags.Add(lag);
                             }
                         }
                         else
                         {
                             try
                             {
-                                list.Add(int.Parse(strArray3[num13]));
+                                acfLags.Add(int.Parse(acfEntries[j]));
                             }
                             catch
                             {
@@ -476,231 +473,230 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     }
                     // Any listed failure lag present marks the cell as failed; warning lags are
                     // tested only when no failure lag matched.
-                    flag5 = false;
-                    for (int num17 = 0; num17 < failACF.Length; num17++)
+                    cellFailed = false;
+                    for (int j = 0; j < failACF.Length; j++)
                     {
-                        if (list.Contains(failACF[num17]))
+                        if (acfLags.Contains(failACF[j]))
                         {
-                            flag5 = true;
+                            cellFailed = true;
                         }
                     }
-                    if (flag5)
+                    if (cellFailed)
                     {
                         this.dataGridView3.Rows[i].Cells["sigACFDataGridViewTextBoxColumn"].Style = this.failCellStyle;
-                        flag = true;
+                        rowFailed = true;
                     }
                     else
                     {
-                        flag4 = false;
-                        for (int num18 = 0; num18 < warnACF.Length; num18++)
+                        cellWarned = false;
+                        for (int j = 0; j < warnACF.Length; j++)
                         {
-                            if (list.Contains(warnACF[num18]))
+                            if (acfLags.Contains(warnACF[j]))
                             {
-                                flag4 = true;
+                                cellWarned = true;
                             }
                         }
-                        if (flag4)
+                        if (cellWarned)
                         {
-                            flag2 = true;
+                            rowWarned = true;
                             this.dataGridView3.Rows[i].Cells["sigACFDataGridViewTextBoxColumn"].Style = this.warnCellStyle;
                         }
                     }
                 }
-                warnSpectrumPeaks = this.dataGridView3.Rows[i].Cells["sigPACFDataGridViewTextBoxColumn"].Value.ToString().Trim();
-                if (!warnSpectrumPeaks.Equals(""))
+                cellText = this.dataGridView3.Rows[i].Cells["sigPACFDataGridViewTextBoxColumn"].Value.ToString().Trim();
+                if (!cellText.Equals(""))
                 {
                     // The PACF column is judged against the same ACF threshold arrays as the ACF
                     // column.
-                    int[] numArray3 = this.ds.FailACF;
-                    int[] numArray4 = this.ds.WarnACF;
-                    string str10 = warnSpectrumPeaks;
-                    string[] strArray4 = str10.Split(new char[] { ' ' });
-                    List<int> list2 = new List<int>();
-                    for (int num19 = 0; num19 < strArray4.Length; num19++)
+                    int[] failACF = this.ds.FailACF;
+                    int[] warnACF = this.ds.WarnACF;
+                    string[] pacfEntries = cellText.Split(new char[] { ' ' });
+                    List<int> pacfLags = new List<int>();
+                    for (int j = 0; j < pacfEntries.Length; j++)
                     {
-                        if (strArray4[num19].IndexOf("-") > -1)
+                        if (pacfEntries[j].IndexOf("-") > -1)
                         {
-                            int num20 = int.Parse(strArray4[num19].Substring(0, strArray4[num19].IndexOf("-")));
-                            int num21 = int.Parse(strArray4[num19].Substring(strArray4[num19].LastIndexOf("-") + 1));
-                            for (int num22 = num20; num22 <= num21; num22++)
+                            int from = int.Parse(pacfEntries[j].Substring(0, pacfEntries[j].IndexOf("-")));
+                            int to = int.Parse(pacfEntries[j].Substring(pacfEntries[j].LastIndexOf("-") + 1));
+                            for (int lag = from; lag <= to; lag++)
                             {
-                                list2.Add(num22);
+                                pacfLags.Add(lag);
                             }
                         }
                         else
                         {
                             try
                             {
-                                list2.Add(int.Parse(strArray4[num19]));
+                                pacfLags.Add(int.Parse(pacfEntries[j]));
                             }
                             catch
                             {
                             }
                         }
                     }
-                    flag5 = false;
-                    for (int num23 = 0; num23 < numArray3.Length; num23++)
+                    cellFailed = false;
+                    for (int j = 0; j < failACF.Length; j++)
                     {
-                        if (list2.Contains(numArray3[num23]))
+                        if (pacfLags.Contains(failACF[j]))
                         {
-                            flag5 = true;
+                            cellFailed = true;
                         }
                     }
-                    if (flag5)
+                    if (cellFailed)
                     {
                         this.dataGridView3.Rows[i].Cells["sigPACFDataGridViewTextBoxColumn"].Style = this.failCellStyle;
-                        flag = true;
+                        rowFailed = true;
                     }
                     else
                     {
-                        flag4 = false;
-                        for (int num24 = 0; num24 < numArray4.Length; num24++)
+                        cellWarned = false;
+                        for (int j = 0; j < warnACF.Length; j++)
                         {
-                            if (list2.Contains(numArray4[num24]))
+                            if (pacfLags.Contains(warnACF[j]))
                             {
-                                flag4 = true;
+                                cellWarned = true;
                             }
                         }
-                        if (flag4)
+                        if (cellWarned)
                         {
-                            flag2 = true;
+                            rowWarned = true;
                             this.dataGridView3.Rows[i].Cells["sigPACFDataGridViewTextBoxColumn"].Style = this.warnCellStyle;
                         }
                     }
                 }
-                str3 = this.dataGridView4.Rows[i].Cells["dataGridViewTextBoxColumn28"].Value.ToString().Trim();
-                if (!str3.Equals(""))
+                cellText = this.dataGridView4.Rows[i].Cells["dataGridViewTextBoxColumn28"].Value.ToString().Trim();
+                if (!cellText.Equals(""))
                 {
                     // Unlike the count columns above, these parses have no local catch; a
                     // non-numeric value aborts the rest of CheckRow through the outer catch.
-                    int num25 = int.Parse(str3);
-                    if (num25 >= this.ds.FailOut)
+                    int outlierCount = int.Parse(cellText);
+                    if (outlierCount >= this.ds.FailOut)
                     {
                         this.dataGridView4.Rows[i].Cells["dataGridViewTextBoxColumn28"].Style = this.failCellStyle;
-                        flag = true;
+                        rowFailed = true;
                     }
-                    else if (num25 >= this.ds.WarnOut)
+                    else if (outlierCount >= this.ds.WarnOut)
                     {
                         this.dataGridView4.Rows[i].Cells["dataGridViewTextBoxColumn28"].Style = this.warnCellStyle;
-                        flag2 = true;
+                        rowWarned = true;
                     }
                 }
-                str3 = this.dataGridView4.Rows[i].Cells["dataGridViewTextBoxColumn29"].Value.ToString().Trim();
-                if (!str3.Equals(""))
+                cellText = this.dataGridView4.Rows[i].Cells["dataGridViewTextBoxColumn29"].Value.ToString().Trim();
+                if (!cellText.Equals(""))
                 {
-                    int num26 = int.Parse(str3);
-                    if (num26 >= this.ds.FailAutoOut)
+                    int autoOutlierCount = int.Parse(cellText);
+                    if (autoOutlierCount >= this.ds.FailAutoOut)
                     {
                         this.dataGridView4.Rows[i].Cells["dataGridViewTextBoxColumn29"].Style = this.failCellStyle;
-                        flag = true;
+                        rowFailed = true;
                     }
-                    else if (num26 >= this.ds.WarnAutoOut)
+                    else if (autoOutlierCount >= this.ds.WarnAutoOut)
                     {
                         this.dataGridView4.Rows[i].Cells["dataGridViewTextBoxColumn29"].Style = this.warnCellStyle;
-                        flag2 = true;
+                        rowWarned = true;
                     }
                 }
                 // The SA column is checked against the SF span thresholds only when the SF cell is
                 // empty; when SF has a value, SA is not checked.
                 if (this.dataGridView5.Rows[i].Cells["sFDataGridViewTextBoxColumn"].Value.ToString().Trim().Length > 0)
                 {
-                    double num27 = double.Parse(this.dataGridView5.Rows[i].Cells["sFDataGridViewTextBoxColumn"].Value.ToString().Trim());
-                    if (num27 > this.ds.FailSFSpan)
+                    double sfSpan = double.Parse(this.dataGridView5.Rows[i].Cells["sFDataGridViewTextBoxColumn"].Value.ToString().Trim());
+                    if (sfSpan > this.ds.FailSFSpan)
                     {
                         this.dataGridView5.Rows[i].Cells["sFDataGridViewTextBoxColumn"].Style = this.failCellStyle;
-                        flag = true;
+                        rowFailed = true;
                     }
-                    else if (num27 > this.ds.WarnSFSpan)
+                    else if (sfSpan > this.ds.WarnSFSpan)
                     {
                         this.dataGridView5.Rows[i].Cells["sFDataGridViewTextBoxColumn"].Style = this.warnCellStyle;
-                        flag2 = true;
+                        rowWarned = true;
                     }
                 }
                 else if (this.dataGridView5.Rows[i].Cells["sADataGridViewTextBoxColumn"].Value.ToString().Trim().Length > 0)
                 {
-                    double num28 = double.Parse(this.dataGridView5.Rows[i].Cells["sADataGridViewTextBoxColumn"].Value.ToString().Trim());
-                    if (num28 > this.ds.FailSFSpan)
+                    double saSpan = double.Parse(this.dataGridView5.Rows[i].Cells["sADataGridViewTextBoxColumn"].Value.ToString().Trim());
+                    if (saSpan > this.ds.FailSFSpan)
                     {
                         this.dataGridView5.Rows[i].Cells["sADataGridViewTextBoxColumn"].Style = this.failCellStyle;
-                        flag = true;
+                        rowFailed = true;
                     }
-                    else if (num28 > this.ds.WarnSFSpan)
+                    else if (saSpan > this.ds.WarnSFSpan)
                     {
                         this.dataGridView5.Rows[i].Cells["sADataGridViewTextBoxColumn"].Style = this.warnCellStyle;
-                        flag2 = true;
+                        rowWarned = true;
                     }
                 }
                 if (this.dataGridView5.Rows[i].Cells["mMDataGridViewTextBoxColumn"].Value.ToString().Trim().Length > 0)
                 {
-                    double num29 = double.Parse(this.dataGridView5.Rows[i].Cells["mMDataGridViewTextBoxColumn"].Value.ToString().Trim());
-                    if (num29 > this.ds.FailMMSpan)
+                    double mmSpan = double.Parse(this.dataGridView5.Rows[i].Cells["mMDataGridViewTextBoxColumn"].Value.ToString().Trim());
+                    if (mmSpan > this.ds.FailMMSpan)
                     {
                         this.dataGridView5.Rows[i].Cells["mMDataGridViewTextBoxColumn"].Style = this.failCellStyle;
-                        flag = true;
+                        rowFailed = true;
                     }
-                    else if (num29 > this.ds.WarnMMSpan)
+                    else if (mmSpan > this.ds.WarnMMSpan)
                     {
                         this.dataGridView5.Rows[i].Cells["mMDataGridViewTextBoxColumn"].Style = this.warnCellStyle;
-                        flag2 = true;
+                        rowWarned = true;
                     }
                 }
-                strArray2 = new string[] { "dataGridViewTextBoxColumn232", "dataGridViewTextBoxColumn233", "dataGridViewTextBoxColumn234", "dataGridViewTextBoxColumn235", "dataGridViewTextBoxColumn236", "dataGridViewTextBoxColumn237", "dataGridViewTextBoxColumn238", "dataGridViewTextBoxColumn239", "dataGridViewTextBoxColumn240", "dataGridViewTextBoxColumn241", "dataGridViewTextBoxColumn242" };
-                string[] strArray5 = new string[] { "dataGridViewTextBoxColumn243", "dataGridViewTextBoxColumn244" };
+                string[] mColumns = new string[] { "dataGridViewTextBoxColumn232", "dataGridViewTextBoxColumn233", "dataGridViewTextBoxColumn234", "dataGridViewTextBoxColumn235", "dataGridViewTextBoxColumn236", "dataGridViewTextBoxColumn237", "dataGridViewTextBoxColumn238", "dataGridViewTextBoxColumn239", "dataGridViewTextBoxColumn240", "dataGridViewTextBoxColumn241", "dataGridViewTextBoxColumn242" };
+                string[] qColumns = new string[] { "dataGridViewTextBoxColumn243", "dataGridViewTextBoxColumn244" };
                 // The eleven M columns map by position to FailM and WarnM, so both arrays need at
                 // least 11 entries. In the same way, the two Q columns need two entries in FailQ
                 // and WarnQ.
                 for (int n = 0; n < 11; n++)
                 {
-                    string str11 = this.dataGridView6.Rows[i].Cells[strArray2[n]].Value.ToString().Trim();
-                    if (!str11.Equals(""))
+                    string mText = this.dataGridView6.Rows[i].Cells[mColumns[n]].Value.ToString().Trim();
+                    if (!mText.Equals(""))
                     {
-                        double num31 = double.Parse(str11);
-                        if (num31 > this.ds.FailM[n])
+                        double mValue = double.Parse(mText);
+                        if (mValue > this.ds.FailM[n])
                         {
-                            this.dataGridView6.Rows[i].Cells[strArray2[n]].Style = this.failCellStyle;
-                            flag = true;
+                            this.dataGridView6.Rows[i].Cells[mColumns[n]].Style = this.failCellStyle;
+                            rowFailed = true;
                         }
-                        else if (num31 > this.ds.WarnM[n])
+                        else if (mValue > this.ds.WarnM[n])
                         {
-                            this.dataGridView6.Rows[i].Cells[strArray2[n]].Style = this.warnCellStyle;
-                            flag2 = true;
+                            this.dataGridView6.Rows[i].Cells[mColumns[n]].Style = this.warnCellStyle;
+                            rowWarned = true;
                         }
                     }
                 }
                 int index = 0;
                 while (index < 2)
                 {
-                    string str12 = this.dataGridView6.Rows[i].Cells[strArray5[index]].Value.ToString().Trim();
-                    if (!str12.Equals(""))
+                    string qText = this.dataGridView6.Rows[i].Cells[qColumns[index]].Value.ToString().Trim();
+                    if (!qText.Equals(""))
                     {
-                        double num33 = double.Parse(str12);
-                        if (num33 > this.ds.FailQ[index])
+                        double qValue = double.Parse(qText);
+                        if (qValue > this.ds.FailQ[index])
                         {
-                            this.dataGridView6.Rows[i].Cells[strArray5[index]].Style = this.failCellStyle;
-                            flag = true;
+                            this.dataGridView6.Rows[i].Cells[qColumns[index]].Style = this.failCellStyle;
+                            rowFailed = true;
                         }
-                        else if (num33 > this.ds.WarnQ[index])
+                        else if (qValue > this.ds.WarnQ[index])
                         {
-                            this.dataGridView6.Rows[i].Cells[strArray5[index]].Style = this.warnCellStyle;
-                            flag2 = true;
+                            this.dataGridView6.Rows[i].Cells[qColumns[index]].Style = this.warnCellStyle;
+                            rowWarned = true;
                         }
                     }
                     index++;
                 }
                 // Row-level styling follows the cell results: any failure gives the fail row style
                 // across all six grids; otherwise any warning gives the warning row style.
-                if (flag)
+                if (rowFailed)
                 {
-                    for (int num34 = 0; num34 < 6; num34++)
+                    for (int j = 0; j < 6; j++)
                     {
-                        this.dgv[num34].Rows[i].DefaultCellStyle = this.failRowStyle;
+                        this.dgv[j].Rows[i].DefaultCellStyle = this.failRowStyle;
                     }
                 }
-                else if (flag2)
+                else if (rowWarned)
                 {
-                    for (int num35 = 0; num35 < 6; num35++)
+                    for (int j = 0; j < 6; j++)
                     {
-                        this.dgv[num35].Rows[i].DefaultCellStyle = this.warnRowStyle;
+                        this.dgv[j].Rows[i].DefaultCellStyle = this.warnRowStyle;
                     }
                 }
             }
@@ -711,8 +707,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
         private void failureWarningThreshholdsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmDiagFailures failures = new frmDiagFailures(ref this.ds);
-            if (failures.ShowDialog() == DialogResult.OK)
+            frmDiagFailures dialog = new frmDiagFailures(ref this.ds);
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
                 // Clear every row and cell style before rechecking, because CheckRow only ever
                 // adds styles and never removes a mark that no longer applies.
@@ -730,9 +726,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 }
                 // Rows are counted from dataGridView2, which assumes all grids have the same row
                 // count.
-                for (int num3 = 0; num3 < this.dataGridView2.Rows.Count; num3++)
+                for (int row = 0; row < this.dataGridView2.Rows.Count; row++)
                 {
-                    this.CheckRow(num3);
+                    this.CheckRow(row);
                 }
                 for (int m = 0; m < 6; m++)
                 {
@@ -761,8 +757,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
         private void tableStylesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmTableStyle style = new frmTableStyle(ref this.ds);
-            if (style.ShowDialog() == DialogResult.OK)
+            frmTableStyle dialog = new frmTableStyle(ref this.ds);
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
                 for (int j = 0; j < 6; j++)
                 {
@@ -828,7 +824,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             }
             if (this.ds.ShowWarnings)
             {
-                bool flag = true;
+                bool allRowsIn = true;
                 int rowCount = this.dataGridView6.RowCount;
                 // Check only once the other grids hold as many rows as dataGridView6; rows are
                 // added grid by grid, and checking earlier would index missing rows.
@@ -836,10 +832,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 {
                     if (this.dgv[j].RowCount != rowCount)
                     {
-                        flag = false;
+                        allRowsIn = false;
                     }
                 }
-                if (flag)
+                if (allRowsIn)
                 {
                     for (int k = 0; k < 6; k++)
                     {
@@ -854,9 +850,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     }
                     else
                     {
-                        for (int num3 = 0; num3 < rowCount; num3++)
+                        for (int row = 0; row < rowCount; row++)
                         {
-                            this.CheckRow(num3);
+                            this.CheckRow(row);
                         }
                         this.numrows = rowCount;
                     }
@@ -874,13 +870,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             // click has RowIndex -1 and is ignored.
             if ((e.ColumnIndex == 1) && (e.RowIndex >= 0))
             {
-                string str = this.dataGridView1.Rows[e.RowIndex].Cells[2].Value.ToString();
+                string specFile = this.dataGridView1.Rows[e.RowIndex].Cells[2].Value.ToString();
                 try
                 {
-                    FileInfo info = new FileInfo(str);
+                    FileInfo info = new FileInfo(specFile);
                     if (info.Exists)
                     {
-                        new ViewFile(str, this.sViewer);
+                        new ViewFile(specFile, this.sViewer);
                     }
                     else
                     {
