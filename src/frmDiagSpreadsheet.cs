@@ -177,10 +177,10 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             if (sigstring != "")
             {
                 string sig1 = sigstring.Substring(0, sigstring.IndexOf(" "));
-                double sigVal = (double)Double.Parse(sig1);
+                double sigVal = Double.Parse(sig1);
                 sig1 = sigstring.Substring(sigstring.LastIndexOf(" ") + 1);
                 sigstring = sigVal.ToString("0.00");
-                sigVal = (double)Double.Parse(sig1);
+                sigVal = Double.Parse(sig1);
                 sigstring = sigstring + "  " + sigVal.ToString("0.00");
             }
 
@@ -676,7 +676,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 tdSub = tdSub.Substring(tdSub.LastIndexOf(" "));
                                 try
                                 {
-                                    double num = (double)Double.Parse(tdSub);
+                                    double num = Double.Parse(tdSub);
                                     tdSub = num.ToString("0.00");
                                 }
                                 catch
@@ -696,7 +696,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                     tdSub = tdSub.Substring(tdSub.LastIndexOf(" ") + 1);
                                     try
                                     {
-                                        double num = (double)Double.Parse(tdSub);
+                                        double num = Double.Parse(tdSub);
                                         // Values of 10 or more are shown with one decimal and
                                         // smaller values with two, for example 12.345 → "12.3" and
                                         // 3.456 → "3.46". A value that cannot be parsed is kept as
@@ -728,7 +728,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             tdSub = tdSub.Substring(tdSub.LastIndexOf(" ") + 1);
                             try
                             {
-                                double num = (double)Double.Parse(tdSub);
+                                double num = Double.Parse(tdSub);
                                 if (num >= 10.0)
                                     tdSub = num.ToString("##00.0");
                                 else
@@ -779,7 +779,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 tdSub = tdSub.Substring(tdSub.LastIndexOf(" ") + 1);
                                 try
                                 {
-                                    double num = (double)Double.Parse(tdSub);
+                                    double num = Double.Parse(tdSub);
                                     tdSub = num.ToString("0.00");
                                 }
                                 catch
@@ -824,7 +824,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     teString = teString.Substring(teString.LastIndexOf(" ") + 1);
                     try
                     {
-                        double num = (double)Double.Parse(teString);
+                        double num = Double.Parse(teString);
                         teString = num.ToString("##0.00");
                     }
                     catch
@@ -841,7 +841,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     teString = teString.Substring(teString.LastIndexOf(" ") + 1);
                     try
                     {
-                        double num = (double)Double.Parse(teString);
+                        double num = Double.Parse(teString);
                         teString = num.ToString("##0.00");
                     }
                     catch
@@ -858,7 +858,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     teString = teString.Substring(teString.LastIndexOf(" ") + 1);
                     try
                     {
-                        double num = (double)Double.Parse(teString);
+                        double num = Double.Parse(teString);
                         teString = num.ToString("##0.00");
                     }
                     catch
@@ -873,7 +873,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     teString = teString.Substring(teString.LastIndexOf(" ") + 1);
                     try
                     {
-                        double num = (double)Double.Parse(teString);
+                        double num = Double.Parse(teString);
                         teString = num.ToString("##0.00");
                     }
                     catch
@@ -902,7 +902,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 coefAdjust = coefAdjust.Substring(coefAdjust.LastIndexOf(" ") + 1);
                                 try
                                 {
-                                    double num = (double)Double.Parse(coefAdjust);
+                                    double num = Double.Parse(coefAdjust);
                                     coefAdjust = num.ToString("0.00");
 
                                 }
@@ -938,7 +938,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     af = af.Substring(af.LastIndexOf(" ") + 1);
                     try
                     {
-                        double num = (double)Double.Parse(af);
+                        double num = Double.Parse(af);
                         af = num.ToString("0.00");
                     }
                     catch
@@ -950,7 +950,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     cf = cf.Substring(cf.LastIndexOf(" ") + 1);
                     try
                     {
-                        double num = (double)Double.Parse(cf);
+                        double num = Double.Parse(cf);
                         cf = num.ToString("0.00");
                     }
                     catch
@@ -964,7 +964,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     acf = acf.Substring(acf.LastIndexOf(" ") + 1);
                     try
                     {
-                        double num = (double)Double.Parse(acf);
+                        double num = Double.Parse(acf);
                         acf = num.ToString("0.00");
                     }
                     catch
@@ -989,7 +989,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     adjString = adjString.Substring(adjString.LastIndexOf(" ") + 1).Trim();
                     try
                     {
-                        double num = (double)Double.Parse(adjString);
+                        double num = Double.Parse(adjString);
                         adjString = num.ToString("0.00");
                     }
                     catch
@@ -1006,7 +1006,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             ssTarget = ssTarget.Substring(ssTarget.LastIndexOf(" ") + 1).Trim();
                             try
                             {
-                                double num = (double)Double.Parse(ssTarget);
+                                double num = Double.Parse(ssTarget);
                                 ssTarget = num.ToString("0.00");
                             }
                         catch
@@ -1037,7 +1037,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 hdayString = hdayString.Substring(hdayString.LastIndexOf(" ") + 1);
                 try
                 {
-                    double num = (double)Double.Parse(hdayString);
+                    double num = Double.Parse(hdayString);
                     hdayString = num.ToString("##0.00");
                 }
                 catch
@@ -1058,7 +1058,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 hdayString = hdayString.Substring(hdayString.LastIndexOf(" ") + 1);
                 try
                 {
-                    double num = (double)Double.Parse(hdayString);
+                    double num = Double.Parse(hdayString);
                     hdayString = num.ToString("##0.00");
                 }
                 catch
@@ -1081,7 +1081,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 numero = numero.Substring(numero.LastIndexOf(" ") + 1);
                 try
                 {
-                    double num = (double)Double.Parse(numero);
+                    double num = Double.Parse(numero);
                     numero = num.ToString("##0.00");
                 }
                 catch
@@ -1098,7 +1098,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 numero = numero.Substring(numero.LastIndexOf(" ") + 1);
                 try
                 {
-                    double num = (double)Double.Parse(numero);
+                    double num = Double.Parse(numero);
                     numero = num.ToString("##0.00");
                 }
                 catch
@@ -1118,7 +1118,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 constString = constString.Substring(constString.LastIndexOf(" ") + 1);
                 try
                 {
-                    double num = (double)Double.Parse(constString);
+                    double num = Double.Parse(constString);
                     constString = num.ToString("##0.00");
                 }
                 catch
@@ -1146,7 +1146,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         numero = numero.Substring(numero.LastIndexOf(" ") + 1);
                         try
                         {
-                            double num = (double)Double.Parse(numero);
+                            double num = Double.Parse(numero);
                             numero = num.ToString("##0.00");
                         }
                         catch
@@ -1179,7 +1179,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 userMod1 = userMod1.Substring(userMod1.LastIndexOf(" ") + 1);
                                 try
                                 {
-                                    double num = (double)Double.Parse(userMod1);
+                                    double num = Double.Parse(userMod1);
                                     userMod1 = num.ToString("0.00");
                                 }
                                 catch
@@ -1246,7 +1246,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         acfValue = acfValue.Substring(acfValue.LastIndexOf(" ") + 1);
                         try
                         {
-                            double num = (double)Double.Parse(acfValue);
+                            double num = Double.Parse(acfValue);
                             // Only entries whose last token has a magnitude of at least 2.0 are
                             // kept. They are moved to the front of the array and the rest are
                             // blanked, so FailuresToString sees HowMany entries in their original
@@ -1298,7 +1298,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         pacfValue = pacfValue.Substring(pacfValue.LastIndexOf(" ") + 1);
                         try
                         {
-                            double num = (double)Double.Parse(pacfValue);
+                            double num = Double.Parse(pacfValue);
                             if (num >= 2.0 || num <= -2.0)
                             {
                                 Pacffails[HowMany] = Pacffails[i];
@@ -1346,7 +1346,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     // The value has to be followed by a space, and it is parsed with no guard, so
                     // a differently shaped line throws.
                     value = value.Substring(0, value.IndexOf(" "));
-                    double num = (double)Double.Parse(value);
+                    double num = Double.Parse(value);
                     if (Split[i].IndexOf("Nonseasonal") > -1)
                     {
                         arsum += num;
@@ -1371,7 +1371,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     string value = Split[i].Substring(Split[i].IndexOf(":") + 1);
                     value = value.Trim();
                     value = value.Substring(0, value.IndexOf(" "));
-                    double num = (double)Double.Parse(value);
+                    double num = Double.Parse(value);
                     if (Split[i].IndexOf("Nonseasonal") > -1)
                     {
                         masum += num;
@@ -1413,7 +1413,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         {
                             outlist = Outliers[i].Trim();
                             outlist = outlist.Substring(outlist.LastIndexOf(" ") + 1);
-                            double num = (double)Double.Parse(outlist);
+                            double num = Double.Parse(outlist);
                             outlist = num.ToString("##0.00");
                             user01 = user01 + Outliers[i].Trim().Substring(0, Outliers[i].Trim().IndexOf(":"))
                             + "[t" + outlist + "] ";
@@ -1435,7 +1435,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         {
                             autolist = Outliers[i].Trim();
                             autolist = autolist.Substring(autolist.LastIndexOf(" ") + 1);
-                            double num = (double)Double.Parse(autolist);
+                            double num = Double.Parse(autolist);
                             autolist = num.ToString("##0.00");
                             regress01 = regress01 + Outliers[i].Trim().Substring(0, Outliers[i].Trim().IndexOf(":"))
                             + "[t" + autolist + "] ";
@@ -1456,7 +1456,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 {
                     string autolist = check[i].Trim();
                     autolist = autolist.Substring(autolist.LastIndexOf(" ") + 1);
-                    double num = (double)Double.Parse(autolist);
+                    double num = Double.Parse(autolist);
                     autolist = num.ToString("##0.00");
                     regress01 = regress01 + check[i].Trim().Substring(0, check[i].Trim().IndexOf(":"))
                     + "[t" + autolist.Trim() + " ] ";
