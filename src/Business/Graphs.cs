@@ -60,15 +60,14 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Business
             sFileRoot = sNewFile.Substring(sNewFile.LastIndexOf("\\") + 1, sNewFile.Length - sNewFile.LastIndexOf("\\") - 1);
             sNewFile = sNewFile.Substring(0, sNewFile.LastIndexOf("\\"));
 
-			string sTitle = pTitle;
-			string sTitle2;
+			string sTitle;
 			string sQuote;
 			string sCmd;
 			string sExecute;
 			int i;
 			string sClasspath;
 		    // Quotes are removed because the title is passed inside quotes.
-		    sTitle2 = sTitle.Trim(' ').Replace("\"", "");
+		    sTitle = pTitle.Trim(' ').Replace("\"", "");
             sQuote = "\"";
             sCmd = "";
 
@@ -90,7 +89,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Business
 				// backslash. "." is that same folder, because it is the working directory.
 				sClasspath = " -classpath " + sQuote + "." + Path.PathSeparator + sJavaPath + "jfreechart-1.0.4.jar" + Path.PathSeparator + sJavaPath + "jcommon-1.0.8.jar" + sQuote + " ";
 			    sExecute = "-Dswing.defaultlaf=com.sun.java.swing.plaf.windows.WindowsLookAndFeel" + sClasspath + "censusx12.x12graphs " + 
-				           sQuote + sTitle2 + sQuote + " " + sQuote + sFileRoot + sQuote + " " + sQuote + sNewFile + sQuote + " " + sCmd;
+				           sQuote + sTitle + sQuote + " " + sQuote + sFileRoot + sQuote + " " + sQuote + sNewFile + sQuote + " " + sCmd;
 
 				p.StartInfo.Arguments = sExecute; 
 				p.StartInfo.FileName = sJavaCommandPath;
