@@ -49,16 +49,16 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Business
 
 		/// <summary>
 		/// pFilename must contain a '.' and a backslash. For "C:\data\run1.out", sFileRoot is
-		/// "run1" and sNewFile is "C:\data".
+		/// "run1" and sFolder is "C:\data".
 		/// </summary>
 		public void Run(string pTitle, string pFilename, string[] pGraphsToView) 
 		{
-			string sNewFile;
+			string sFolder;
 			string sFileRoot;
 
-            sNewFile = pFilename.Substring(0, pFilename.LastIndexOf("."));
-            sFileRoot = sNewFile.Substring(sNewFile.LastIndexOf("\\") + 1, sNewFile.Length - sNewFile.LastIndexOf("\\") - 1);
-            sNewFile = sNewFile.Substring(0, sNewFile.LastIndexOf("\\"));
+            sFolder = pFilename.Substring(0, pFilename.LastIndexOf("."));
+            sFileRoot = sFolder.Substring(sFolder.LastIndexOf("\\") + 1, sFolder.Length - sFolder.LastIndexOf("\\") - 1);
+            sFolder = sFolder.Substring(0, sFolder.LastIndexOf("\\"));
 
 			string sTitle;
 			string sQuote;
@@ -89,7 +89,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI.Business
 				// backslash. "." is that same folder, because it is the working directory.
 				sClasspath = " -classpath " + sQuote + "." + Path.PathSeparator + sJavaPath + "jfreechart-1.0.4.jar" + Path.PathSeparator + sJavaPath + "jcommon-1.0.8.jar" + sQuote + " ";
 			    sExecute = "-Dswing.defaultlaf=com.sun.java.swing.plaf.windows.WindowsLookAndFeel" + sClasspath + "censusx12.x12graphs " + 
-				           sQuote + sTitle + sQuote + " " + sQuote + sFileRoot + sQuote + " " + sQuote + sNewFile + sQuote + " " + sCmd;
+				           sQuote + sTitle + sQuote + " " + sQuote + sFileRoot + sQuote + " " + sQuote + sFolder + sQuote + " " + sCmd;
 
 				p.StartInfo.Arguments = sExecute; 
 				p.StartInfo.FileName = sJavaCommandPath;
