@@ -91,8 +91,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			Array.Reverse(Verbs);
 			for (int i = 0; i < Verbs.Length; i++)
 			{
-				string currVerb = "";
-				currVerb = Verbs[i];
+				string currVerb = Verbs[i];
 				// The Length > 5 check keeps Substring(0,6) from throwing on short verbs.
 				if (currVerb.Length > 5 && currVerb.Substring(0,6).ToLower() == "submit")
 				{
