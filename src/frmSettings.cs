@@ -205,7 +205,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					// IndexOf(...) > 0 needs the tag after the first character, so "*.err" matches
 					// but a bare "ERR" does not. The order matters: ERR is tested before HTML,
 					// LOG, OUT and UDG, and the first match wins. The indices passed to
-					// SetSelected are the positions of the items added at 143-148.
+					// SetSelected are the positions of the items added above.
 					if(fileType.Trim().ToUpper().IndexOf("ERR") > 0)
 					{
 						this.lbxOutputFiles.SetSelected(3, true);
@@ -1238,7 +1238,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 						// With no JavaSoft registry key and no path from the constructor, three
 						// fixed install locations are probed. The stored path leaves off ".exe",
-						// matching the JavaCommandPath format that 1214 extends.
+						// matching the JavaCommandPath format that the check below extends.
 						if(jsKey == null && this.sJavaHomePath == "")
 						{
 							try
