@@ -1218,8 +1218,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					// The Java graph files are looked for in JavaGraphics beside this assembly. If
 					// that folder is missing, graphs are switched off with a message rather than
 					// treated as an input error.
-					Assembly ass1 = Assembly.GetExecutingAssembly();
-					string graphicsDir = ass1.Location;
+					Assembly ass = Assembly.GetExecutingAssembly();
+					string graphicsDir = ass.Location;
 					graphicsDir = graphicsDir.Substring(0, graphicsDir.LastIndexOf(Path.DirectorySeparatorChar)) + @"\JavaGraphics\";
 					
 					DirectoryInfo tempDirInfo = new DirectoryInfo(graphicsDir);
