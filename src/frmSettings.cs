@@ -696,8 +696,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					FileInfo exeFileInfo = new FileInfo(tbxX12exe.Text);
 					if(exeFileInfo.Exists)
 					{
-						string tempString = tbxX12exe.Text.Substring(0, tbxX12exe.Text.LastIndexOf("\\"));
-						this.openFileDialog1.InitialDirectory = tempString;
+						this.openFileDialog1.InitialDirectory = tbxX12exe.Text.Substring(0, tbxX12exe.Text.LastIndexOf("\\"));
 						this.openFileDialog1.FileName = tbxX12exe.Text;
 					}
 				}
@@ -745,8 +744,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					FileInfo exeFileInfo = new FileInfo(tbxHTMLConverter.Text);
 					if(exeFileInfo.Exists)
 					{
-						string tempString = tbxHTMLConverter.Text.Substring(0, tbxHTMLConverter.Text.LastIndexOf("\\"));
-						this.openFileDialog1.InitialDirectory = tempString;
+						this.openFileDialog1.InitialDirectory = tbxHTMLConverter.Text.Substring(0, tbxHTMLConverter.Text.LastIndexOf("\\"));
 						this.openFileDialog1.RestoreDirectory = true;
 					}
 				}
@@ -884,8 +882,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					FileInfo exeFileInfo = new FileInfo(tbxOutputViewer.Text);
 					if(exeFileInfo.Exists)
 					{
-						string tempString = tbxOutputViewer.Text.Substring(0, tbxOutputViewer.Text.LastIndexOf("\\"));
-						this.openFileDialog1.InitialDirectory = tempString;
+						this.openFileDialog1.InitialDirectory = tbxOutputViewer.Text.Substring(0, tbxOutputViewer.Text.LastIndexOf("\\"));
 						this.openFileDialog1.RestoreDirectory = true;
 					}
 				}
