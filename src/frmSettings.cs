@@ -205,7 +205,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					// IndexOf(...) > 0 needs the tag after the first character, so "*.err" matches
 					// but a bare "ERR" does not. The order matters: ERR is tested before HTML,
 					// LOG, OUT and UDG, and the first match wins. The indices passed to
-					// SetSelected are the positions of the items added at 143-148.
+					// SetSelected are the positions of the items added above.
 					if(fileType.Trim().ToUpper().IndexOf("ERR") > 0)
 					{
 						this.lbxOutputFiles.SetSelected(3, true);
@@ -696,8 +696,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					FileInfo exeFileInfo = new FileInfo(tbxX12exe.Text);
 					if(exeFileInfo.Exists)
 					{
-						string tempString = tbxX12exe.Text.Substring(0, tbxX12exe.Text.LastIndexOf("\\"));
-						this.openFileDialog1.InitialDirectory = tempString;
+						this.openFileDialog1.InitialDirectory = tbxX12exe.Text.Substring(0, tbxX12exe.Text.LastIndexOf("\\"));
 						this.openFileDialog1.FileName = tbxX12exe.Text;
 					}
 				}
@@ -745,8 +744,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					FileInfo exeFileInfo = new FileInfo(tbxHTMLConverter.Text);
 					if(exeFileInfo.Exists)
 					{
-						string tempString = tbxHTMLConverter.Text.Substring(0, tbxHTMLConverter.Text.LastIndexOf("\\"));
-						this.openFileDialog1.InitialDirectory = tempString;
+						this.openFileDialog1.InitialDirectory = tbxHTMLConverter.Text.Substring(0, tbxHTMLConverter.Text.LastIndexOf("\\"));
 						this.openFileDialog1.RestoreDirectory = true;
 					}
 				}
@@ -884,8 +882,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					FileInfo exeFileInfo = new FileInfo(tbxOutputViewer.Text);
 					if(exeFileInfo.Exists)
 					{
-						string tempString = tbxOutputViewer.Text.Substring(0, tbxOutputViewer.Text.LastIndexOf("\\"));
-						this.openFileDialog1.InitialDirectory = tempString;
+						this.openFileDialog1.InitialDirectory = tbxOutputViewer.Text.Substring(0, tbxOutputViewer.Text.LastIndexOf("\\"));
 						this.openFileDialog1.RestoreDirectory = true;
 					}
 				}
@@ -1218,8 +1215,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					// The Java graph files are looked for in JavaGraphics beside this assembly. If
 					// that folder is missing, graphs are switched off with a message rather than
 					// treated as an input error.
-					Assembly ass1 = Assembly.GetExecutingAssembly();
-					string graphicsDir = ass1.Location;
+					Assembly ass = Assembly.GetExecutingAssembly();
+					string graphicsDir = ass.Location;
 					graphicsDir = graphicsDir.Substring(0, graphicsDir.LastIndexOf(Path.DirectorySeparatorChar)) + @"\JavaGraphics\";
 					
 					DirectoryInfo tempDirInfo = new DirectoryInfo(graphicsDir);
@@ -1238,7 +1235,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 
 						// With no JavaSoft registry key and no path from the constructor, three
 						// fixed install locations are probed. The stored path leaves off ".exe",
-						// matching the JavaCommandPath format that 1214 extends.
+						// matching the JavaCommandPath format that the check below extends.
 						if(jsKey == null && this.sJavaHomePath == "")
 						{
 							try
