@@ -1400,20 +1400,20 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             if (lvInputFiles.SelectedItems.Count > 0) // check that there are some input files to run
             {
                 bool bConverter = false;
-                string sReviewerDrive = "";
+                string sInputDirectory = "";
                 string sSpecName = "";
                 string sFileToRun = "";
                 string sOutputFileToRun = "";
                 string sExtension = "";
                 string sInputExec = "";
-                // sGraphicsDir is a single double quote. It is used to quote paths and names on
-                // the engine command line, not as a directory.
-                string sGraphicsDir = "\"";
+                // sQuote is a single double quote. It is used to quote paths and names on
+                // the engine command line.
+                string sQuote = "\"";
                 string sParameters = "";
                 string sInputFilesForX12 = "";
-                string sUserDefinedGraphics = "";
+                string sFlags = "";
                 string sOutputDirectory = "";
-                bool bHasErrJustGraphics = false;
+                bool bVerifyOnly = false;
                 DirectoryInfo di;
                 if (ctmExplorerWindow.SelectedItem != null)
                 {
@@ -1422,11 +1422,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         di = new DirectoryInfo(ctmExplorerWindow.SelectedItem.Path);
                         if (di.Exists)
                         {
-                            // sReviewerDrive is the browsed folder with a trailing backslash. It
+                            // sInputDirectory is the browsed folder with a trailing backslash. It
                             // serves as the engine working directory and the default output
                             // directory.
-                            sReviewerDrive = di.FullName + "\\";
-                            sOutputDirectory = sReviewerDrive;
+                            sInputDirectory = di.FullName + "\\";
+                            sOutputDirectory = sInputDirectory;
                         }
                     }
                     catch
@@ -1458,33 +1458,33 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 sOutputFileToRun = sFileToRun + ".out";
                 if (sExtension.ToUpper() == ".MTA")
                 {
-                    if (ParseMetaFile(sReviewerDrive + sFileToRun + sExtension, false) == false)
+                    if (ParseMetaFile(sInputDirectory + sFileToRun + sExtension, false) == false)
                     {
                         return;
                     }
                     // A .mta file is passed with -m and the metafile name without its extension,
                     // quoted. For example, "batch.mta" gives -m "batch".
                     sInputExec = "-m ";
-                    sSpecName = sGraphicsDir + sFileToRun + sGraphicsDir;
+                    sSpecName = sQuote + sFileToRun + sQuote;
                 }
                 else if (sExtension.ToUpper() == ".DTA")
                 {
                     this.Hide();
-                    frmDataMetaFile newDataFileMeta = new frmDataMetaFile(sReviewerDrive);
+                    frmDataMetaFile newDataFileMeta = new frmDataMetaFile(sInputDirectory);
                     newDataFileMeta.Owner = this;
                     if (newDataFileMeta.ShowDialog() == DialogResult.OK)
                     {
                         sInputFilesForX12 = newDataFileMeta.GetSpecName;
-                        sSpecName = sFileToRun + sGraphicsDir;
+                        sSpecName = sFileToRun + sQuote;
                         // For a .dta file the user picks a spec in a dialog. The engine gets -i
                         // with that spec name (as chosen, ".spc" removed) and -d with the
                         // browsed folder, plus the data metafile name.
-                        sInputExec = "-i " + sGraphicsDir + sInputFilesForX12.Replace(".spc", "") + sGraphicsDir + 
-                            " -d " + sGraphicsDir + sReviewerDrive.Trim();
+                        sInputExec = "-i " + sQuote + sInputFilesForX12.Replace(".spc", "") + sQuote + 
+                            " -d " + sQuote + sInputDirectory.Trim();
                         newDataFileMeta.Close();
                         // The data metafile is parsed only after the dialog returns OK. A cancel
                         // returns before any of the metafile lists are rebuilt.
-                        if (ParseMetaFile(sReviewerDrive + sFileToRun + sExtension, true) == false)
+                        if (ParseMetaFile(sInputDirectory + sFileToRun + sExtension, true) == false)
                         {
                             return;
                         }
@@ -1499,20 +1499,20 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     // With -o the engine writes its output under the name typed by the user. The
                     // code below works out which directory and file name that means, so that the
                     // progress and view steps look in the right place.
-                    sUserDefinedGraphics += " -o " + sGraphicsDir + tbxOutputPath.Text + sGraphicsDir;
-                    sSpecName = sGraphicsDir + sFileToRun + sGraphicsDir;
+                    sFlags += " -o " + sQuote + tbxOutputPath.Text + sQuote;
+                    sSpecName = sQuote + sFileToRun + sQuote;
                     // When the typed name holds a backslash, the part up to and including the last
                     // backslash is the output directory. Relative forms are resolved against the
                     // browsed folder.
                     if (tbxOutputPath.Text.LastIndexOf("\\") > -1)
                     {
-                        string tempReviewerDrive = sReviewerDrive.Substring(0, sReviewerDrive.Length - 1);
+                        string tempInputDirectory = sInputDirectory.Substring(0, sInputDirectory.Length - 1);
                         sOutputDirectory = tbxOutputPath.Text.Substring(0, tbxOutputPath.Text.LastIndexOf("\\") + 1);
                         if (sOutputDirectory.StartsWith(@".\"))
                         {
                             // A leading ".\" is replaced by the browsed folder. For example,
                             // ".\out\abc" in "c:\data\" gives the directory "c:\data\out\".
-                            sOutputDirectory = sReviewerDrive + sOutputDirectory.Substring(2, sOutputDirectory.Length - 2);
+                            sOutputDirectory = sInputDirectory + sOutputDirectory.Substring(2, sOutputDirectory.Length - 2);
                         }
                         else if (sOutputDirectory.StartsWith(@"..\"))
                         {
@@ -1522,11 +1522,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             // "..\" prefixes.
                             do
                             {
-                                tempReviewerDrive = tempReviewerDrive.Substring(0, tempReviewerDrive.LastIndexOf(Path.DirectorySeparatorChar));
+                                tempInputDirectory = tempInputDirectory.Substring(0, tempInputDirectory.LastIndexOf(Path.DirectorySeparatorChar));
                                 sOutputDirectory = sOutputDirectory.Substring(3, sOutputDirectory.Length - 3);
                             }
                             while (sOutputDirectory.Length > 2 && sOutputDirectory.Substring(0, 3) == @"..\");
-                            sOutputDirectory = tempReviewerDrive + @"\" + sOutputDirectory;
+                            sOutputDirectory = tempInputDirectory + @"\" + sOutputDirectory;
                         }
                         DirectoryInfo diTemp = new DirectoryInfo(sOutputDirectory);
                         if (!diTemp.Exists)
@@ -1549,7 +1549,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 }
                 else if (sExtension.ToUpper() == ".SPC")
                 {
-                    sSpecName = sGraphicsDir + sFileToRun + sGraphicsDir;
+                    sSpecName = sQuote + sFileToRun + sQuote;
                 }
 
                 if (cbxOutTables2HTML.Checked)
@@ -1583,7 +1583,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             graphDirectory = graphDirectory.TrimEnd(new Char[] {'\\'});
                         }
                     }
-                    sUserDefinedGraphics += " -g " + sGraphicsDir + graphDirectory + sGraphicsDir;
+                    sFlags += " -g " + sQuote + graphDirectory + sQuote;
                 }
                 else if (bConverter)
                 {
@@ -1591,56 +1591,56 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     // files go to the application's log folder. The diagnostics step later copies
                     // .udg files from there to the output directory.
                     graphDirectory = sAssemblyPath + "log";
-                    sUserDefinedGraphics += " -g " + sGraphicsDir + graphDirectory + sGraphicsDir;
+                    sFlags += " -g " + sQuote + graphDirectory + sQuote;
                 }
                 else if (cbxSflag.Checked)
                 {
-                    sUserDefinedGraphics += " -s";
+                    sFlags += " -s";
                 }
 
                 if (sHtmlOutput.ToUpper() == "YES")
                 {
-                    sUserDefinedGraphics += " -a";
+                    sFlags += " -a";
                 }
                 // sRunX12Options holds only the advanced flags here. The constructor stripped the
                 // checkbox letters g, h, v, s, d and o from it, so only engine flags are appended.
-                sUserDefinedGraphics += sRunX12Options;
+                sFlags += sRunX12Options;
                 // A " -c" taken from the advanced options is dropped unless the input is a
                 // metafile. The advanced options string is saved and reused across runs, so it can
                 // hold flags that do not suit the current input type.
-                if (sExtension.ToLower() != ".mta" && sUserDefinedGraphics.IndexOf("-c") > -1)
+                if (sExtension.ToLower() != ".mta" && sFlags.IndexOf("-c") > -1)
                 {
-                    sUserDefinedGraphics = sUserDefinedGraphics.Replace(" -c", "");
+                    sFlags = sFlags.Replace(" -c", "");
                 }
                 // Verify mode adds -v and strips -s, -c, -n, -w and -p so that only the check
                 // runs. Replace removes every occurrence of each flag, including duplicates.
                 if (cbxVflag.Checked)
                 {
-                    sUserDefinedGraphics += " -v";
-                    if (sUserDefinedGraphics.IndexOf("-s") > -1)
+                    sFlags += " -v";
+                    if (sFlags.IndexOf("-s") > -1)
                     {
-                        sUserDefinedGraphics = sUserDefinedGraphics.Replace(" -s", "");
+                        sFlags = sFlags.Replace(" -s", "");
                     }
-                    if (sUserDefinedGraphics.IndexOf("-c") > -1)
+                    if (sFlags.IndexOf("-c") > -1)
                     {
-                        sUserDefinedGraphics = sUserDefinedGraphics.Replace(" -c", "");
+                        sFlags = sFlags.Replace(" -c", "");
                     }
-                    if (sUserDefinedGraphics.IndexOf("-n") > -1)
+                    if (sFlags.IndexOf("-n") > -1)
                     {
-                        sUserDefinedGraphics = sUserDefinedGraphics.Replace(" -n", "");
+                        sFlags = sFlags.Replace(" -n", "");
                     }
-                    if (sUserDefinedGraphics.IndexOf("-w") > -1)
+                    if (sFlags.IndexOf("-w") > -1)
                     {
-                        sUserDefinedGraphics = sUserDefinedGraphics.Replace(" -w", "");
+                        sFlags = sFlags.Replace(" -w", "");
                     }
-                    if (sUserDefinedGraphics.IndexOf("-p") > -1)
+                    if (sFlags.IndexOf("-p") > -1)
                     {
-                        sUserDefinedGraphics = sUserDefinedGraphics.Replace(" -p", "");
+                        sFlags = sFlags.Replace(" -p", "");
                     }
-                    // bHasErrJustGraphics marks a verify-only run. Later steps skip graphing,
+                    // bVerifyOnly marks a verify-only run. Later steps skip graphing,
                     // diagnostics and HTML table conversion, and open the error or diagnostics
                     // summary view even when "view output" is unchecked.
-                    bHasErrJustGraphics = true;
+                    bVerifyOnly = true;
                 }
                 ArrayList alTempFiles = new ArrayList();
                 // The progress dialog is given the files to watch for. For a spec this is its .out
@@ -1660,8 +1660,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 // runX12p1 and runX12p2 are fields rather than arguments because the ThreadStart
                 // delegate takes no parameters. RunX12Arima reads them on the worker thread, so
                 // they must be set before Start is called.
-                runX12p1 = sInputExec + sSpecName + " " + sUserDefinedGraphics;
-                runX12p2 = sReviewerDrive;
+                runX12p1 = sInputExec + sSpecName + " " + sFlags;
+                runX12p2 = sInputDirectory;
                 // The engine runs on a separate thread so the modal progress dialog below can pump
                 // messages. ShowDialog blocks this method until the worker closes the dialog or
                 // the user cancels it.
@@ -1757,7 +1757,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 }
                 else
                 {
-                    oSpecs = new Speclog(sAssemblyPath, sReviewerDrive, sFileToRun, sExtension);
+                    oSpecs = new Speclog(sAssemblyPath, sInputDirectory, sFileToRun, sExtension);
                 }
 
                 // The graphics path is resolved in the same way as the -o output path. ".\" and
@@ -1767,20 +1767,20 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (cbxGflag.Checked)
                 {
                     tempGraphicsPath = tbxGraphicsPath.Text.Trim();
-                    string tempReviewerDrive = sReviewerDrive.TrimEnd('\\');
+                    string tempInputDirectory = sInputDirectory.TrimEnd('\\');
                     if (tempGraphicsPath.StartsWith(@".\"))
                     {
-                        tempGraphicsPath = sReviewerDrive + tempGraphicsPath.Substring(2, tempGraphicsPath.Length - 2);
+                        tempGraphicsPath = sInputDirectory + tempGraphicsPath.Substring(2, tempGraphicsPath.Length - 2);
                     }
                     if (tempGraphicsPath.StartsWith(@"..\"))
                     {
                         do
                         {
-                            tempReviewerDrive = tempReviewerDrive.Substring(0, tempReviewerDrive.LastIndexOf(Path.DirectorySeparatorChar));
+                            tempInputDirectory = tempInputDirectory.Substring(0, tempInputDirectory.LastIndexOf(Path.DirectorySeparatorChar));
                             tempGraphicsPath = tempGraphicsPath.Substring(3, tempGraphicsPath.Length - 3);
                         }
                         while (tempGraphicsPath.Length > 2 && tempGraphicsPath.Substring(0, 3) == @"..\");
-                        tempGraphicsPath = tempReviewerDrive + @"\" + tempGraphicsPath;
+                        tempGraphicsPath = tempInputDirectory + @"\" + tempGraphicsPath;
                     }
                     if (!tempGraphicsPath.EndsWith("\\"))
                     {
@@ -1788,7 +1788,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     }
                 }
                 // Graph only
-                if (cbxGflag.Checked && sGraphingProgram.ToUpper() != "NONE" && bHasErrJustGraphics == false) // graphics checked and program to graph
+                if (cbxGflag.Checked && sGraphingProgram.ToUpper() != "NONE" && bVerifyOnly == false) // graphics checked and program to graph
                 {
                     string originalFileName = "";
                     string extendedFileName = "";
@@ -1827,7 +1827,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         {
                             SASGraph oGraph = new SASGraph();
                             oGraph.GLScopy(sSASGraphingProgramDirectory, tempGraphicsPath);
-                            oGraph.MLS(sReviewerDrive, sFileToRun, sExtension, tempGraphicsPath);
+                            oGraph.MLS(sInputDirectory, sFileToRun, sExtension, tempGraphicsPath);
                             oGraph.WriteSASProgram(sSASGraphingProgramDirectory, tempGraphicsPath);
                             oGraph.RunX12Graph(sSASGraphingProgramDirectory);
                         }
@@ -1842,7 +1842,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 }
                 // Diagnostics are read only when graphics or -s produced a .udg file and the user
                 // asked to view them. A verify-only run produces neither.
-                if ((cbxGflag.Checked || cbxSflag.Checked) && cbxViewDiagnostics.Checked && bHasErrJustGraphics == false)
+                if ((cbxGflag.Checked || cbxSflag.Checked) && cbxViewDiagnostics.Checked && bVerifyOnly == false)
                 {
                     if (graphDirectory != "" && !graphDirectory.EndsWith("\\"))
                     {
@@ -1863,12 +1863,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 // Without a graphics directory, HTML tables made the engine write
                                 // the .udg into the log folder. It is copied to the output
                                 // directory so the diagnostics reader and the files stay together.
-                                string sortUdg = graphDirectory + sOutputFileToRun.Substring(0, sOutputFileToRun.LastIndexOf(".")) + ".udg";
-                                string copyUdg = strUDGPath + sOutputFileToRun.Substring(0, sOutputFileToRun.LastIndexOf(".")) + ".udg";
-                                FileInfo fileInfo = new FileInfo(sortUdg);
+                                string sourceUdg = graphDirectory + sOutputFileToRun.Substring(0, sOutputFileToRun.LastIndexOf(".")) + ".udg";
+                                string destinationUdg = strUDGPath + sOutputFileToRun.Substring(0, sOutputFileToRun.LastIndexOf(".")) + ".udg";
+                                FileInfo fileInfo = new FileInfo(sourceUdg);
                                 if (fileInfo.Exists && fileInfo.LastWriteTime > X12RunTime)
                                 {
-                                    fileInfo.CopyTo(copyUdg,true);
+                                    fileInfo.CopyTo(destinationUdg,true);
                                 }
                             }
                             catch
@@ -2025,7 +2025,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     }
                 }
 
-                if (bConverter && bHasErrJustGraphics == false)
+                if (bConverter && bVerifyOnly == false)
                 {
                     if (tempGraphicsPath == "")
                     {
@@ -2046,13 +2046,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         new Output2HTML(sFileToRun, alMetaDirectoriesOut[0].ToString(), tempGraphicsPath,alMetaFilesOut, X12RunTime);
                     }
                 }
-                if (cbxViewOutput.Checked || bHasErrJustGraphics == true)
+                if (cbxViewOutput.Checked || bVerifyOnly == true)
                 {
                     if (sExtension.ToLower() == ".spc")
                     {
                         if (sHtmlOutput.ToUpper() == "YES")
                         {
-                            if (bHasErrJustGraphics == true)
+                            if (bVerifyOnly == true)
                             {
                                 if (sHtmlDir != "" && sHtmlDir != null)
                                 {
@@ -2140,7 +2140,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 {
                                     ViewFile newView = new ViewFile(fileToOpen, sEditCommand);
                                     ViewFile newViewLog = new ViewFile(fileToOpen.Replace(".out", ".log"), sEditCommand);
-                                    ViewFile newToXSeemsSupe = new ViewFile(sAssemblyPath + "log\\X12WindowsScreenOutput.out", sEditCommand);
+                                    ViewFile newViewScreenOutput = new ViewFile(sAssemblyPath + "log\\X12WindowsScreenOutput.out", sEditCommand);
                                 }
                             }
                             catch
@@ -2156,7 +2156,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 {
                                     frmViewOutput newViewWindowsOutput = new frmViewOutput(sOutputDirectory + sOutputFileToRun.Replace(".out", "") + ".out",
                                         sAssemblyPath + "log\\X12WindowsScreenOutput.out");
-                                    if (bHasErrJustGraphics == true)
+                                    if (bVerifyOnly == true)
                                     {
                                         newViewWindowsOutput.chooseTabPage(2); // 2 = X-12-ARIMA DIAG SUM TAB
                                     }
@@ -2217,7 +2217,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 if (fileInfo.Exists && fileInfo.LastWriteTime > X12RunTime)
                                 {
                                     ViewFile newView = new ViewFile(fileToOpen, sEditCommand);
-                                    ViewFile newToXSeemsSupe = new ViewFile(sAssemblyPath + "log\\X12WindowsScreenOutput.out", sEditCommand);
+                                    ViewFile newViewScreenOutput = new ViewFile(sAssemblyPath + "log\\X12WindowsScreenOutput.out", sEditCommand);
                                 }
                             }
                             catch
@@ -2227,9 +2227,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         else
                         {
                             frmViewOutput viewWindowsOutput = new frmViewOutput(sOutputDirectory + sOutputFileToRun.Replace(".out", "") + ".out",
-                                sAssemblyPath + "log\\X12WindowsScreenOutput.out", sReviewerDrive + sFileToRun + sExtension.ToLower(),
+                                sAssemblyPath + "log\\X12WindowsScreenOutput.out", sInputDirectory + sFileToRun + sExtension.ToLower(),
                                 alMetaFilesIn, alMetaFilesOut, alMetaDirectoriesOut, X12RunTime);
-                            if (bHasErrJustGraphics == true)
+                            if (bVerifyOnly == true)
                             {
                                 viewWindowsOutput.chooseTabPage(2); // 2 = X-12-ARIMA DIAG SUM TAB
                             }
