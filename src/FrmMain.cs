@@ -145,8 +145,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         private System.Windows.Forms.MenuItem miRCRun;
         private System.Windows.Forms.MenuItem menuItem4;
         private System.Windows.Forms.MenuItem miRCViewOutputFile;
-        private string runX12p1;
-        private string runX12p2;
+        private string runX12Arguments;
+        private string runX12Directory;
         private string sGraphicsPath;
         private string sHtmlOutput;
         private string sConverter;
@@ -171,7 +171,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         private frmCreateGraph oCreateGraph;
         private FrmUdgList oUdgList;
         private System.Threading.Thread threadX12A;
-        private FrmProgress newform;
+        private FrmProgress progressForm;
         private System.Windows.Forms.MenuItem miViewDiagnostics;
         private System.Windows.Forms.MenuItem miDeleteFiles;
         private blPreferences _Preferences;  // workspace preferences
@@ -1657,22 +1657,22 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         alTempFiles.Add(alMetaDirectoriesOut[i].ToString() + alMetaFilesOut[i].ToString() + ".err");
                     }
                 }
-                // runX12p1 and runX12p2 are fields rather than arguments because the ThreadStart
-                // delegate takes no parameters. RunX12Arima reads them on the worker thread, so
-                // they must be set before Start is called.
-                runX12p1 = sInputExec + sSpecName + " " + sFlags;
-                runX12p2 = sInputDirectory;
+                // runX12Arguments and runX12Directory are fields rather than arguments because the
+                // ThreadStart delegate takes no parameters. RunX12Arima reads them on the worker
+                // thread, so they must be set before Start is called.
+                runX12Arguments = sInputExec + sSpecName + " " + sFlags;
+                runX12Directory = sInputDirectory;
                 // The engine runs on a separate thread so the modal progress dialog below can pump
                 // messages. ShowDialog blocks this method until the worker closes the dialog or
                 // the user cancels it.
                 // The progress form is created before the thread starts, because RunX12Arima
-                // reads newform to close it.
-                newform = new FrmProgress(alTempFiles);
-                newform.Owner = this;
+                // reads progressForm to close it.
+                progressForm = new FrmProgress(alTempFiles);
+                progressForm.Owner = this;
                 threadX12A = new System.Threading.Thread(new System.Threading.ThreadStart(RunX12Arima));
                 threadX12A.Start();
                 // Cancel aborts the worker thread and stops the engine process it launched.
-                if (newform.ShowDialog() == DialogResult.Cancel)
+                if (progressForm.ShowDialog() == DialogResult.Cancel)
                 {
                     try
                     {
@@ -1686,9 +1686,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     {
                     }
                 }
-                // The HTML conversion reuses runX12p1 and runX12p2 and the same thread field. It
-                // must start only after the engine dialog has returned, because the converter
-                // reads the engine's output files.
+                // The HTML conversion reuses runX12Arguments and runX12Directory and the same thread
+                // field. It must start only after the engine dialog has returned, because the
+                // converter reads the engine's output files.
                 if (sHtmlOutput.ToUpper() == "YES")
                 {
                     alTempFiles.Clear();
@@ -1697,8 +1697,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         // For a spec, the converter gets the output file name (for example
                         // "abc.out") and the directory it was written to, which may differ from
                         // the browsed folder when -o points elsewhere.
-                        runX12p1 = sOutputFileToRun;
-                        runX12p2 = sOutputDirectory;
+                        runX12Arguments = sOutputFileToRun;
+                        runX12Directory = sOutputDirectory;
                         if (sHtmlDir == "")
                         {
                             // With no HTML directory configured, the html file is expected next to
@@ -1716,8 +1716,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         // For a metafile, the converter gets the metafile name with its own
                         // extension. For example, "batch.mta" gives "batch.out", which becomes
                         // "batch.mta".
-                        runX12p1 = sOutputFileToRun.Replace(".out", "") + sExtension;
-                        runX12p2 = sOutputDirectory;
+                        runX12Arguments = sOutputFileToRun.Replace(".out", "") + sExtension;
+                        runX12Directory = sOutputDirectory;
                         if (sHtmlDir == "")
                         {
                             for (int i=0; i < alMetaFilesOut.Count; i++)
@@ -1736,11 +1736,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             }
                         }
                     }
-                    newform = new FrmProgress(alTempFiles);
-                    newform.Owner = this;
+                    progressForm = new FrmProgress(alTempFiles);
+                    progressForm.Owner = this;
                     threadX12A = new System.Threading.Thread(new System.Threading.ThreadStart(RunX12Converter));
                     threadX12A.Start();
-                    if (newform.ShowDialog() == DialogResult.Cancel && threadX12A.IsAlive)
+                    if (progressForm.ShowDialog() == DialogResult.Cancel && threadX12A.IsAlive)
                     {
                         threadX12A.Abort();
                         oX12.InterruptProcess();
@@ -2252,7 +2252,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         private void RunX12Arima()
         {
             oX12 = new RunX12(sInstallPath, sExecutable, sAssemblyPath);
-            oX12.StartProcess(runX12p1, runX12p2);
+            oX12.StartProcess(runX12Arguments, runX12Directory);
             if (this.InvokeRequired)
             {
                 // Invoke marshals the close onto the UI thread. Closing a form from the worker
@@ -2264,9 +2264,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             }
             else
             {
-                if (newform.CanFocus)
+                if (progressForm.CanFocus)
                 {
-                    newform.Close();
+                    progressForm.Close();
                 }
             }
         }
@@ -2275,9 +2275,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         {
             // CanFocus is checked before Close so the form is not closed again after the user has
             // already cancelled and dismissed it.
-            if (newform.CanFocus)
+            if (progressForm.CanFocus)
             {
-                newform.Close();
+                progressForm.Close();
             }
         }
 
@@ -2287,7 +2287,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         {
             // StartConverter is called on the RunX12 object that RunX12Arima created. The
             // converter therefore depends on the engine step having run first in this session.
-            oX12.StartConverter(runX12p1, runX12p2, sConverter, sHtmlDir);
+            oX12.StartConverter(runX12Arguments, runX12Directory, sConverter, sHtmlDir);
             if (this.InvokeRequired)
             {
                 CloseProgFormCallback d = new CloseProgFormCallback(CloseProgressForm);
@@ -2295,9 +2295,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             }
             else
             {
-                if (newform.CanFocus)
+                if (progressForm.CanFocus)
                 {
-                    newform.Close();
+                    progressForm.Close();
                 }
             }
         }
