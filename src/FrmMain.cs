@@ -2334,13 +2334,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             }
             
             // X-12-ARIMA IN .SPC files
-            string filename1 = "";
+            string fileIn = "";
             // X-12-ARIMA OUT .OUT files
-            string filename2 = "";
+            string fileOut = "";
             // X-12-ARIMA IN .SPC file paths
-            string filepath1 = "";
+            string directoryIn = "";
             // X-12-ARIMA OUT .OUT file paths
-            string filepath2 = "";
+            string directoryOut = "";
             
             // Entries without a path are taken relative to the metafile's own folder, kept with a
             // trailing backslash.
@@ -2368,17 +2368,17 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         strLine = strLine.Replace("\"", "");
                         if (strLine.IndexOf(@"\") > -1)
                         {
-                            filename1 = strLine.Substring(strLine.LastIndexOf(@"\") + 1);
-                            filename2 = filename1;
-                            filepath1 = strLine.Substring(0, strLine.LastIndexOf(@"\") + 1);
-                            filepath2 = filepath1;
+                            fileIn = strLine.Substring(strLine.LastIndexOf(@"\") + 1);
+                            fileOut = fileIn;
+                            directoryIn = strLine.Substring(0, strLine.LastIndexOf(@"\") + 1);
+                            directoryOut = directoryIn;
                         }
                         else
                         {
-                            filename1 = strLine;
-                            filename2 = strLine;
-                            filepath1 = filepath;
-                            filepath2 = filepath;
+                            fileIn = strLine;
+                            fileOut = strLine;
+                            directoryIn = filepath;
+                            directoryOut = filepath;
                         }
                     }
                     else if (strLine.StartsWith("\""))  // is part or whole of the series in quotes " "
@@ -2392,17 +2392,17 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             x12Series = x12Series.Replace("\"", "");
                             if (x12Series.IndexOf(@"\") > -1)
                             {
-                                filename1 = x12Series.Substring(x12Series.LastIndexOf(@"\") + 1);
-                                filename2 = filename1;
-                                filepath1 = x12Series.Substring(0, x12Series.LastIndexOf(@"\") + 1);
-                                filepath2 = filepath1;
+                                fileIn = x12Series.Substring(x12Series.LastIndexOf(@"\") + 1);
+                                fileOut = fileIn;
+                                directoryIn = x12Series.Substring(0, x12Series.LastIndexOf(@"\") + 1);
+                                directoryOut = directoryIn;
                             }
                             else
                             {
-                                filename1 = x12Series;
-                                filename2 = x12Series;
-                                filepath1 = filepath;
-                                filepath2 = filepath;
+                                fileIn = x12Series;
+                                fileOut = x12Series;
+                                directoryIn = filepath;
+                                directoryOut = filepath;
                             }
                         }
                         else
@@ -2412,23 +2412,23 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             x12Series = x12Series.Replace("\"", "");
                             if (x12Series.IndexOf(@"\") > -1)
                             {
-                                filename1 = x12Series.Substring(x12Series.LastIndexOf(@"\") + 1);
-                                filepath1 = x12Series.Substring(0, x12Series.LastIndexOf(@"\") + 1);
+                                fileIn = x12Series.Substring(x12Series.LastIndexOf(@"\") + 1);
+                                directoryIn = x12Series.Substring(0, x12Series.LastIndexOf(@"\") + 1);
                             }
                             else
                             {
-                                filename1 = x12Series;
-                                filepath1 = filepath;
+                                fileIn = x12Series;
+                                directoryIn = filepath;
                             }
                             if (outSeries.IndexOf(@"\") > -1)
                             {
-                                filename2 = outSeries.Substring(outSeries.LastIndexOf(@"\") + 1);
-                                filepath2 = outSeries.Substring(0, outSeries.LastIndexOf(@"\") + 1);
+                                fileOut = outSeries.Substring(outSeries.LastIndexOf(@"\") + 1);
+                                directoryOut = outSeries.Substring(0, outSeries.LastIndexOf(@"\") + 1);
                             }
                             else
                             {
-                                filename2 = outSeries;
-                                filepath2 = filepath;
+                                fileOut = outSeries;
+                                directoryOut = filepath;
                             }
                         }
                     }
@@ -2442,23 +2442,23 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         outSeries = outSeries.Replace("\"", "");
                         if (x12Series.IndexOf(@"\") > -1)
                         {
-                            filename1 = x12Series.Substring(x12Series.LastIndexOf(@"\") + 1);
-                            filepath1 = x12Series.Substring(0, x12Series.LastIndexOf(@"\") + 1);
+                            fileIn = x12Series.Substring(x12Series.LastIndexOf(@"\") + 1);
+                            directoryIn = x12Series.Substring(0, x12Series.LastIndexOf(@"\") + 1);
                         }
                         else
                         {
-                            filename1 = x12Series;
-                            filepath1 = filepath;
+                            fileIn = x12Series;
+                            directoryIn = filepath;
                         }
                         if (outSeries.IndexOf(@"\") > -1)
                         {
-                            filename2 = outSeries.Substring(outSeries.LastIndexOf(@"\") + 1);
-                            filepath2 = outSeries.Substring(0, outSeries.LastIndexOf(@"\") + 1);
+                            fileOut = outSeries.Substring(outSeries.LastIndexOf(@"\") + 1);
+                            directoryOut = outSeries.Substring(0, outSeries.LastIndexOf(@"\") + 1);
                         }
                         else
                         {
-                            filename2 = outSeries;
-                            filepath2 = filepath;
+                            fileOut = outSeries;
+                            directoryOut = filepath;
                         }
                     }
                     if (isDTA)
@@ -2466,18 +2466,18 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         // For data metafiles the data file's extension is removed from the input
                         // name, so the lists hold base names. An input name without a dot throws
                         // here and is reported as a bad line.
-                        filename1 = filename1.Substring(0, filename1.LastIndexOf("."));
-                        if (filename2.IndexOf(".") > -1)
+                        fileIn = fileIn.Substring(0, fileIn.LastIndexOf("."));
+                        if (fileOut.IndexOf(".") > -1)
                         {
-                            filename2 = filename2.Substring(0, filename2.LastIndexOf("."));
+                            fileOut = fileOut.Substring(0, fileOut.LastIndexOf("."));
                         }
                     }
                     // The four lists are added to together, so index i refers to the same series
                     // in all of them. Callers rely on this pairing.
-                    alMetaFilesIn.Add(filename1);
-                    alMetaFilesOut.Add(filename2);
-                    alMetaDirectoriesIn.Add(filepath1);
-                    alMetaDirectoriesOut.Add(filepath2);
+                    alMetaFilesIn.Add(fileIn);
+                    alMetaFilesOut.Add(fileOut);
+                    alMetaDirectoriesIn.Add(directoryIn);
+                    alMetaDirectoriesOut.Add(directoryOut);
                     
                     strLine = oFile.ReadLine();
                     lineNum++;
