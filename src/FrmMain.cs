@@ -467,8 +467,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     {
                         try
                         {
-                            Process theProcess = new System.Diagnostics.Process();
-                            theProcess = (Process)alJavaGraphs[i];
+                            Process theProcess = (Process)alJavaGraphs[i];
                             if (!theProcess.HasExited)
                             {
                                 theProcess.Kill();
@@ -1409,7 +1408,6 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 // sQuote is a single double quote. It is used to quote paths and names on
                 // the engine command line.
                 string sQuote = "\"";
-                string sParameters = "";
                 string sInputFilesForX12 = "";
                 string sFlags = "";
                 string sOutputDirectory = "";
@@ -3237,8 +3235,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     {
                         if (alJavaGraphs[i] != null)
                         {
-                            Process theProcess = new System.Diagnostics.Process();
-                            theProcess = (Process)alJavaGraphs[i];
+                            Process theProcess = (Process)alJavaGraphs[i];
                             if (!theProcess.HasExited)
                             {
                                 theProcess.Kill();

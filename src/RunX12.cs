@@ -55,7 +55,6 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				}
 				catch ( Exception sOut )
 				{
-					string s =  sOut.Message;
 					sOut.ToString( );
 				}
 
