@@ -53,20 +53,20 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					sW.Write( sScreenLog.ToString() ); 
 					sW.Close();
 				}
-				catch ( Exception sOut )
+				catch ( Exception exception )
 				{
-					sOut.ToString( );
+					exception.ToString( );
 				}
 
 			}
-			catch ( Exception kW ) when ( !( kW is System.Threading.ThreadAbortException ) )
+			catch ( Exception exception ) when ( !( exception is System.Threading.ThreadAbortException ) )
 			{
 				// As for the converter, the exception text becomes the screen output, so the
 				// caller's output view shows why the run failed. A cancelled run (the worker
 				// thread aborted) is not recorded.
 				Directory.CreateDirectory( sWinOutDir );
 				StreamWriter sW = new StreamWriter( @sWinOutDir + @"\X12WindowsScreenOutput.out" );
-				sW.Write( kW.ToString( ) );
+				sW.Write( exception.ToString( ) );
 				sW.Close();
 			}
 		}
@@ -98,11 +98,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				sW.Write( sScreenLog );
 				sW.Close();
 			}
-			catch ( Exception hlc )
+			catch ( Exception exception )
 			{
 				// On failure, the exception text overwrites the screen-output file, which serves
 				// as the error record. The log folder is created first if it is missing.
-				string s = hlc.ToString( );
+				string s = exception.ToString( );
 				Directory.CreateDirectory( sWinOutDir );
 				StreamWriter sW = new StreamWriter( @sWinOutDir + @"\X12HTMLConverterScreenOutput.out" );
 				sW.Write( s );

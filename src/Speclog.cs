@@ -27,9 +27,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						// A copy failure is swallowed, but the log name is still recorded.
 						File.Copy( @ff.FullName, lg );
 					}
-					catch ( Exception up )
+					catch ( Exception exception )
 					{
-						up.ToString( );
+						exception.ToString( );
 					}
 					_logFileNames.Add( @lg );
 				}
@@ -64,9 +64,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				{
 					File.Copy( pPath + pFile + pExt, lg );
 				}
-				catch ( Exception up )
+				catch ( Exception exception )
 				{
-					up.ToString( );
+					exception.ToString( );
 				}
 				_logFileNames.Add( @lg );
 			}
