@@ -181,13 +181,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			if (ctmExplorerWindow.SelectedItem != null)
 			{
 				DirectoryInfo DI;
-				string nextFile;
-				nextFile = @ctmExplorerWindow.SelectedItem.Path.ToString();
+				string folderPath;
+				folderPath = @ctmExplorerWindow.SelectedItem.Path.ToString();
 				
 				FileInfo[] SpecFiles, GMTFiles, UDGFiles, OUTFiles;
 				try
 				{
-					DI =new DirectoryInfo(nextFile) ;
+					DI =new DirectoryInfo(folderPath) ;
 					SpecFiles = DI.GetFiles("*.spc");
 					GMTFiles = DI.GetFiles("*.gmt");
 					UDGFiles = DI.GetFiles("*.udg");
@@ -208,8 +208,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					allNames.Add(name);
 					//Now add extensions
 					string ext = name + ".*";
-					FileInfo[] files2 = DI.GetFiles(ext);
-					foreach (FileInfo fileinfo in files2)
+					FileInfo[] relatedFiles = DI.GetFiles(ext);
+					foreach (FileInfo fileinfo in relatedFiles)
 					{
 						// Extensions are stored as a lowercase "*.ext" pattern, e.g. "Run1.OUT"
 						// becomes "*.out"; btnDelete_Click builds the same form to match against
@@ -233,8 +233,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					}
 					//Now add extensions
 					string ext = name + ".*";
-					FileInfo[] files2 = DI.GetFiles(ext);
-					foreach (FileInfo fileinfo in files2)
+					FileInfo[] relatedFiles = DI.GetFiles(ext);
+					foreach (FileInfo fileinfo in relatedFiles)
 					{
 						string Ext="*"+fileinfo.Extension.ToLower();
 						if (!allExt.Contains(Ext))
@@ -254,8 +254,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					}
 					//Now add extensions
 					string ext = name + ".*";
-					FileInfo[] files2 = DI.GetFiles(ext);
-					foreach (FileInfo fileinfo in files2)
+					FileInfo[] relatedFiles = DI.GetFiles(ext);
+					foreach (FileInfo fileinfo in relatedFiles)
 					{
 						string Ext="*"+fileinfo.Extension.ToLower();
 						if (!allExt.Contains(Ext)) 
@@ -275,8 +275,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					}
 					//Now add extensions
 					string ext = name + ".*";
-					FileInfo[] files2 = DI.GetFiles(ext);
-					foreach (FileInfo fileinfo in files2)
+					FileInfo[] relatedFiles = DI.GetFiles(ext);
+					foreach (FileInfo fileinfo in relatedFiles)
 					{
 						string Ext="*"+fileinfo.Extension.ToLower();
 						if (!allExt.Contains(Ext)) 
@@ -313,7 +313,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 			if (clbFiles.CheckedIndices.Count>0)
 			{
 				FrmConfirmDelete frm = new FrmConfirmDelete();
-				ArrayList allNames= new ArrayList();
+				ArrayList allFiles= new ArrayList();
 				for (int i=0;i<clbFiles.CheckedIndices.Count;i++)
 				{
 					string next = clbFiles.CheckedItems[i].ToString();
@@ -327,7 +327,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 							&& string.Compare(Path.GetFileNameWithoutExtension(RelatedFiles[j].Name), next, true) == 0) 
 						{
 							frm.addFile(RelatedFiles[j].Name);
-							allNames.Add(RelatedFiles[j]);
+							allFiles.Add(RelatedFiles[j]);
 						}
 					}
 				}
@@ -337,9 +337,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 				{
 					string badFiles = "The following files could not be deleted: \n";
 					bool aBadFile = false;
-					for (int i=0;i<allNames.Count;i++)
+					for (int i=0;i<allFiles.Count;i++)
 					{
-						FileInfo tmpFile = (FileInfo)allNames[i];
+						FileInfo tmpFile = (FileInfo)allFiles[i];
 						// A failure on one file does not stop the rest; its full path is collected
 						// and all failures are shown in one message.
 						try
@@ -362,12 +362,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					if (ctmExplorerWindow.SelectedItem != null)
 					{
 						DirectoryInfo DI;
-						string nextFile;
-						nextFile = @ctmExplorerWindow.SelectedItem.Path.ToString();
+						string folderPath;
+						folderPath = @ctmExplorerWindow.SelectedItem.Path.ToString();
 				
 						try
 						{
-							DI =new DirectoryInfo(nextFile) ;
+							DI =new DirectoryInfo(folderPath) ;
 						}
 						catch
 						{
