@@ -1301,21 +1301,21 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     {
                         // Index 0 ("X-12 Input") stands for all three input types at once. Any
                         // other entry is a single pattern.
-                        string[] aryExt = GetFiles(dirInfo, GetInputFilter().Split(','));
-                        if (aryExt.Length > 0)
+                        string[] aryFiles = GetFiles(dirInfo, GetInputFilter().Split(','));
+                        if (aryFiles.Length > 0)
                         {
                             lvInputFiles.ContextMenu = inputRightClickMenu;
-                            for (int i = 0; i < aryExt.Length; i++)
+                            for (int i = 0; i < aryFiles.Length; i++)
                             {
-                                lvInputFiles.Items.Add(aryExt[i]);
-                                if (aryExt[i].ToLower().EndsWith(".spc"))
+                                lvInputFiles.Items.Add(aryFiles[i]);
+                                if (aryFiles[i].ToLower().EndsWith(".spc"))
                                 {
                                     // The icon index matches the ImageList built in the
                                     // constructor: 0 for spec, 1 for data or metafile, 2 for
                                     // anything else.
                                     lvInputFiles.Items[i].ImageIndex = 0;
                                 }
-                                else if (aryExt[i].ToLower().EndsWith(".dta") || aryExt[i].ToLower().EndsWith(".mta"))
+                                else if (aryFiles[i].ToLower().EndsWith(".dta") || aryFiles[i].ToLower().EndsWith(".mta"))
                                 {
                                     lvInputFiles.Items[i].ImageIndex = 1;
                                 }
