@@ -14,7 +14,7 @@ static class X12Html
 {
     public static int Run(string[] args)
     {
-        string input = X12a.P(args[0]), dir = args.Length > 1 ? X12a.P(args[1]) : null;
+        string input = X12a.LocalPath(args[0]), dir = args.Length > 1 ? X12a.LocalPath(args[1]) : null;
         string ext = Path.GetExtension(input).ToLower(), meta = Path.ChangeExtension(input, null);
         if (ext != ".mta" && ext != ".dta")
         {

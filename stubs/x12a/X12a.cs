@@ -34,14 +34,14 @@ static class X12a
         for (int i = 0; i < args.Length; i++)
             switch (args[i])
             {
-                case "-m": meta = P(args[++i]); break;
-                case "-d": meta = P(args[++i]); dta = true; break;
-                case "-i": spec = P(args[++i]); break;
-                case "-o": output = P(args[++i]); break;
-                case "-g": graphDir = P(args[++i]); break;
+                case "-m": meta = LocalPath(args[++i]); break;
+                case "-d": meta = LocalPath(args[++i]); dta = true; break;
+                case "-i": spec = LocalPath(args[++i]); break;
+                case "-o": output = LocalPath(args[++i]); break;
+                case "-g": graphDir = LocalPath(args[++i]); break;
                 case "-s": summary = true; break;
                 case "-v": verify = true; break;
-                default: if (!args[i].StartsWith("-")) spec = P(args[i]); break;
+                default: if (!args[i].StartsWith("-")) spec = LocalPath(args[i]); break;
             }
         if (meta == null && spec == null)
         {
@@ -71,7 +71,7 @@ static class X12a
     }
 
     /// <summary>A path as the program passes it, with backslashes read as separators.</summary>
-    internal static string P(string path) { return path.Trim().Replace('\\', '/'); }
+    internal static string LocalPath(string path) { return path.Trim().Replace('\\', '/'); }
 
     static string Base(string spec)
     {
@@ -88,8 +88,8 @@ static class X12a
             if (l == "")
                 yield break;
             int e = l.StartsWith("\"") ? l.IndexOf('"', 1) + 1 : l.IndexOf(' ');
-            yield return e <= 0 || e >= l.Length ? new[] { P(l.Replace("\"", "")), "" }
-                : new[] { P(l.Substring(0, e).Replace("\"", "")), P(l.Substring(e).Replace("\"", "")) };
+            yield return e <= 0 || e >= l.Length ? new[] { LocalPath(l.Replace("\"", "")), "" }
+                : new[] { LocalPath(l.Substring(0, e).Replace("\"", "")), LocalPath(l.Substring(e).Replace("\"", "")) };
         }
     }
 
@@ -219,7 +219,7 @@ class Adjustment
 
     void ReadData(string dataFile)
     {
-        string file = X12a.P(dataFile ?? Get("series", "file", ""));
+        string file = X12a.LocalPath(dataFile ?? Get("series", "file", ""));
         if (file == "")
             throw new Exception("the series spec names no data file");
         if (!File.Exists(file))
