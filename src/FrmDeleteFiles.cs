@@ -207,8 +207,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 					string name = fName.Substring(0,fName.LastIndexOf("."));
 					allNames.Add(name);
 					//Now add extensions
-					string ext = name + ".*";
-					FileInfo[] relatedFiles = DI.GetFiles(ext);
+					FileInfo[] relatedFiles = DI.GetFiles(name + ".*");
 					foreach (FileInfo fileinfo in relatedFiles)
 					{
 						// Extensions are stored as a lowercase "*.ext" pattern, e.g. "Run1.OUT"
@@ -232,8 +231,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						allNames.Add(name);
 					}
 					//Now add extensions
-					string ext = name + ".*";
-					FileInfo[] relatedFiles = DI.GetFiles(ext);
+					FileInfo[] relatedFiles = DI.GetFiles(name + ".*");
 					foreach (FileInfo fileinfo in relatedFiles)
 					{
 						string Ext="*"+fileinfo.Extension.ToLower();
@@ -253,8 +251,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						allNames.Add(name);
 					}
 					//Now add extensions
-					string ext = name + ".*";
-					FileInfo[] relatedFiles = DI.GetFiles(ext);
+					FileInfo[] relatedFiles = DI.GetFiles(name + ".*");
 					foreach (FileInfo fileinfo in relatedFiles)
 					{
 						string Ext="*"+fileinfo.Extension.ToLower();
@@ -274,8 +271,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
 						allNames.Add(name);
 					}
 					//Now add extensions
-					string ext = name + ".*";
-					FileInfo[] relatedFiles = DI.GetFiles(ext);
+					FileInfo[] relatedFiles = DI.GetFiles(name + ".*");
 					foreach (FileInfo fileinfo in relatedFiles)
 					{
 						string Ext="*"+fileinfo.Extension.ToLower();
