@@ -1408,7 +1408,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 // sQuote is a single double quote. It is used to quote paths and names on
                 // the engine command line.
                 string sQuote = "\"";
-                string sInputFilesForX12 = "";
+                string sDataSpecFile = "";
                 string sFlags = "";
                 string sOutputDirectory = "";
                 bool bVerifyOnly = false;
@@ -1472,12 +1472,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     newDataFileMeta.Owner = this;
                     if (newDataFileMeta.ShowDialog() == DialogResult.OK)
                     {
-                        sInputFilesForX12 = newDataFileMeta.GetSpecName;
+                        sDataSpecFile = newDataFileMeta.GetSpecName;
                         sSpecName = sFileToRun + sQuote;
                         // For a .dta file the user picks a spec in a dialog. The engine gets -i
                         // with that spec name (as chosen, ".spc" removed) and -d with the
                         // browsed folder, plus the data metafile name.
-                        sInputExec = "-i " + sQuote + sInputFilesForX12.Replace(".spc", "") + sQuote + 
+                        sInputExec = "-i " + sQuote + sDataSpecFile.Replace(".spc", "") + sQuote + 
                             " -d " + sQuote + sInputDirectory.Trim();
                         newDataFileMeta.Close();
                         // The data metafile is parsed only after the dialog returns OK. A cancel
@@ -1747,7 +1747,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 Speclog oSpecs;
                 if (sExtension.ToUpper() == ".DTA")
                 {
-                    oSpecs = new Speclog(sAssemblyPath, "", sInputFilesForX12, ".spc");
+                    oSpecs = new Speclog(sAssemblyPath, "", sDataSpecFile, ".spc");
                 }
                 else if (sExtension.ToUpper() == ".MTA")
                 {
