@@ -145,8 +145,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         private System.Windows.Forms.MenuItem miRCRun;
         private System.Windows.Forms.MenuItem menuItem4;
         private System.Windows.Forms.MenuItem miRCViewOutputFile;
-        private string runX12p1;
-        private string runX12p2;
+        private string runX12Arguments;
+        private string runX12Directory;
         private string sGraphicsPath;
         private string sHtmlOutput;
         private string sConverter;
@@ -171,7 +171,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         private frmCreateGraph oCreateGraph;
         private FrmUdgList oUdgList;
         private System.Threading.Thread threadX12A;
-        private FrmProgress newform;
+        private FrmProgress progressForm;
         private System.Windows.Forms.MenuItem miViewDiagnostics;
         private System.Windows.Forms.MenuItem miDeleteFiles;
         private blPreferences _Preferences;  // workspace preferences
@@ -467,8 +467,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     {
                         try
                         {
-                            Process theProcess = new System.Diagnostics.Process();
-                            theProcess = (Process)alJavaGraphs[i];
+                            Process theProcess = (Process)alJavaGraphs[i];
                             if (!theProcess.HasExited)
                             {
                                 theProcess.Kill();
@@ -1302,21 +1301,21 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     {
                         // Index 0 ("X-12 Input") stands for all three input types at once. Any
                         // other entry is a single pattern.
-                        string[] aryExt = GetFiles(dirInfo, GetInputFilter().Split(','));
-                        if (aryExt.Length > 0)
+                        string[] aryFiles = GetFiles(dirInfo, GetInputFilter().Split(','));
+                        if (aryFiles.Length > 0)
                         {
                             lvInputFiles.ContextMenu = inputRightClickMenu;
-                            for (int i = 0; i < aryExt.Length; i++)
+                            for (int i = 0; i < aryFiles.Length; i++)
                             {
-                                lvInputFiles.Items.Add(aryExt[i]);
-                                if (aryExt[i].ToLower().EndsWith(".spc"))
+                                lvInputFiles.Items.Add(aryFiles[i]);
+                                if (aryFiles[i].ToLower().EndsWith(".spc"))
                                 {
                                     // The icon index matches the ImageList built in the
                                     // constructor: 0 for spec, 1 for data or metafile, 2 for
                                     // anything else.
                                     lvInputFiles.Items[i].ImageIndex = 0;
                                 }
-                                else if (aryExt[i].ToLower().EndsWith(".dta") || aryExt[i].ToLower().EndsWith(".mta"))
+                                else if (aryFiles[i].ToLower().EndsWith(".dta") || aryFiles[i].ToLower().EndsWith(".mta"))
                                 {
                                     lvInputFiles.Items[i].ImageIndex = 1;
                                 }
@@ -1400,20 +1399,19 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             if (lvInputFiles.SelectedItems.Count > 0) // check that there are some input files to run
             {
                 bool bConverter = false;
-                string sReviewerDrive = "";
+                string sInputDirectory = "";
                 string sSpecName = "";
                 string sFileToRun = "";
                 string sOutputFileToRun = "";
                 string sExtension = "";
                 string sInputExec = "";
-                // sGraphicsDir is a single double quote. It is used to quote paths and names on
-                // the engine command line, not as a directory.
-                string sGraphicsDir = "\"";
-                string sParameters = "";
-                string sInputFilesForX12 = "";
-                string sUserDefinedGraphics = "";
+                // sQuote is a single double quote. It is used to quote paths and names on
+                // the engine command line.
+                string sQuote = "\"";
+                string sDataSpecFile = "";
+                string sFlags = "";
                 string sOutputDirectory = "";
-                bool bHasErrJustGraphics = false;
+                bool bVerifyOnly = false;
                 DirectoryInfo di;
                 if (ctmExplorerWindow.SelectedItem != null)
                 {
@@ -1422,11 +1420,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         di = new DirectoryInfo(ctmExplorerWindow.SelectedItem.Path);
                         if (di.Exists)
                         {
-                            // sReviewerDrive is the browsed folder with a trailing backslash. It
+                            // sInputDirectory is the browsed folder with a trailing backslash. It
                             // serves as the engine working directory and the default output
                             // directory.
-                            sReviewerDrive = di.FullName + "\\";
-                            sOutputDirectory = sReviewerDrive;
+                            sInputDirectory = di.FullName + "\\";
+                            sOutputDirectory = sInputDirectory;
                         }
                     }
                     catch
@@ -1458,33 +1456,33 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 sOutputFileToRun = sFileToRun + ".out";
                 if (sExtension.ToUpper() == ".MTA")
                 {
-                    if (ParseMetaFile(sReviewerDrive + sFileToRun + sExtension, false) == false)
+                    if (ParseMetaFile(sInputDirectory + sFileToRun + sExtension, false) == false)
                     {
                         return;
                     }
                     // A .mta file is passed with -m and the metafile name without its extension,
                     // quoted. For example, "batch.mta" gives -m "batch".
                     sInputExec = "-m ";
-                    sSpecName = sGraphicsDir + sFileToRun + sGraphicsDir;
+                    sSpecName = sQuote + sFileToRun + sQuote;
                 }
                 else if (sExtension.ToUpper() == ".DTA")
                 {
                     this.Hide();
-                    frmDataMetaFile newDataFileMeta = new frmDataMetaFile(sReviewerDrive);
+                    frmDataMetaFile newDataFileMeta = new frmDataMetaFile(sInputDirectory);
                     newDataFileMeta.Owner = this;
                     if (newDataFileMeta.ShowDialog() == DialogResult.OK)
                     {
-                        sInputFilesForX12 = newDataFileMeta.GetSpecName;
-                        sSpecName = sFileToRun + sGraphicsDir;
+                        sDataSpecFile = newDataFileMeta.GetSpecName;
+                        sSpecName = sFileToRun + sQuote;
                         // For a .dta file the user picks a spec in a dialog. The engine gets -i
                         // with that spec name (as chosen, ".spc" removed) and -d with the
                         // browsed folder, plus the data metafile name.
-                        sInputExec = "-i " + sGraphicsDir + sInputFilesForX12.Replace(".spc", "") + sGraphicsDir + 
-                            " -d " + sGraphicsDir + sReviewerDrive.Trim();
+                        sInputExec = "-i " + sQuote + sDataSpecFile.Replace(".spc", "") + sQuote + 
+                            " -d " + sQuote + sInputDirectory.Trim();
                         newDataFileMeta.Close();
                         // The data metafile is parsed only after the dialog returns OK. A cancel
                         // returns before any of the metafile lists are rebuilt.
-                        if (ParseMetaFile(sReviewerDrive + sFileToRun + sExtension, true) == false)
+                        if (ParseMetaFile(sInputDirectory + sFileToRun + sExtension, true) == false)
                         {
                             return;
                         }
@@ -1499,20 +1497,20 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     // With -o the engine writes its output under the name typed by the user. The
                     // code below works out which directory and file name that means, so that the
                     // progress and view steps look in the right place.
-                    sUserDefinedGraphics += " -o " + sGraphicsDir + tbxOutputPath.Text + sGraphicsDir;
-                    sSpecName = sGraphicsDir + sFileToRun + sGraphicsDir;
+                    sFlags += " -o " + sQuote + tbxOutputPath.Text + sQuote;
+                    sSpecName = sQuote + sFileToRun + sQuote;
                     // When the typed name holds a backslash, the part up to and including the last
                     // backslash is the output directory. Relative forms are resolved against the
                     // browsed folder.
                     if (tbxOutputPath.Text.LastIndexOf("\\") > -1)
                     {
-                        string tempReviewerDrive = sReviewerDrive.Substring(0, sReviewerDrive.Length - 1);
+                        string tempInputDirectory = sInputDirectory.Substring(0, sInputDirectory.Length - 1);
                         sOutputDirectory = tbxOutputPath.Text.Substring(0, tbxOutputPath.Text.LastIndexOf("\\") + 1);
                         if (sOutputDirectory.StartsWith(@".\"))
                         {
                             // A leading ".\" is replaced by the browsed folder. For example,
                             // ".\out\abc" in "c:\data\" gives the directory "c:\data\out\".
-                            sOutputDirectory = sReviewerDrive + sOutputDirectory.Substring(2, sOutputDirectory.Length - 2);
+                            sOutputDirectory = sInputDirectory + sOutputDirectory.Substring(2, sOutputDirectory.Length - 2);
                         }
                         else if (sOutputDirectory.StartsWith(@"..\"))
                         {
@@ -1522,11 +1520,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             // "..\" prefixes.
                             do
                             {
-                                tempReviewerDrive = tempReviewerDrive.Substring(0, tempReviewerDrive.LastIndexOf(Path.DirectorySeparatorChar));
+                                tempInputDirectory = tempInputDirectory.Substring(0, tempInputDirectory.LastIndexOf(Path.DirectorySeparatorChar));
                                 sOutputDirectory = sOutputDirectory.Substring(3, sOutputDirectory.Length - 3);
                             }
                             while (sOutputDirectory.Length > 2 && sOutputDirectory.Substring(0, 3) == @"..\");
-                            sOutputDirectory = tempReviewerDrive + @"\" + sOutputDirectory;
+                            sOutputDirectory = tempInputDirectory + @"\" + sOutputDirectory;
                         }
                         DirectoryInfo diTemp = new DirectoryInfo(sOutputDirectory);
                         if (!diTemp.Exists)
@@ -1549,7 +1547,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 }
                 else if (sExtension.ToUpper() == ".SPC")
                 {
-                    sSpecName = sGraphicsDir + sFileToRun + sGraphicsDir;
+                    sSpecName = sQuote + sFileToRun + sQuote;
                 }
 
                 if (cbxOutTables2HTML.Checked)
@@ -1583,7 +1581,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             graphDirectory = graphDirectory.TrimEnd(new Char[] {'\\'});
                         }
                     }
-                    sUserDefinedGraphics += " -g " + sGraphicsDir + graphDirectory + sGraphicsDir;
+                    sFlags += " -g " + sQuote + graphDirectory + sQuote;
                 }
                 else if (bConverter)
                 {
@@ -1591,56 +1589,56 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     // files go to the application's log folder. The diagnostics step later copies
                     // .udg files from there to the output directory.
                     graphDirectory = sAssemblyPath + "log";
-                    sUserDefinedGraphics += " -g " + sGraphicsDir + graphDirectory + sGraphicsDir;
+                    sFlags += " -g " + sQuote + graphDirectory + sQuote;
                 }
                 else if (cbxSflag.Checked)
                 {
-                    sUserDefinedGraphics += " -s";
+                    sFlags += " -s";
                 }
 
                 if (sHtmlOutput.ToUpper() == "YES")
                 {
-                    sUserDefinedGraphics += " -a";
+                    sFlags += " -a";
                 }
                 // sRunX12Options holds only the advanced flags here. The constructor stripped the
                 // checkbox letters g, h, v, s, d and o from it, so only engine flags are appended.
-                sUserDefinedGraphics += sRunX12Options;
+                sFlags += sRunX12Options;
                 // A " -c" taken from the advanced options is dropped unless the input is a
                 // metafile. The advanced options string is saved and reused across runs, so it can
                 // hold flags that do not suit the current input type.
-                if (sExtension.ToLower() != ".mta" && sUserDefinedGraphics.IndexOf("-c") > -1)
+                if (sExtension.ToLower() != ".mta" && sFlags.IndexOf("-c") > -1)
                 {
-                    sUserDefinedGraphics = sUserDefinedGraphics.Replace(" -c", "");
+                    sFlags = sFlags.Replace(" -c", "");
                 }
                 // Verify mode adds -v and strips -s, -c, -n, -w and -p so that only the check
                 // runs. Replace removes every occurrence of each flag, including duplicates.
                 if (cbxVflag.Checked)
                 {
-                    sUserDefinedGraphics += " -v";
-                    if (sUserDefinedGraphics.IndexOf("-s") > -1)
+                    sFlags += " -v";
+                    if (sFlags.IndexOf("-s") > -1)
                     {
-                        sUserDefinedGraphics = sUserDefinedGraphics.Replace(" -s", "");
+                        sFlags = sFlags.Replace(" -s", "");
                     }
-                    if (sUserDefinedGraphics.IndexOf("-c") > -1)
+                    if (sFlags.IndexOf("-c") > -1)
                     {
-                        sUserDefinedGraphics = sUserDefinedGraphics.Replace(" -c", "");
+                        sFlags = sFlags.Replace(" -c", "");
                     }
-                    if (sUserDefinedGraphics.IndexOf("-n") > -1)
+                    if (sFlags.IndexOf("-n") > -1)
                     {
-                        sUserDefinedGraphics = sUserDefinedGraphics.Replace(" -n", "");
+                        sFlags = sFlags.Replace(" -n", "");
                     }
-                    if (sUserDefinedGraphics.IndexOf("-w") > -1)
+                    if (sFlags.IndexOf("-w") > -1)
                     {
-                        sUserDefinedGraphics = sUserDefinedGraphics.Replace(" -w", "");
+                        sFlags = sFlags.Replace(" -w", "");
                     }
-                    if (sUserDefinedGraphics.IndexOf("-p") > -1)
+                    if (sFlags.IndexOf("-p") > -1)
                     {
-                        sUserDefinedGraphics = sUserDefinedGraphics.Replace(" -p", "");
+                        sFlags = sFlags.Replace(" -p", "");
                     }
-                    // bHasErrJustGraphics marks a verify-only run. Later steps skip graphing,
+                    // bVerifyOnly marks a verify-only run. Later steps skip graphing,
                     // diagnostics and HTML table conversion, and open the error or diagnostics
                     // summary view even when "view output" is unchecked.
-                    bHasErrJustGraphics = true;
+                    bVerifyOnly = true;
                 }
                 ArrayList alTempFiles = new ArrayList();
                 // The progress dialog is given the files to watch for. For a spec this is its .out
@@ -1657,22 +1655,22 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         alTempFiles.Add(alMetaDirectoriesOut[i].ToString() + alMetaFilesOut[i].ToString() + ".err");
                     }
                 }
-                // runX12p1 and runX12p2 are fields rather than arguments because the ThreadStart
-                // delegate takes no parameters. RunX12Arima reads them on the worker thread, so
-                // they must be set before Start is called.
-                runX12p1 = sInputExec + sSpecName + " " + sUserDefinedGraphics;
-                runX12p2 = sReviewerDrive;
+                // runX12Arguments and runX12Directory are fields rather than arguments because the
+                // ThreadStart delegate takes no parameters. RunX12Arima reads them on the worker
+                // thread, so they must be set before Start is called.
+                runX12Arguments = sInputExec + sSpecName + " " + sFlags;
+                runX12Directory = sInputDirectory;
                 // The engine runs on a separate thread so the modal progress dialog below can pump
                 // messages. ShowDialog blocks this method until the worker closes the dialog or
                 // the user cancels it.
                 // The progress form is created before the thread starts, because RunX12Arima
-                // reads newform to close it.
-                newform = new FrmProgress(alTempFiles);
-                newform.Owner = this;
+                // reads progressForm to close it.
+                progressForm = new FrmProgress(alTempFiles);
+                progressForm.Owner = this;
                 threadX12A = new System.Threading.Thread(new System.Threading.ThreadStart(RunX12Arima));
                 threadX12A.Start();
                 // Cancel aborts the worker thread and stops the engine process it launched.
-                if (newform.ShowDialog() == DialogResult.Cancel)
+                if (progressForm.ShowDialog() == DialogResult.Cancel)
                 {
                     try
                     {
@@ -1686,9 +1684,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     {
                     }
                 }
-                // The HTML conversion reuses runX12p1 and runX12p2 and the same thread field. It
-                // must start only after the engine dialog has returned, because the converter
-                // reads the engine's output files.
+                // The HTML conversion reuses runX12Arguments and runX12Directory and the same thread
+                // field. It must start only after the engine dialog has returned, because the
+                // converter reads the engine's output files.
                 if (sHtmlOutput.ToUpper() == "YES")
                 {
                     alTempFiles.Clear();
@@ -1697,8 +1695,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         // For a spec, the converter gets the output file name (for example
                         // "abc.out") and the directory it was written to, which may differ from
                         // the browsed folder when -o points elsewhere.
-                        runX12p1 = sOutputFileToRun;
-                        runX12p2 = sOutputDirectory;
+                        runX12Arguments = sOutputFileToRun;
+                        runX12Directory = sOutputDirectory;
                         if (sHtmlDir == "")
                         {
                             // With no HTML directory configured, the html file is expected next to
@@ -1716,8 +1714,8 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         // For a metafile, the converter gets the metafile name with its own
                         // extension. For example, "batch.mta" gives "batch.out", which becomes
                         // "batch.mta".
-                        runX12p1 = sOutputFileToRun.Replace(".out", "") + sExtension;
-                        runX12p2 = sOutputDirectory;
+                        runX12Arguments = sOutputFileToRun.Replace(".out", "") + sExtension;
+                        runX12Directory = sOutputDirectory;
                         if (sHtmlDir == "")
                         {
                             for (int i=0; i < alMetaFilesOut.Count; i++)
@@ -1736,11 +1734,11 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             }
                         }
                     }
-                    newform = new FrmProgress(alTempFiles);
-                    newform.Owner = this;
+                    progressForm = new FrmProgress(alTempFiles);
+                    progressForm.Owner = this;
                     threadX12A = new System.Threading.Thread(new System.Threading.ThreadStart(RunX12Converter));
                     threadX12A.Start();
-                    if (newform.ShowDialog() == DialogResult.Cancel && threadX12A.IsAlive)
+                    if (progressForm.ShowDialog() == DialogResult.Cancel && threadX12A.IsAlive)
                     {
                         threadX12A.Abort();
                         oX12.InterruptProcess();
@@ -1749,7 +1747,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 Speclog oSpecs;
                 if (sExtension.ToUpper() == ".DTA")
                 {
-                    oSpecs = new Speclog(sAssemblyPath, "", sInputFilesForX12, ".spc");
+                    oSpecs = new Speclog(sAssemblyPath, "", sDataSpecFile, ".spc");
                 }
                 else if (sExtension.ToUpper() == ".MTA")
                 {
@@ -1757,7 +1755,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 }
                 else
                 {
-                    oSpecs = new Speclog(sAssemblyPath, sReviewerDrive, sFileToRun, sExtension);
+                    oSpecs = new Speclog(sAssemblyPath, sInputDirectory, sFileToRun, sExtension);
                 }
 
                 // The graphics path is resolved in the same way as the -o output path. ".\" and
@@ -1767,20 +1765,20 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 if (cbxGflag.Checked)
                 {
                     tempGraphicsPath = tbxGraphicsPath.Text.Trim();
-                    string tempReviewerDrive = sReviewerDrive.TrimEnd('\\');
+                    string tempInputDirectory = sInputDirectory.TrimEnd('\\');
                     if (tempGraphicsPath.StartsWith(@".\"))
                     {
-                        tempGraphicsPath = sReviewerDrive + tempGraphicsPath.Substring(2, tempGraphicsPath.Length - 2);
+                        tempGraphicsPath = sInputDirectory + tempGraphicsPath.Substring(2, tempGraphicsPath.Length - 2);
                     }
                     if (tempGraphicsPath.StartsWith(@"..\"))
                     {
                         do
                         {
-                            tempReviewerDrive = tempReviewerDrive.Substring(0, tempReviewerDrive.LastIndexOf(Path.DirectorySeparatorChar));
+                            tempInputDirectory = tempInputDirectory.Substring(0, tempInputDirectory.LastIndexOf(Path.DirectorySeparatorChar));
                             tempGraphicsPath = tempGraphicsPath.Substring(3, tempGraphicsPath.Length - 3);
                         }
                         while (tempGraphicsPath.Length > 2 && tempGraphicsPath.Substring(0, 3) == @"..\");
-                        tempGraphicsPath = tempReviewerDrive + @"\" + tempGraphicsPath;
+                        tempGraphicsPath = tempInputDirectory + @"\" + tempGraphicsPath;
                     }
                     if (!tempGraphicsPath.EndsWith("\\"))
                     {
@@ -1788,7 +1786,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     }
                 }
                 // Graph only
-                if (cbxGflag.Checked && sGraphingProgram.ToUpper() != "NONE" && bHasErrJustGraphics == false) // graphics checked and program to graph
+                if (cbxGflag.Checked && sGraphingProgram.ToUpper() != "NONE" && bVerifyOnly == false) // graphics checked and program to graph
                 {
                     string originalFileName = "";
                     string extendedFileName = "";
@@ -1827,7 +1825,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         {
                             SASGraph oGraph = new SASGraph();
                             oGraph.GLScopy(sSASGraphingProgramDirectory, tempGraphicsPath);
-                            oGraph.MLS(sReviewerDrive, sFileToRun, sExtension, tempGraphicsPath);
+                            oGraph.MLS(sInputDirectory, sFileToRun, sExtension, tempGraphicsPath);
                             oGraph.WriteSASProgram(sSASGraphingProgramDirectory, tempGraphicsPath);
                             oGraph.RunX12Graph(sSASGraphingProgramDirectory);
                         }
@@ -1842,7 +1840,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                 }
                 // Diagnostics are read only when graphics or -s produced a .udg file and the user
                 // asked to view them. A verify-only run produces neither.
-                if ((cbxGflag.Checked || cbxSflag.Checked) && cbxViewDiagnostics.Checked && bHasErrJustGraphics == false)
+                if ((cbxGflag.Checked || cbxSflag.Checked) && cbxViewDiagnostics.Checked && bVerifyOnly == false)
                 {
                     if (graphDirectory != "" && !graphDirectory.EndsWith("\\"))
                     {
@@ -1863,12 +1861,12 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 // Without a graphics directory, HTML tables made the engine write
                                 // the .udg into the log folder. It is copied to the output
                                 // directory so the diagnostics reader and the files stay together.
-                                string sortUdg = graphDirectory + sOutputFileToRun.Substring(0, sOutputFileToRun.LastIndexOf(".")) + ".udg";
-                                string copyUdg = strUDGPath + sOutputFileToRun.Substring(0, sOutputFileToRun.LastIndexOf(".")) + ".udg";
-                                FileInfo fileInfo = new FileInfo(sortUdg);
+                                string sourceUdg = graphDirectory + sOutputFileToRun.Substring(0, sOutputFileToRun.LastIndexOf(".")) + ".udg";
+                                string destinationUdg = strUDGPath + sOutputFileToRun.Substring(0, sOutputFileToRun.LastIndexOf(".")) + ".udg";
+                                FileInfo fileInfo = new FileInfo(sourceUdg);
                                 if (fileInfo.Exists && fileInfo.LastWriteTime > X12RunTime)
                                 {
-                                    fileInfo.CopyTo(copyUdg,true);
+                                    fileInfo.CopyTo(destinationUdg,true);
                                 }
                             }
                             catch
@@ -2025,7 +2023,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     }
                 }
 
-                if (bConverter && bHasErrJustGraphics == false)
+                if (bConverter && bVerifyOnly == false)
                 {
                     if (tempGraphicsPath == "")
                     {
@@ -2046,13 +2044,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         new Output2HTML(sFileToRun, alMetaDirectoriesOut[0].ToString(), tempGraphicsPath,alMetaFilesOut, X12RunTime);
                     }
                 }
-                if (cbxViewOutput.Checked || bHasErrJustGraphics == true)
+                if (cbxViewOutput.Checked || bVerifyOnly == true)
                 {
                     if (sExtension.ToLower() == ".spc")
                     {
                         if (sHtmlOutput.ToUpper() == "YES")
                         {
-                            if (bHasErrJustGraphics == true)
+                            if (bVerifyOnly == true)
                             {
                                 if (sHtmlDir != "" && sHtmlDir != null)
                                 {
@@ -2140,7 +2138,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 {
                                     ViewFile newView = new ViewFile(fileToOpen, sEditCommand);
                                     ViewFile newViewLog = new ViewFile(fileToOpen.Replace(".out", ".log"), sEditCommand);
-                                    ViewFile newToXSeemsSupe = new ViewFile(sAssemblyPath + "log\\X12WindowsScreenOutput.out", sEditCommand);
+                                    ViewFile newViewScreenOutput = new ViewFile(sAssemblyPath + "log\\X12WindowsScreenOutput.out", sEditCommand);
                                 }
                             }
                             catch
@@ -2156,7 +2154,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 {
                                     frmViewOutput newViewWindowsOutput = new frmViewOutput(sOutputDirectory + sOutputFileToRun.Replace(".out", "") + ".out",
                                         sAssemblyPath + "log\\X12WindowsScreenOutput.out");
-                                    if (bHasErrJustGraphics == true)
+                                    if (bVerifyOnly == true)
                                     {
                                         newViewWindowsOutput.chooseTabPage(2); // 2 = X-12-ARIMA DIAG SUM TAB
                                     }
@@ -2217,7 +2215,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                                 if (fileInfo.Exists && fileInfo.LastWriteTime > X12RunTime)
                                 {
                                     ViewFile newView = new ViewFile(fileToOpen, sEditCommand);
-                                    ViewFile newToXSeemsSupe = new ViewFile(sAssemblyPath + "log\\X12WindowsScreenOutput.out", sEditCommand);
+                                    ViewFile newViewScreenOutput = new ViewFile(sAssemblyPath + "log\\X12WindowsScreenOutput.out", sEditCommand);
                                 }
                             }
                             catch
@@ -2227,9 +2225,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         else
                         {
                             frmViewOutput viewWindowsOutput = new frmViewOutput(sOutputDirectory + sOutputFileToRun.Replace(".out", "") + ".out",
-                                sAssemblyPath + "log\\X12WindowsScreenOutput.out", sReviewerDrive + sFileToRun + sExtension.ToLower(),
+                                sAssemblyPath + "log\\X12WindowsScreenOutput.out", sInputDirectory + sFileToRun + sExtension.ToLower(),
                                 alMetaFilesIn, alMetaFilesOut, alMetaDirectoriesOut, X12RunTime);
-                            if (bHasErrJustGraphics == true)
+                            if (bVerifyOnly == true)
                             {
                                 viewWindowsOutput.chooseTabPage(2); // 2 = X-12-ARIMA DIAG SUM TAB
                             }
@@ -2252,7 +2250,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         private void RunX12Arima()
         {
             oX12 = new RunX12(sInstallPath, sExecutable, sAssemblyPath);
-            oX12.StartProcess(runX12p1, runX12p2);
+            oX12.StartProcess(runX12Arguments, runX12Directory);
             if (this.InvokeRequired)
             {
                 // Invoke marshals the close onto the UI thread. Closing a form from the worker
@@ -2264,9 +2262,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             }
             else
             {
-                if (newform.CanFocus)
+                if (progressForm.CanFocus)
                 {
-                    newform.Close();
+                    progressForm.Close();
                 }
             }
         }
@@ -2275,9 +2273,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         {
             // CanFocus is checked before Close so the form is not closed again after the user has
             // already cancelled and dismissed it.
-            if (newform.CanFocus)
+            if (progressForm.CanFocus)
             {
-                newform.Close();
+                progressForm.Close();
             }
         }
 
@@ -2287,7 +2285,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
         {
             // StartConverter is called on the RunX12 object that RunX12Arima created. The
             // converter therefore depends on the engine step having run first in this session.
-            oX12.StartConverter(runX12p1, runX12p2, sConverter, sHtmlDir);
+            oX12.StartConverter(runX12Arguments, runX12Directory, sConverter, sHtmlDir);
             if (this.InvokeRequired)
             {
                 CloseProgFormCallback d = new CloseProgFormCallback(CloseProgressForm);
@@ -2295,9 +2293,9 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             }
             else
             {
-                if (newform.CanFocus)
+                if (progressForm.CanFocus)
                 {
-                    newform.Close();
+                    progressForm.Close();
                 }
             }
         }
@@ -2334,13 +2332,13 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
             }
             
             // X-12-ARIMA IN .SPC files
-            string filename1 = "";
+            string fileIn = "";
             // X-12-ARIMA OUT .OUT files
-            string filename2 = "";
+            string fileOut = "";
             // X-12-ARIMA IN .SPC file paths
-            string filepath1 = "";
+            string directoryIn = "";
             // X-12-ARIMA OUT .OUT file paths
-            string filepath2 = "";
+            string directoryOut = "";
             
             // Entries without a path are taken relative to the metafile's own folder, kept with a
             // trailing backslash.
@@ -2368,17 +2366,17 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         strLine = strLine.Replace("\"", "");
                         if (strLine.IndexOf(@"\") > -1)
                         {
-                            filename1 = strLine.Substring(strLine.LastIndexOf(@"\") + 1);
-                            filename2 = filename1;
-                            filepath1 = strLine.Substring(0, strLine.LastIndexOf(@"\") + 1);
-                            filepath2 = filepath1;
+                            fileIn = strLine.Substring(strLine.LastIndexOf(@"\") + 1);
+                            fileOut = fileIn;
+                            directoryIn = strLine.Substring(0, strLine.LastIndexOf(@"\") + 1);
+                            directoryOut = directoryIn;
                         }
                         else
                         {
-                            filename1 = strLine;
-                            filename2 = strLine;
-                            filepath1 = filepath;
-                            filepath2 = filepath;
+                            fileIn = strLine;
+                            fileOut = strLine;
+                            directoryIn = filepath;
+                            directoryOut = filepath;
                         }
                     }
                     else if (strLine.StartsWith("\""))  // is part or whole of the series in quotes " "
@@ -2392,17 +2390,17 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             x12Series = x12Series.Replace("\"", "");
                             if (x12Series.IndexOf(@"\") > -1)
                             {
-                                filename1 = x12Series.Substring(x12Series.LastIndexOf(@"\") + 1);
-                                filename2 = filename1;
-                                filepath1 = x12Series.Substring(0, x12Series.LastIndexOf(@"\") + 1);
-                                filepath2 = filepath1;
+                                fileIn = x12Series.Substring(x12Series.LastIndexOf(@"\") + 1);
+                                fileOut = fileIn;
+                                directoryIn = x12Series.Substring(0, x12Series.LastIndexOf(@"\") + 1);
+                                directoryOut = directoryIn;
                             }
                             else
                             {
-                                filename1 = x12Series;
-                                filename2 = x12Series;
-                                filepath1 = filepath;
-                                filepath2 = filepath;
+                                fileIn = x12Series;
+                                fileOut = x12Series;
+                                directoryIn = filepath;
+                                directoryOut = filepath;
                             }
                         }
                         else
@@ -2412,23 +2410,23 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                             x12Series = x12Series.Replace("\"", "");
                             if (x12Series.IndexOf(@"\") > -1)
                             {
-                                filename1 = x12Series.Substring(x12Series.LastIndexOf(@"\") + 1);
-                                filepath1 = x12Series.Substring(0, x12Series.LastIndexOf(@"\") + 1);
+                                fileIn = x12Series.Substring(x12Series.LastIndexOf(@"\") + 1);
+                                directoryIn = x12Series.Substring(0, x12Series.LastIndexOf(@"\") + 1);
                             }
                             else
                             {
-                                filename1 = x12Series;
-                                filepath1 = filepath;
+                                fileIn = x12Series;
+                                directoryIn = filepath;
                             }
                             if (outSeries.IndexOf(@"\") > -1)
                             {
-                                filename2 = outSeries.Substring(outSeries.LastIndexOf(@"\") + 1);
-                                filepath2 = outSeries.Substring(0, outSeries.LastIndexOf(@"\") + 1);
+                                fileOut = outSeries.Substring(outSeries.LastIndexOf(@"\") + 1);
+                                directoryOut = outSeries.Substring(0, outSeries.LastIndexOf(@"\") + 1);
                             }
                             else
                             {
-                                filename2 = outSeries;
-                                filepath2 = filepath;
+                                fileOut = outSeries;
+                                directoryOut = filepath;
                             }
                         }
                     }
@@ -2442,23 +2440,23 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         outSeries = outSeries.Replace("\"", "");
                         if (x12Series.IndexOf(@"\") > -1)
                         {
-                            filename1 = x12Series.Substring(x12Series.LastIndexOf(@"\") + 1);
-                            filepath1 = x12Series.Substring(0, x12Series.LastIndexOf(@"\") + 1);
+                            fileIn = x12Series.Substring(x12Series.LastIndexOf(@"\") + 1);
+                            directoryIn = x12Series.Substring(0, x12Series.LastIndexOf(@"\") + 1);
                         }
                         else
                         {
-                            filename1 = x12Series;
-                            filepath1 = filepath;
+                            fileIn = x12Series;
+                            directoryIn = filepath;
                         }
                         if (outSeries.IndexOf(@"\") > -1)
                         {
-                            filename2 = outSeries.Substring(outSeries.LastIndexOf(@"\") + 1);
-                            filepath2 = outSeries.Substring(0, outSeries.LastIndexOf(@"\") + 1);
+                            fileOut = outSeries.Substring(outSeries.LastIndexOf(@"\") + 1);
+                            directoryOut = outSeries.Substring(0, outSeries.LastIndexOf(@"\") + 1);
                         }
                         else
                         {
-                            filename2 = outSeries;
-                            filepath2 = filepath;
+                            fileOut = outSeries;
+                            directoryOut = filepath;
                         }
                     }
                     if (isDTA)
@@ -2466,18 +2464,18 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                         // For data metafiles the data file's extension is removed from the input
                         // name, so the lists hold base names. An input name without a dot throws
                         // here and is reported as a bad line.
-                        filename1 = filename1.Substring(0, filename1.LastIndexOf("."));
-                        if (filename2.IndexOf(".") > -1)
+                        fileIn = fileIn.Substring(0, fileIn.LastIndexOf("."));
+                        if (fileOut.IndexOf(".") > -1)
                         {
-                            filename2 = filename2.Substring(0, filename2.LastIndexOf("."));
+                            fileOut = fileOut.Substring(0, fileOut.LastIndexOf("."));
                         }
                     }
                     // The four lists are added to together, so index i refers to the same series
                     // in all of them. Callers rely on this pairing.
-                    alMetaFilesIn.Add(filename1);
-                    alMetaFilesOut.Add(filename2);
-                    alMetaDirectoriesIn.Add(filepath1);
-                    alMetaDirectoriesOut.Add(filepath2);
+                    alMetaFilesIn.Add(fileIn);
+                    alMetaFilesOut.Add(fileOut);
+                    alMetaDirectoriesIn.Add(directoryIn);
+                    alMetaDirectoriesOut.Add(directoryOut);
                     
                     strLine = oFile.ReadLine();
                     lineNum++;
@@ -3237,8 +3235,7 @@ namespace Seldalia.JALROLIO.WinX12.WinGUI
                     {
                         if (alJavaGraphs[i] != null)
                         {
-                            Process theProcess = new System.Diagnostics.Process();
-                            theProcess = (Process)alJavaGraphs[i];
+                            Process theProcess = (Process)alJavaGraphs[i];
                             if (!theProcess.HasExited)
                             {
                                 theProcess.Kill();
